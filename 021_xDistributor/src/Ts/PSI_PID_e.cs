@@ -1,0 +1,14 @@
+namespace xDistributor.Ts
+{
+    // PSI的PID
+    internal enum PSI_PID_e
+    {
+        /// <summary>
+        /// Fixed PIDs of the PAT, CAT, NIT and SDT.
+        /// </summary>
+        PAT = 0x0000,
+        CAT = 0x0001,
+        NIT = 0x0010,
+        SDT = 0x0011
+    };
+}
