@@ -228,7 +228,7 @@ public class SystemConfig
     public int GetBackgroundPicture(ref string strFileName)
     {
         int result = 1;
-        if (File.Exists(SystemConfig.INI_FILE_NAME))
+        if (System.IO.File.Exists(SystemConfig.INI_FILE_NAME))
         {
             string lpReturnedString = Strings.Space(200);
             string lpAppName = "LastStatus";
@@ -250,7 +250,7 @@ public class SystemConfig
     public int SYS_RestoreParameter()
     {
         int result = 1;
-        if (File.Exists(SystemConfig.INI_FILE_NAME))
+        if (System.IO.File.Exists(SystemConfig.INI_FILE_NAME))
         {
             string lpReturnedString = Strings.Space(200);
             string lpAppName = "LastStatus";

@@ -528,6 +528,10 @@ namespace xSystem
         }
     }
 
+    public class XcIni : IniFile
+    {
+    }
+
     #endregion
 }
 

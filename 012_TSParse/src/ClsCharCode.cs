@@ -10,10 +10,10 @@ namespace TS.Parse
 		private const int LCMAP_TRADITIONAL_CHINESE = 0x04000000;
 
 		[DllImport("kernel32", SetLastError = true, 
-			 CharSet = CharSet.Auto)]
+			 CharSet = CharSet.Unicode)]
 		private static extern int LCMapString (int Locale, int dwMapFlags, 
 											   string lpSrcStr,int cchSrc,  
-			                                   [Out] string lpDestStr, int cchDest );
+			                                   StringBuilder lpDestStr, int cchDest );
 
 		///  Converts Traditional to Simplified Chinese text.
 		/// <summary>
@@ -21,16 +21,16 @@ namespace TS.Parse
 		/// </summary>
 		public static string ToSimplified(string source)
 		{
-			// The destination is a space-filled string of the same length because LCMapString
-			// writes into the buffer in place; a result longer than the source would not fit.
-			string target=new string(' ',source.Length);
+			// The destination is a space-filled buffer of the same length because LCMapString
+			// writes into it in place; a result longer than the source would not fit.
+			StringBuilder target=new StringBuilder(new string(' ',source.Length));
 			int r=LCMapString(LOCALE_SYSTEM_DEFAULT
 				,LCMAP_SIMPLIFIED_CHINESE,
 				source,
 				source.Length,
 				target,
 				source.Length);
-			return target;
+			return target.ToString();
 		}
 		/// <summary>
 		///  Converts Simplified to Traditional Chinese text.
@@ -38,14 +38,14 @@ namespace TS.Parse
 		/// </summary>
 		public static string ToTraditional(string source)
 		{
-			string target=new string(' ',source.Length);
+			StringBuilder target=new StringBuilder(new string(' ',source.Length));
 			int r=LCMapString(LOCALE_SYSTEM_DEFAULT
 				,LCMAP_TRADITIONAL_CHINESE,
 				source,
 				source.Length,
 				target,
 				source.Length);
-			return target;
+			return target.ToString();
 		}
 
 		/// <summary>
