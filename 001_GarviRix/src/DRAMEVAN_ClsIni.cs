@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 
 namespace GarviRix
 {
