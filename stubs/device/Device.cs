@@ -1,0 +1,147 @@
+// Stand-in for a DVB device of AlroNo (stubs/device), not a simulator of its hardware: it answers
+// the program's UDP messages (format: 003_AlroNo/src/SNMP/ClsSnmp.cs) on 127.0.0.1. It keeps every
+// parameter it is sent, per channel, and returns it when asked; it starts from the parameters and
+// status lines of a small config file and acknowledges each SET and SCAN the way the program checks.
+// Slot-card (TT) commands get the card's "command not supported" reply.
+// usage: mono device.exe <udp port> [config file, default device.conf beside device.exe]
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+
+static class Device
+{
+    const int SectorLen = 1024;
+    // GBK "配置成功" (configured) and "搜索完成" (search complete), the acks the program accepts.
+    static readonly byte[] AckSet = { 0xC5, 0xE4, 0xD6, 0xC3, 0xB3, 0xC9, 0xB9, 0xA6 };
+    static readonly byte[] AckScan = { 0xCB, 0xD1, 0xCB, 0xF7, 0xCD, 0xEA, 0xB3, 0xC9 };
+    // Parameters that always travel in sectors: [currNum][lastNum][data].
+    static readonly List<int> Paged = new List<int> { 0x81, 0x82, 0x90, 0x94, 0x95 };
+    static readonly Dictionary<string, byte[]> param = new Dictionary<string, byte[]>();
+    static readonly Dictionary<string, List<byte>> inSectors = new Dictionary<string, List<byte>>();
+    // Channels whose slot parameter (0x88) is written in sectors.
+    static readonly List<int> sectored = new List<int>();
+    static string status = "", status2 = "";
+
+    static int Main(string[] args)
+    {
+        if (args.Length < 1)
+        {
+            Console.Error.WriteLine("usage: mono device.exe <udp port> [config]");
+            return 2;
+        }
+        string conf = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.conf");
+        foreach (string raw in File.ReadAllLines(conf))
+        {
+            string line = raw.Trim();
+            if (line.Length == 0 || line[0] == '#')
+                continue;
+            string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            string rest = line.Substring(w[0].Length).Trim();
+            if (w[0] == "status")
+                status += (status.Length > 0 ? "\n" : "") + rest;
+            else if (w[0] == "status2")
+                status2 += (status2.Length > 0 ? "\n" : "") + rest;
+            else if (w[0] == "sectored")
+                for (int i = 1; i < w.Length; i++) sectored.Add(int.Parse(w[i]));
+            else // <channel> <param type, hex> <value, hex>
+                param[w[0] + ":" + Convert.ToInt32(w[1], 16)] = Hex(string.Join("", w, 2, w.Length - 2));
+        }
+        UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, int.Parse(args[0])));
+        Console.WriteLine("device stand-in listening on 127.0.0.1:" + args[0]);
+        while (true)
+        {
+            IPEndPoint from = null;
+            byte[] rx = udp.Receive(ref from);
+            byte[] tx = Answer(rx);
+            if (tx != null)
+                udp.Send(tx, tx.Length, from);
+        }
+    }
+
+    static byte[] Hex(string s)
+    {
+        byte[] b = new byte[s.Length / 2];
+        for (int i = 0; i < b.Length; i++)
+            b[i] = Convert.ToByte(s.Substring(2 * i, 2), 16);
+        return b;
+    }
+
+    static void Put(List<byte> body, int type, byte[] value)
+    {
+        body.Add((byte)(type >> 8)); body.Add((byte)type);
+        body.Add((byte)(value.Length >> 8)); body.Add((byte)value.Length);
+        body.AddRange(value);
+    }
+
+    /// <summary>The reply to one message: its header echoed, with the answering parameters.</summary>
+    static byte[] Answer(byte[] rx)
+    {
+        if (rx.Length < 7)
+            return null;
+        int ch = rx[2], msgType = (rx[3] << 8) | rx[4], end = Math.Min(rx.Length, 7 + ((rx[5] << 8) | rx[6]));
+        List<byte> body = new List<byte>();
+        for (int i = 7; i + 4 <= end; )
+        {
+            int type = (rx[i] << 8) | rx[i + 1], len = (rx[i + 2] << 8) | rx[i + 3];
+            byte[] value = new byte[Math.Max(0, Math.Min(len, end - i - 4))];
+            Array.Copy(rx, i + 4, value, 0, value.Length);
+            i += 4 + len;
+            string key = ch + ":" + type;
+            if (msgType == 0x0101) // SET: keep it
+            {
+                if ((Paged.Contains(type) || (type == 0x88 && sectored.Contains(ch))) && value.Length >= 2)
+                {
+                    if (value[0] == 0 || !inSectors.ContainsKey(key))
+                        inSectors[key] = new List<byte>();
+                    for (int k = 2; k < value.Length; k++) inSectors[key].Add(value[k]);
+                    if (value[0] >= value[1])
+                        param[key] = inSectors[key].ToArray();
+                }
+                else
+                    param[key] = value;
+            }
+            else if (msgType == 0x0102) // GET: return it, a sector at a time when asked so
+            {
+                byte[] stored;
+                if (!param.TryGetValue(key, out stored))
+                    stored = new byte[0];
+                if (value.Length >= 2)
+                {
+                    int curr = value[0], last = stored.Length == 0 ? 0 : (stored.Length - 1) / SectorLen;
+                    int from = Math.Min(stored.Length, curr * SectorLen), n = Math.Min(SectorLen, stored.Length - from);
+                    byte[] sector = new byte[2 + n];
+                    sector[0] = (byte)curr; sector[1] = (byte)last;
+                    Array.Copy(stored, from, sector, 2, n);
+                    Put(body, type, sector);
+                }
+                else
+                    Put(body, type, stored);
+            }
+            else if (msgType == 0x0106) // TT: the card command is not supported
+            {
+                byte[] notSupported = { 0xFF, value.Length > 0 ? value[0] : (byte)0, 0x01 };
+                Put(body, 0xA0, notSupported);
+                Put(body, 0x88, notSupported);
+            }
+        }
+        if (msgType == 0x0101)
+            Put(body, 0x6000, AckSet);
+        else if (msgType == 0x0103)
+            Put(body, 0x6000, AckScan);
+        else if (msgType == 0x0105)
+        {
+            Put(body, 0x6001, Encoding.Default.GetBytes(status));
+            Put(body, 0x6004, Encoding.Default.GetBytes(status2));
+        }
+        else if (msgType != 0x0102 && msgType != 0x0106)
+            return null;
+        byte[] tx = new byte[7 + body.Count];
+        Array.Copy(rx, tx, 5);
+        tx[5] = (byte)(body.Count >> 8); tx[6] = (byte)body.Count;
+        body.CopyTo(tx, 7);
+        return tx;
+    }
+}
