@@ -403,11 +403,11 @@ namespace AlroNo
                     }
                     set
                     {
-                        // Only a byte is applied reliably. Values of other types are ignored and
-                        // leave the current setting.
+                        // A byte or a one-byte array is applied. Values of other types are ignored
+                        // and leave the current setting.
                         if (value != null && value.GetType().Equals(((byte)0).GetType()))
                             _sendEn = (byte)value;
-                        else if (value != null && value.GetType().Equals(new UInt16[1].GetType()) && ((byte[])value).Length == 1)
+                        else if (value != null && value.GetType().Equals(new byte[1].GetType()) && ((byte[])value).Length == 1)
                             _sendEn = ((byte[])value)[0];
                     }
                 }
@@ -594,7 +594,7 @@ namespace AlroNo
                     // A null value or one of an unrecognised type resizes the port list to zero.
                     if (value != null && value.GetType().Equals(((byte)0).GetType()))
                         num = (byte)value;
-                    else if (value != null && value.GetType().Equals(new UInt16[1].GetType()) && ((byte[])value).Length == 1)
+                    else if (value != null && value.GetType().Equals(new byte[1].GetType()) && ((byte[])value).Length == 1)
                         num = ((byte[])value)[0];
                     else
                         num = 0;
@@ -634,7 +634,7 @@ namespace AlroNo
                     {
                         _SiSend = (byte)value;
                     }
-                    else if (value != null && value.GetType().Equals(new UInt16[1].GetType()) && ((byte[])value).Length == 1)
+                    else if (value != null && value.GetType().Equals(new byte[1].GetType()) && ((byte[])value).Length == 1)
                     {
                         _SiSend = ((byte[])value)[0];
                     }

@@ -1,26 +1,12 @@
 namespace AlroNo
 {
-    using AlroNo.Distributor;
     using AlroNo.SNMP;
-    using AlroNo.xDVBCIv2;
-    using AlroNo.xEncoder.SDI_HDMI;
-    using AlroNo.xEncoder.TVsTANDARD;
-    using AlroNo.xHelp;
-    using AlroNo.xMpegCM3;
-    using AlroNo.xSidevice;
-    using AlroNo.xTISCA_9216_ENCODER;
-    using AlroNo.xTransform;
-    using SlotLicense;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
     using System.Resources;
-    using System.Web.Script.Serialization;
     using System.Windows.Forms;
-    using wfControl.EPG_SCHEDULE;
-    using wfControl.NmsTask.MultiCastToUnicastDST;
-    using wfControl.NmsTask.MultiCastToUnicastSRC;
 
     public partial class FormMain : Form
     {

@@ -1,6 +1,5 @@
 namespace AlroNo
 {
-    using AlroNo.Source;
     using AlroNo.SNMP;
     using AlroNo.SNMP.SOCKET;
     using DVBNM808;
@@ -14,16 +13,7 @@ namespace AlroNo
     using System.Windows.Forms;
     using wfControl;
     using wfControl.Slot.Port;
-    using wfControl.SNMP;
-    using xAvsPlusDec;
-    using xCm3HdDec;
-    using xCm3Pcmcia;
-    using xDNCI_1F;
     using lanteVel;
-    using xDvbCTTB;
-    using xGX3201Dec;
-    using xHdmi2Sdi;
-    using wfCm3Dec01;
 
     public partial class FormMain : Form
     {

@@ -1,14 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Web;
 using System.Text;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using AlroNo.SNMP;
 using AlroNo.iniFile;
-using AlroNo.structure;
-using CM3_AVS_LIB;
 namespace AlroNo
 {
     public partial class FormMain : Form
@@ -179,7 +176,7 @@ namespace AlroNo
                         // Step 3 picks one follow-on path, checked in this order: MPEG-2 encoder
                         // ports, then the DNCI1F mux input, then slot cards. With none of these
                         // present the read ends here.
-                        if (dev.mpeg2env1.portNum > 0)
+                        if ((int)dev.mpeg2env1.portNum > 0)
                         {
                             dev.channel = 0;
                             dev.ParamType = ParamMux_Ch1;

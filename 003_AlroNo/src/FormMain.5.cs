@@ -3,17 +3,8 @@ using System.Text;
 using System.Data;
 using System.Windows.Forms;
 using AlroNo.SNMP;
-using AlroNo.Mpeg2Enc;
-using AlroNo.AvsPlusEncOne;
-using AlroNo.RtspServ;
-using AlroNo.AvsPlusEnc;
-using AlroNo.Mpeg2Dec;
-using AlroNo.Ci;
-using AlroNo.DvbC;
-using AlroNo.DvbS2ASI;
-using AlroNo.Ip;
-using AlroNo.Dekoder;
 using AlroNo.iniFile;
+using SlotLicense;
 
 namespace AlroNo
 {
@@ -200,6 +191,9 @@ namespace AlroNo
                 if (sectorFlag && port < portCount && snmp.currNum < snmp.lastNum)
                 {
                     byte[] aaBuf;
+                    // As for 0x90, 0x94 and 0x95, currNum is the sector just acknowledged, so the
+                    // next one is sent.
+                    snmp.currNum++;
                     byte[] sbuf = ClsSNMP.getSectorOfDatagram(snmp.currNum, out snmp.lastNum, dev.getSlotOutParam(port, outflag));
                     // An empty sector ends the session without a completion message.
                     if (sbuf != null && sbuf.Length > 0)
@@ -207,9 +201,6 @@ namespace AlroNo
                         aaBuf = ClsSNMP.greatDatagram(dev.ParamType, snmp.currNum, snmp.lastNum, sbuf);
                         snmp.socket.TxBuf = ClsSNMP.greatMsgBuf(dev.ProtocolVer, dev.DeviceType, dev.channel,
                                 dev.MsgType, aaBuf);
-                        // Unlike 0x90, 0x94 and 0x95, this branch advances currNum after sending,
-                        // so the check above compares the next sector to send.
-                        snmp.currNum++;
                         messageOut(snmp.socket.ExceptionInfo, MessageBoxIcon.Asterisk, false);
                     }
                     else
@@ -396,7 +387,7 @@ namespace AlroNo
                 snmp.socket.timer++;
                 // The multiply comes before the divide so integer division does not round small
                 // ratios to 0. For example, Maximum 100, timer 3 and TimerMaxVal 10 give 30.
-                toolStripProgressBar1.Value = toolStripProgressBar1.Maximum * snmp.socket.timer / snmp.socket.TimerMaxVal;
+                toolStripProgressBar1.Value = Math.Min(toolStripProgressBar1.Maximum, toolStripProgressBar1.Maximum * snmp.socket.timer / snmp.socket.TimerMaxVal);
                 byte[] msgBuf = snmp.socket.Rxbuf;
                 // A declared length of at least a header at offset 0 means a reply has arrived;
                 // this also resets the timeout counter.
@@ -433,7 +424,7 @@ namespace AlroNo
             else if (dev.MsgType == ClsSNMP.SET_VALUE_MESSAGE)
             {
                 snmp.socket.timer++;
-                toolStripProgressBar1.Value = toolStripProgressBar1.Maximum * snmp.socket.timer / snmp.socket.TimerMaxVal;
+                toolStripProgressBar1.Value = Math.Min(toolStripProgressBar1.Maximum, toolStripProgressBar1.Maximum * snmp.socket.timer / snmp.socket.TimerMaxVal);
                 byte[] msgBuf = snmp.socket.Rxbuf;
                 if (ClsSNMP.getMsgBufLen(msgBuf, 0) >= ClsSNMP.ProtocolHdrLen)
                 {
@@ -466,7 +457,7 @@ namespace AlroNo
             else if (dev.MsgType == ClsSNMP.SCAN_MESSAGE)
             {
                 snmp.socket.timer++;
-                toolStripProgressBar1.Value = toolStripProgressBar1.Maximum * snmp.socket.timer / snmp.socket.TimerMaxVal;
+                toolStripProgressBar1.Value = Math.Min(toolStripProgressBar1.Maximum, toolStripProgressBar1.Maximum * snmp.socket.timer / snmp.socket.TimerMaxVal);
                 byte[] msgBuf = snmp.socket.Rxbuf;
                 if (ClsSNMP.getMsgBufLen(msgBuf, 0) >= ClsSNMP.ProtocolHdrLen)
                 {
@@ -533,7 +524,7 @@ namespace AlroNo
             else if (dev.MsgType == ClsSNMP.TTMSG_MESSAGE)
             {
                 snmp.socket.timer++;
-                toolStripProgressBar1.Value = toolStripProgressBar1.Maximum * snmp.socket.timer / snmp.socket.TimerMaxVal;
+                toolStripProgressBar1.Value = Math.Min(toolStripProgressBar1.Maximum, toolStripProgressBar1.Maximum * snmp.socket.timer / snmp.socket.TimerMaxVal);
                 byte[] msgBuf = snmp.socket.Rxbuf;
                 if (ClsSNMP.getMsgBufLen(msgBuf, 0) >= ClsSNMP.ProtocolHdrLen)
                 {

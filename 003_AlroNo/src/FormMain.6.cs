@@ -2,10 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using AlroNo.slotparams;
 
-using AlroNo.Server;
-using AlroNo.DBMgr;
 using AlroNo.SNMP;
 using AlroNo.iniFile;
 using wfControl;

@@ -4,13 +4,7 @@ using System.Windows.Forms;
 
 using wfControl;
 using AlroNo.SNMP;
-using AlroNo.Myfunction;
-using AlroNo.MsgForm;
-using AlroNo.GDView;
 using AlroNo.iniFile;
-using AlroNo.report;
-using AlroNo.PackSysInfo;
-using AlroNo.user;
 using S_License;
 
 namespace AlroNo

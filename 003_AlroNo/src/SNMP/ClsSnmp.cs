@@ -124,6 +124,22 @@ namespace AlroNo.SNMP
         }
         #endregion
 
+        #region 协议常量
+        public const int ProtocolHdrLen = (int)MsgInfo.HeadLen;
+        public const byte ProtocolVer = 0x01;
+        public const byte slotboardDevID = 0xFF;
+        public const UInt16 SET_VALUE_MESSAGE = (UInt16)messageType.ParamSet;
+        public const UInt16 GET_RESQUST_MESSAGE = (UInt16)messageType.ParamGet;
+        public const UInt16 SCAN_MESSAGE = (UInt16)messageType.SearchTS;
+        public const UInt16 GET_STATUSINFO_MESSAGE = (UInt16)messageType.StatusInfo;
+        public const UInt16 TTMSG_MESSAGE = (UInt16)messageType.TTMsg;
+        public const UInt16 slotCIM = (UInt16)paramType.DNCI1fParam;
+        public const UInt16 slotEN50221CL = (UInt16)paramType.SlotParam;
+        public const UInt16 slotboardRSCMD = (UInt16)paramType.Restart;
+        public const UInt16 slotInputTSList = (UInt16)paramType.AutoTsSearch;
+        public const UInt16 slotInputTSInfo = (UInt16)paramType.ChTsSearch;
+        #endregion
+
         #region 接口相关定义
         public SOCKET.ClsSnmpSocket socket;
         #endregion

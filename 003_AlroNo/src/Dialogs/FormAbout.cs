@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+
+namespace AlroNo
+{
+    /// <summary>
+    /// The program's name and version.
+    /// </summary>
+    public class FormAbout : FormEdit
+    {
+        public FormAbout(string productAndVersion, string iniPath)
+            : base("About")
+        {
+            Label label = new Label();
+            label.AutoSize = true;
+            label.Text = productAndVersion;
+            Add("", label);
+        }
+    }
+}

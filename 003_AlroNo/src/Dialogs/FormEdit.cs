@@ -1,0 +1,82 @@
+using System;
+using System.Net;
+using System.Windows.Forms;
+
+namespace AlroNo
+{
+    /// <summary>
+    /// The plain form of the program's small dialogs: labelled fields above OK and Cancel.
+    /// OK closes the dialog only when Accept() takes the fields.
+    /// </summary>
+    public class FormEdit : Form
+    {
+        private TableLayoutPanel fields = new TableLayoutPanel();
+
+        public FormEdit(string title)
+        {
+            Text = title;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            fields.AutoSize = true;
+            fields.ColumnCount = 2;
+            fields.Dock = DockStyle.Fill;
+            fields.Padding = new Padding(8);
+            Button ok = new Button(), cancel = new Button();
+            ok.Text = "OK";
+            cancel.Text = "Cancel";
+            cancel.DialogResult = DialogResult.Cancel;
+            ok.Click += delegate { if (Accept()) DialogResult = DialogResult.OK; };
+            FlowLayoutPanel buttons = new FlowLayoutPanel();
+            buttons.AutoSize = true;
+            buttons.Dock = DockStyle.Bottom;
+            buttons.FlowDirection = FlowDirection.RightToLeft;
+            buttons.Controls.Add(cancel);
+            buttons.Controls.Add(ok);
+            Controls.Add(fields);
+            Controls.Add(buttons);
+            AcceptButton = ok;
+            CancelButton = cancel;
+        }
+
+        /// <summary>Adds a row: a label and its control.</summary>
+        protected T Add<T>(string label, T control) where T : Control
+        {
+            Label l = new Label();
+            l.Text = label;
+            l.AutoSize = true;
+            l.Anchor = AnchorStyles.Left;
+            if (control is TextBox)
+                control.Width = 240;
+            fields.Controls.Add(l);
+            fields.Controls.Add(control);
+            return control;
+        }
+
+        protected TextBox AddText(string label, string text)
+        {
+            TextBox box = new TextBox();
+            box.Text = text;
+            return Add(label, box);
+        }
+
+        /// <summary>Takes the fields into the dialog's results; false keeps the dialog open.</summary>
+        protected virtual bool Accept()
+        {
+            return true;
+        }
+
+        /// <summary>Reads an address field; a wrong one is reported and gives null.</summary>
+        protected static IPAddress ParseIP(TextBox box)
+        {
+            IPAddress ip;
+            if (IPAddress.TryParse(box.Text.Trim(), out ip))
+                return ip;
+            MessageBox.Show("\"" + box.Text + "\" is not an IP address.");
+            box.Focus();
+            return null;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Text;
+using System.Windows.Forms;
+
+namespace AlroNo
+{
+    /// <summary>
+    /// The device's key logo, as text.
+    /// </summary>
+    public class FormKeyLogo : FormEdit
+    {
+        private TextBox textLogo;
+        public byte[] logo;
+
+        public FormKeyLogo(byte[] keyLogo, string iniPath)
+            : base("LOGO")
+        {
+            textLogo = AddText("Logo", keyLogo == null ? "" : Encoding.Default.GetString(keyLogo));
+        }
+
+        protected override bool Accept()
+        {
+            logo = Encoding.Default.GetBytes(textLogo.Text);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace AlroNo
+{
+    /// <summary>
+    /// Edits a parameter buffer in the project's hex editor: param in, newParam out on OK. The
+    /// plain form of the slot dialogs whose card has no panel of its own.
+    /// </summary>
+    public class FormParamDlg : FormEdit
+    {
+        protected MyControl.HexEditor hexEditor = new MyControl.HexEditor();
+        public byte[] newParam = null;
+
+        public FormParamDlg(string title, byte[] param)
+            : base(title)
+        {
+            hexEditor.buffer = param;
+            Add("", hexEditor);
+        }
+
+        protected override bool Accept()
+        {
+            newParam = hexEditor.buffer;
+            return true;
+        }
+    }
+}

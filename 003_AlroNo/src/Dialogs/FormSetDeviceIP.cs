@@ -1,0 +1,40 @@
+using System.Net;
+using System.Windows.Forms;
+
+namespace AlroNo
+{
+    /// <summary>
+    /// The device's new network address: IP, mask, gateway and, when the device gave one, MAC.
+    /// </summary>
+    public class FormSetDeviceIP : FormEdit
+    {
+        private TextBox textIP, textSubIP, textGateway;
+        private HexEditBox.HexEditBox boxMAC = null;
+        public IPAddress IP, subIP, Gateway;
+        public byte[] MAC;
+
+        public FormSetDeviceIP(IPAddress ip, IPAddress subIP, IPAddress gateway, byte[] mac, string iniPath)
+            : base("Modify Device IP")
+        {
+            textIP = AddText("IP address", ip.ToString());
+            textSubIP = AddText("Subnet mask", subIP.ToString());
+            textGateway = AddText("Gateway", gateway.ToString());
+            if (mac != null)
+            {
+                boxMAC = new HexEditBox.HexEditBox();
+                boxMAC.ByteNum = 6;
+                boxMAC.Bytes = mac;
+                Add("MAC", boxMAC);
+            }
+        }
+
+        protected override bool Accept()
+        {
+            IP = ParseIP(textIP);
+            subIP = IP == null ? null : ParseIP(textSubIP);
+            Gateway = subIP == null ? null : ParseIP(textGateway);
+            MAC = boxMAC == null ? null : boxMAC.Bytes;
+            return Gateway != null;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace AlroNo
+{
+    /// <summary>
+    /// Settings of the H.264 SD Encoder card (port type 10): its parameter bytes in the hex editor.
+    /// </summary>
+    public class FormSlotH264EnSD : FormParamDlg
+    {
+        public FormSlotH264EnSD(string iniPath, byte[] param)
+            : base("H.264 SD Encoder", param)
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace AlroNo
+{
+    /// <summary>
+    /// Settings of the DVB-C Tuner card (port type 8): its parameter bytes in the hex editor.
+    /// </summary>
+    public class FormSlotRevDVBC : FormParamDlg
+    {
+        public FormSlotRevDVBC(string iniPath, byte[] param)
+            : base("DVB-C Tuner", param)
+        {
+        }
+    }
+}
