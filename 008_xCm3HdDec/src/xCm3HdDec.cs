@@ -202,9 +202,9 @@ namespace xCm3HdDec
                                 else if (0xA0 == descriptor.tag)		// DTS
                                 {
                                     if (dgtbAudio.Value == null)
-                                        dgtbAudio.Value = devParam.ts.plist.program[index].stream[idx].pid + "(" + StreamType.GetStreamType((byte)STREAM_TYPE.AUDIO_AC3) + ")";
+                                        dgtbAudio.Value = devParam.ts.plist.program[index].stream[idx].pid + "(" + StreamType.GetStreamType((byte)STREAM_TYPE.AUDIO_DRA) + ")";
                                     else
-                                        dgtbAudio.Value = dgtbAudio.Value + "|" + devParam.ts.plist.program[index].stream[idx].pid + "(" + StreamType.GetStreamType((byte)STREAM_TYPE.AUDIO_AC3) + ")";
+                                        dgtbAudio.Value = dgtbAudio.Value + "|" + devParam.ts.plist.program[index].stream[idx].pid + "(" + StreamType.GetStreamType((byte)STREAM_TYPE.AUDIO_DRA) + ")";
                                 }
                             }
                             break;
@@ -287,7 +287,7 @@ namespace xCm3HdDec
                     }
                 }
 
-                if (vPid == videoPid)
+                if (-1 != progIndex)
                     break;
             }
 
@@ -296,7 +296,8 @@ namespace xCm3HdDec
 
         /// <summary>
         /// Fills the video PID box and the audio PID list. With no program chosen it shows the
-        /// default PIDs; otherwise it shows the chosen program's streams.
+        /// default PIDs; otherwise it shows the chosen program's streams, and the default PID for a
+        /// kind of stream the program lacks.
         /// </summary>
         private void ShowCurrentProgram()
         {
@@ -311,7 +312,7 @@ namespace xCm3HdDec
                 return;
             }
 
-            videoPidVal.Text = "";
+            videoPidVal.Text = vPid.ToString();
             audioPidVal.Items.Clear();
             // Stays -1 until a stream whose PID equals decoderParam.aPid is added. The check after
             // the loop falls back to the first entry.
@@ -362,6 +363,8 @@ namespace xCm3HdDec
                 }
             }
 
+            if (0 == audioPidVal.Items.Count)
+                audioPidVal.Items.Add(aPid);
             if (-1 == audioPidVal.SelectedIndex)
                 audioPidVal.SelectedIndex = 0;
         }

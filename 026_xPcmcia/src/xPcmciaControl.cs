@@ -736,8 +736,8 @@ namespace xPcmcia
             int i = 0;
             Array.Clear(message, 0, message.Length);
             message[i++] = PARAM_CAM_FLAG;
-            message[i++] = (byte)(this.progList.Items.Count >> 8);
-            message[i++] = (byte)(this.progList.Items.Count);
+            message[i++] = (byte)(Math.Min((uint)this.progList.Items.Count, PROGRAM_MAX) >> 8);
+            message[i++] = (byte)(Math.Min((uint)this.progList.Items.Count, PROGRAM_MAX));
 
             ushort serviceId = 0;
             ushort modif_pmtpid = 0;

@@ -42,11 +42,10 @@ namespace xPcmcia
         {
             string str;
 
-            // Passing null as the default means an absent key reaches Trim below; the caller's
-            // defaultValue only covers malformed or unmatched dictionaries.
+            // An absent key comes back as null and is treated as empty.
             str = XcIni.GetString(iniFile, appName, secName, null);
 
-            str = str.Trim();
+            str = (str ?? "").Trim();
             // Besides being too short or unbracketed, a one-character value "{" also fails here,
             // because its first and last characters are the same.
             if (str.Length == 0 || str[0] != dictionaryStartToken || str[str.Length - 1] != dictionaryEndToken)
@@ -86,7 +85,7 @@ namespace xPcmcia
             string str;
             str = XcIni.GetString(iniFile, appName, secName, null);
 
-            str = str.Trim();
+            str = (str ?? "").Trim();
 
             if (str.Length == 0 || str[0] != listStartToken || str[str.Length - 1] != listEndToken)
                 return null;
