@@ -129,12 +129,18 @@ namespace xGX3201Dec
         /// Builds one channel's 14-byte command. The layout is 0xf1, a big-endian length of 11
         /// (bytes 3-13), then the channel, 0, 3, and the program index. After that come the track,
         /// track flag, volume, volume flag, format, aspect and ratio. Returns null while the last
-        /// parse failed.
+        /// parse failed or no program of the channel is selected.
         /// </summary>
         private byte[] CombineDecoderCmd(byte decoderCh)
         {
             byte[] buffer = new byte[0x40];
             ushort num = 0;
+            ListView[] viewArray = new ListView[] { this.ch1Pglist, this.ch2Pglist };
+            // A channel with no program selected (no message yet, or no programs) has no command.
+            if (0 == viewArray[decoderCh].SelectedItems.Count)
+            {
+                return null;
+            }
             if (1 == decoderCh)
             {
                 byte[] numArray = this.param;
@@ -150,7 +156,6 @@ namespace xGX3201Dec
             buffer[3] = decoderCh;
             buffer[4] = 0;
             buffer[5] = 3;
-            ListView[] viewArray = new ListView[] { this.ch1Pglist, this.ch2Pglist };
             // The program byte is the list position, not the displayed program number.
             byte index = (byte) viewArray[decoderCh].Items.IndexOf(viewArray[decoderCh].SelectedItems[0]);
             buffer[6] = index;
