@@ -1416,11 +1416,11 @@ namespace xAvsPlusDec
                 param[pos++] = DECODER_UPDATE_FLAG;
                 if (this.upgradeDecoder1.Checked)
                 {
-                    param[pos] = (byte)ID_DECODER_NUM.DECODER_NUM_0;
+                    param[pos] = (byte)DECODER.DECODER_1;
                 }
                 else
                 {
-                    param[pos] = (byte)ID_DECODER_NUM.DECODER_NUM_1;
+                    param[pos] = (byte)DECODER.DECODER_2;
                 }
             }
             else

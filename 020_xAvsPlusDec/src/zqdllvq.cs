@@ -53,8 +53,10 @@ namespace xAvsPlusDec
         AUDIO_MPEG4 = 17,
         AUDIO_AAC = 15,
         AUDIO_AC3 = 129,
+        AUDIO_DRA = 130,
         USER_DEFINE_STREAM = 6,
-        RESERVED = 255
+        RESERVED = 255,
+        UNKOWN = RESERVED
     }
 
     internal enum TRACK

@@ -31,7 +31,7 @@ namespace Configure
         {
             // AppName {key1:value1, key2:value2}
             string value = xSystem.XcIni.GetString(this.iniFile, appName, secName, null);
-            value = value.Trim();
+            value = (value ?? "").Trim();
             if (value.Length == 0)
             {
                 return defaultValue;
@@ -75,7 +75,7 @@ namespace Configure
         {
             // AppName [tz1, tz2, tz3]
             string value = xSystem.XcIni.GetString(this.iniFile, appName, secName, null);
-            value = value.Trim();
+            value = (value ?? "").Trim();
             if (value.Length == 0)
             {
                 return null;

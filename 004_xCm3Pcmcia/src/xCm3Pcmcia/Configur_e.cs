@@ -81,8 +81,33 @@ namespace xCm3Pcmcia
         /// <summary>
         /// This is set apart from the counted values, so NUM stays 7.
         /// </summary>
-        DVBCTT2 = 0xFF
+        DVBCTT2 = 0xFF,
+        // 无效(旁路)与自动类型在界面代码中的名字
+        BYPASS = INVALID,
+        DEFAULT = DVBCTT2
     };
+
+    /// <summary>
+    /// Tuner type and work mode bytes as the board sends them in the tuner block (search.cs).
+    /// </summary>
+    internal static class DEF
+    {
+        internal static class TUNER_TYPE
+        {
+            public const byte TUNER_DVBS = 0x00;
+            public const byte TUNER_DVBC = 0x01;
+            public const byte TUNER_DVBT2 = 0x02;
+            public const byte TUNER_DTMB = 0x03;
+            public const byte TUNER_ABSS = 0x04;
+            public const byte TUNER_ISDB = 0x05;
+            public const byte TUNER_AUTO = 0xFF;
+        }
+
+        internal static class TUNER_WORK_MODE
+        {
+            public const byte TUNER_MODE_NORMAL = 0x00;
+        }
+    }
 
     //  调制方式
     internal enum MODULATE_e

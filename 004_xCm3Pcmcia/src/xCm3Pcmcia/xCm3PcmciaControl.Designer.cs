@@ -638,6 +638,7 @@ namespace xCm3Pcmcia
             this.tbCam1ProgramNo.Frozen = true;
             this.tbCam1ProgramNo.HeaderText = "节目号";
             this.tbCam1ProgramNo.Name = "tbCam1ProgramNo";
+            this.tbCam1ProgramNo.ReadOnly = true;
             this.tbCam1ProgramNo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.tbCam1ProgramNo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.tbCam1ProgramNo.ToolTipText = "Service id";
@@ -697,6 +698,7 @@ namespace xCm3Pcmcia
             this.tbCam1Pmtpid.DefaultCellStyle = dataGridViewCellStyle11;
             this.tbCam1Pmtpid.HeaderText = "PMT";
             this.tbCam1Pmtpid.Name = "tbCam1Pmtpid";
+            this.tbCam1Pmtpid.ReadOnly = true;
             this.tbCam1Pmtpid.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.tbCam1Pmtpid.ToolTipText = "pmt pid";
             this.tbCam1Pmtpid.Width = 29;
@@ -802,6 +804,7 @@ namespace xCm3Pcmcia
             this.tbCam2ProgramNo.Frozen = true;
             this.tbCam2ProgramNo.HeaderText = "节目号";
             this.tbCam2ProgramNo.Name = "tbCam2ProgramNo";
+            this.tbCam2ProgramNo.ReadOnly = true;
             this.tbCam2ProgramNo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.tbCam2ProgramNo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.tbCam2ProgramNo.ToolTipText = "Service id";
@@ -861,6 +864,7 @@ namespace xCm3Pcmcia
             this.tbCam2Pmtpid.DefaultCellStyle = dataGridViewCellStyle22;
             this.tbCam2Pmtpid.HeaderText = "PMT";
             this.tbCam2Pmtpid.Name = "tbCam2Pmtpid";
+            this.tbCam2Pmtpid.ReadOnly = true;
             this.tbCam2Pmtpid.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.tbCam2Pmtpid.ToolTipText = "pmt pid";
             this.tbCam2Pmtpid.Width = 29;

@@ -354,7 +354,7 @@ namespace xCm3Pcmcia
                 case TUNER_TYPE_e.DVBCTT2:
                     // DVBCTT2 tuners choose cable or terrestrial fields from workMode, which the
                     // type list selection sets.
-                    if (boardParam.tunerParam.tuner[tunerSlot].workMode == (byte)WORK_MODE_e.WORK_MODE_DVBC)
+                    if (boardParam.tunerParam.tuner[tunerSlot].workMode == (byte)TUNER_WORKMODE_e.DVBC)
                     {
                         tunerModulateF22KVal[tunerSlot].Enabled = true;
                         tModulateF22K[tunerSlot].Enabled = true;
@@ -398,7 +398,7 @@ namespace xCm3Pcmcia
                 camSourceVal[camGroup].Items.Add(iniFile.GetString("UI", "InnerTs", null));
             }
 
-            if (boardParam.tsMapParam.tsMap[camGroup].portType == (byte)TS_SOURCE_TYPE_e.ADDIN)
+            if (boardParam.tsMapParam.tsMap[camGroup].portType == (byte)TSSRC_e.ASI)
             {
                 // An ADDIN source sits after the tuner entries, so its list index is portIdx +
                 // sumOfTuner. Example: 2 tuners, portIdx 0 gives index 2.
@@ -468,10 +468,10 @@ namespace xCm3Pcmcia
                             break;
                         case STREAM_TYPE.USER_DEFINE_STREAM:
                             // A user-defined stream is listed as audio only when it carries an
-                            // AC-3, DTS or LPCM descriptor.
+                            // AC-3, E-AC-3 or DRA descriptor.
                             foreach (ClsParseTS.DESCRIPTOR d in boardParam.tsMapParam.tsMap[camGroup].ts.plist.program[prog].stream[stream].descriptor)
                             {
-                                if (d.tag == (byte)DESCRIPTOR_TAG_e.ST_DOLBY_AC3 || d.tag == (byte)DESCRIPTOR_TAG_e.ST_DTS || d.tag == (byte)DESCRIPTOR_TAG_e.ST_LPCM)
+                                if (d.tag == (byte)STREAM_DES_TAG.DESCRIBE_AC3_TAG || d.tag == (byte)STREAM_DES_TAG.DESCRIBE_EAC3_TAG || d.tag == (byte)STREAM_DES_TAG.DESCRIBE_DRA_TAG)
                                 {
                                     if (cell5.Value == null)
                                     {
@@ -610,7 +610,7 @@ namespace xCm3Pcmcia
                         }
                         break;
                     case TUNER_TYPE_e.DVBCTT2:
-                        if (boardParam.tunerParam.tuner[tunerSlot].workMode == (byte)WORK_MODE_e.WORK_MODE_DVBC)
+                        if (boardParam.tunerParam.tuner[tunerSlot].workMode == (byte)TUNER_WORKMODE_e.DVBC)
                         {
                             try
                             {
@@ -646,12 +646,12 @@ namespace xCm3Pcmcia
             {
                 if (tsSourceVal[tsSlot].SelectedIndex == boardParam.tunerParam.sumOfTuner)
                 {
-                    boardParam.tsMapParam.tsMap[tsSlot].portType = (byte)TS_SOURCE_TYPE_e.ADDIN;
+                    boardParam.tsMapParam.tsMap[tsSlot].portType = (byte)TSSRC_e.ASI;
                     boardParam.tsMapParam.tsMap[tsSlot].portIdx = 0;
                 }
                 else
                 {
-                    boardParam.tsMapParam.tsMap[tsSlot].portType = (byte)TS_SOURCE_TYPE_e.TUNER;
+                    boardParam.tsMapParam.tsMap[tsSlot].portType = (byte)TSSRC_e.TUNER;
                     boardParam.tsMapParam.tsMap[tsSlot].portIdx = (byte)tsSourceVal[tsSlot].SelectedIndex;
                 }
             }
