@@ -32,9 +32,8 @@ namespace xDNCI_1F
         {
             //ex: appName: test, secName: dictionary, key: 3, defaultValue: {1:1,3:6,5:9,7:45}
             string value = XcIni.GetString(iniFile, appName, secName, null);
-            value = value.Trim();
-            // An empty value string makes value[0] throw rather than return the default.
-            if (value[0] != dictionaryStartToken || value[value.Length - 1] != dictionaryEndToken)
+            value = (value ?? "").Trim();
+            if (value.Length == 0 || value[0] != dictionaryStartToken || value[value.Length - 1] != dictionaryEndToken)
             {
                 return defaultValue;
             }
@@ -70,8 +69,8 @@ namespace xDNCI_1F
         {
             //ex: appName: test, secName: list, defaultValue: [ddddd ,  fff ddddd , dfdfd, d,fff,]
             string value = XcIni.GetString(iniFile, appName, secName, null);
-            value = value.Trim();
-            if (value[0] != listStartToken || value[value.Length - 1] != listEndToken)
+            value = (value ?? "").Trim();
+            if (value.Length == 0 || value[0] != listStartToken || value[value.Length - 1] != listEndToken)
             {
                 return null;
             }

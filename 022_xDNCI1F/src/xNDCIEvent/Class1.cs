@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ParseTS.Common;
-using ParseTS.UI;
-using ParseTS.ParseTable;
-using ParseTS.Descriptor;
 using xSystem;
 
 namespace xDNCI_1F.xNDCIEvent
