@@ -121,7 +121,7 @@ namespace AlroNo.Tests
             Application.DoEvents();
         }
 
-        private static byte[] Section(byte tableId, ushort idExt, byte[] body)
+        internal static byte[] Section(byte tableId, ushort idExt, byte[] body)
         {
             int len = 5 + body.Length + 4;
             byte[] s = new byte[3 + len];
@@ -135,7 +135,7 @@ namespace AlroNo.Tests
             return s;
         }
 
-        private static byte[] Packet(int pid, byte[] section)
+        internal static byte[] Packet(int pid, byte[] section)
         {
             byte[] p = new byte[188];
             for (int i = 0; i < p.Length; i++)
@@ -149,7 +149,7 @@ namespace AlroNo.Tests
             return p;
         }
 
-        private static byte[] Concat(params byte[][] parts)
+        internal static byte[] Concat(params byte[][] parts)
         {
             var all = new System.Collections.Generic.List<byte>();
             foreach (byte[] part in parts)
