@@ -90,12 +90,12 @@ namespace xDNCI_1F
                 items.Add(s);
         }
 
-        private static void Select(ComboBox c, uint value)
+        private static void SetIndex(ComboBox c, uint value)
         {
             c.SelectedIndex = value < c.Items.Count ? (int)value : -1;
         }
 
-        private static uint Selected(ComboBox c, uint value)
+        private static uint GetIndex(ComboBox c, uint value)
         {
             return c.SelectedIndex < 0 ? value : (uint)c.SelectedIndex;
         }
@@ -105,16 +105,16 @@ namespace xDNCI_1F
             DNCITuner t = param.tuner;
             string type = ((DNCI_TUNER_e)t.type).ToString();
             tunerTypeVal.Text = file == null ? type : file.GetDictionaryString(section, "tunerTypeVal", t.type.ToString(), type);
-            Select(tsSrcVal, param.tsSrc.port);
-            Select(workModeVal, t.workMode);
+            SetIndex(tsSrcVal, param.tsSrc.port);
+            SetIndex(workModeVal, t.workMode);
             frequencyVal.Value = t.freq;
             // The DVB-C/T/T2 tuner carries symbol rate and bandwidth in 16 bits.
             symbolRateVal.Maximum = bandWidthVal.Maximum = t.type == (byte)DNCI_TUNER_e.DNCI_TUENR_DVBCTT2 ? ushort.MaxValue : uint.MaxValue;
             symbolRateVal.Value = t.dvbsAbss != null ? t.dvbsAbss.symbolRate : t.dvbc != null ? t.dvbc.symbolRate : 0;
             bandWidthVal.Value = t.dvbtt2Dtmb != null ? t.dvbtt2Dtmb.bandWidth : 0;
-            Select(modulationVal, t.dvbc != null ? t.dvbc.modulation : 0);
-            Select(f22kVal, t.dvbsAbss != null ? t.dvbsAbss.f22k : 0u);
-            Select(polarityVal, t.dvbsAbss != null ? t.dvbsAbss.pol : 0u);
+            SetIndex(modulationVal, t.dvbc != null ? t.dvbc.modulation : 0);
+            SetIndex(f22kVal, t.dvbsAbss != null ? t.dvbsAbss.f22k : 0u);
+            SetIndex(polarityVal, t.dvbsAbss != null ? t.dvbsAbss.pol : 0u);
             lnbFrequencyVal.Value = t.dvbsAbss != null ? t.dvbsAbss.lnbFreq : 0;
             ShowFields();
         }
@@ -138,21 +138,21 @@ namespace xDNCI_1F
         private void ApplyTuner()
         {
             DNCITuner t = param.tuner;
-            param.tsSrc.port = (byte)Selected(tsSrcVal, param.tsSrc.port);
+            param.tsSrc.port = (byte)GetIndex(tsSrcVal, param.tsSrc.port);
             t.freq = (uint)frequencyVal.Value;
             if (t.type == (byte)DNCI_TUNER_e.DNCI_TUENR_DVBCTT2)
-                t.workMode = (byte)Selected(workModeVal, t.workMode);
+                t.workMode = (byte)GetIndex(workModeVal, t.workMode);
             if (t.dvbsAbss != null)
             {
                 t.dvbsAbss.symbolRate = (uint)symbolRateVal.Value;
-                t.dvbsAbss.f22k = (byte)Selected(f22kVal, t.dvbsAbss.f22k);
-                t.dvbsAbss.pol = (byte)Selected(polarityVal, t.dvbsAbss.pol);
+                t.dvbsAbss.f22k = (byte)GetIndex(f22kVal, t.dvbsAbss.f22k);
+                t.dvbsAbss.pol = (byte)GetIndex(polarityVal, t.dvbsAbss.pol);
                 t.dvbsAbss.lnbFreq = (uint)lnbFrequencyVal.Value;
             }
             if (t.dvbc != null)
             {
                 t.dvbc.symbolRate = (uint)symbolRateVal.Value;
-                t.dvbc.modulation = Selected(modulationVal, t.dvbc.modulation);
+                t.dvbc.modulation = GetIndex(modulationVal, t.dvbc.modulation);
             }
             if (t.dvbtt2Dtmb != null)
                 t.dvbtt2Dtmb.bandWidth = (uint)bandWidthVal.Value;
