@@ -55,7 +55,7 @@ namespace AlroNo
                 imageListDev.Images.Add(new Bitmap(16, 16));
             modulePages = new TabPage[] { tabPageSlot, tabPageStatus, tabPageMux, tabPageScrambler, tabPageQAM, tabPageIPoTS,
                 tabPageSPTS, tabPageAvsEnc, tabPageMPEG2EnV1, tabPageCI, tabPageDNZ_4AS };
-            currPath = Application.StartupPath;
+            currPath = AppDomain.CurrentDomain.BaseDirectory;
             xIni = new ClsFenbenoIni(System.IO.Path.Combine(currPath, "AlroNo.ini"));
             snmp = new ClsSNMP(10000);
             if (xIni.GetInt("Device", "Port") > 0)

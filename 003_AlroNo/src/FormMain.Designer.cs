@@ -178,7 +178,7 @@ namespace AlroNo
             this.settingToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.menuStripMain.Location = new System.Drawing.Point(0, 0);
-            this.menuStripMain.Size = new System.Drawing.Size(1264, 24);
+            this.menuStripMain.Size = new System.Drawing.Size(1100, 24);
             this.menuStripMain.Name = "menuStripMain";
             // 
             // fToolStripMenuItem
@@ -385,7 +385,7 @@ namespace AlroNo
             this.flowLayoutPanelToolbars.AutoSize = true;
             this.flowLayoutPanelToolbars.Dock = System.Windows.Forms.DockStyle.Top;
             this.flowLayoutPanelToolbars.Location = new System.Drawing.Point(0, 24);
-            this.flowLayoutPanelToolbars.Size = new System.Drawing.Size(1264, 25);
+            this.flowLayoutPanelToolbars.Size = new System.Drawing.Size(1100, 25);
             this.flowLayoutPanelToolbars.Name = "flowLayoutPanelToolbars";
             // 
             // toolStripFile
@@ -545,8 +545,8 @@ namespace AlroNo
             this.toolStripStatusLabelCurrDevice,
             this.toolStripStatusLabelDevInfo,
             this.toolStripProgressBar1});
-            this.statusStripMain.Location = new System.Drawing.Point(0, 739);
-            this.statusStripMain.Size = new System.Drawing.Size(1264, 22);
+            this.statusStripMain.Location = new System.Drawing.Point(0, 678);
+            this.statusStripMain.Size = new System.Drawing.Size(1100, 22);
             this.statusStripMain.Name = "statusStripMain";
             // 
             // toolStripStatusLabelCurrDevice
@@ -558,7 +558,7 @@ namespace AlroNo
             // toolStripStatusLabelDevInfo
             // 
             this.toolStripStatusLabelDevInfo.Spring = true;
-            this.toolStripStatusLabelDevInfo.Size = new System.Drawing.Size(1000, 17);
+            this.toolStripStatusLabelDevInfo.Size = new System.Drawing.Size(836, 17);
             this.toolStripStatusLabelDevInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.toolStripStatusLabelDevInfo.Name = "toolStripStatusLabelDevInfo";
             // 
@@ -575,15 +575,15 @@ namespace AlroNo
             this.treeViewDevList.ImageList = this.imageListDev;
             this.treeViewDevList.Location = new System.Drawing.Point(0, 49);
             this.treeViewDevList.SelectedImageIndex = 0;
-            this.treeViewDevList.Size = new System.Drawing.Size(200, 580);
+            this.treeViewDevList.Size = new System.Drawing.Size(180, 519);
             this.treeViewDevList.Name = "treeViewDevList";
             this.treeViewDevList.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeViewDevList_BeforeSelect);
             this.treeViewDevList.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewDevList_AfterSelect);
             // 
             // splitterDevList
             // 
-            this.splitterDevList.Location = new System.Drawing.Point(200, 49);
-            this.splitterDevList.Size = new System.Drawing.Size(3, 580);
+            this.splitterDevList.Location = new System.Drawing.Point(180, 49);
+            this.splitterDevList.Size = new System.Drawing.Size(3, 519);
             this.splitterDevList.Name = "splitterDevList";
             // 
             // listViewMessage
@@ -592,8 +592,8 @@ namespace AlroNo
             this.columnHeaderMessage});
             this.listViewMessage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.listViewMessage.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
-            this.listViewMessage.Location = new System.Drawing.Point(0, 629);
-            this.listViewMessage.Size = new System.Drawing.Size(1264, 110);
+            this.listViewMessage.Location = new System.Drawing.Point(0, 568);
+            this.listViewMessage.Size = new System.Drawing.Size(1100, 110);
             this.listViewMessage.View = System.Windows.Forms.View.Details;
             this.listViewMessage.Name = "listViewMessage";
             // 
@@ -612,9 +612,9 @@ namespace AlroNo
             this.tabControlModule.Controls.Add(this.tabPageDNZ_4AS);
             this.tabControlModule.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlModule.ImageList = this.imageListDev;
-            this.tabControlModule.Location = new System.Drawing.Point(203, 49);
+            this.tabControlModule.Location = new System.Drawing.Point(183, 49);
             this.tabControlModule.SelectedIndex = 0;
-            this.tabControlModule.Size = new System.Drawing.Size(1061, 580);
+            this.tabControlModule.Size = new System.Drawing.Size(917, 519);
             this.tabControlModule.Name = "tabControlModule";
             this.tabControlModule.SelectedIndexChanged += new System.EventHandler(this.tabControlModule_SelectedIndexChanged);
             // 
@@ -646,7 +646,7 @@ namespace AlroNo
             this.tabPageSlot.ImageIndex = 4;
             this.tabPageSlot.Location = new System.Drawing.Point(4, 23);
             this.tabPageSlot.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageSlot.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageSlot.Size = new System.Drawing.Size(909, 493);
             this.tabPageSlot.Text = "Device";
             this.tabPageSlot.UseVisualStyleBackColor = true;
             this.tabPageSlot.Name = "tabPageSlot";
@@ -657,7 +657,7 @@ namespace AlroNo
             this.buttonSlotMainBoardStatus.ImageIndex = 3;
             this.buttonSlotMainBoardStatus.ImageList = this.imageListDev;
             this.buttonSlotMainBoardStatus.Location = new System.Drawing.Point(12, 12);
-            this.buttonSlotMainBoardStatus.Size = new System.Drawing.Size(125, 45);
+            this.buttonSlotMainBoardStatus.Size = new System.Drawing.Size(105, 45);
             this.buttonSlotMainBoardStatus.Name = "buttonSlotMainBoardStatus";
             this.buttonSlotMainBoardStatus.Click += new System.EventHandler(this.buttonSlotMainBoard_Click);
             // 
@@ -666,8 +666,8 @@ namespace AlroNo
             this.buttonSlotMainBoardASI.BackColor = System.Drawing.Color.Silver;
             this.buttonSlotMainBoardASI.ImageIndex = 2;
             this.buttonSlotMainBoardASI.ImageList = this.imageListDev;
-            this.buttonSlotMainBoardASI.Location = new System.Drawing.Point(142, 12);
-            this.buttonSlotMainBoardASI.Size = new System.Drawing.Size(125, 45);
+            this.buttonSlotMainBoardASI.Location = new System.Drawing.Point(122, 12);
+            this.buttonSlotMainBoardASI.Size = new System.Drawing.Size(105, 45);
             this.buttonSlotMainBoardASI.Name = "buttonSlotMainBoardASI";
             this.buttonSlotMainBoardASI.Click += new System.EventHandler(this.buttonSlotMainBoard_Click);
             // 
@@ -676,8 +676,8 @@ namespace AlroNo
             this.buttonSlotMainBoardMux.BackColor = System.Drawing.Color.Silver;
             this.buttonSlotMainBoardMux.ImageIndex = 6;
             this.buttonSlotMainBoardMux.ImageList = this.imageListDev;
-            this.buttonSlotMainBoardMux.Location = new System.Drawing.Point(272, 12);
-            this.buttonSlotMainBoardMux.Size = new System.Drawing.Size(125, 45);
+            this.buttonSlotMainBoardMux.Location = new System.Drawing.Point(232, 12);
+            this.buttonSlotMainBoardMux.Size = new System.Drawing.Size(105, 45);
             this.buttonSlotMainBoardMux.Name = "buttonSlotMainBoardMux";
             this.buttonSlotMainBoardMux.Click += new System.EventHandler(this.buttonSlotMainBoard_Click);
             // 
@@ -686,8 +686,8 @@ namespace AlroNo
             this.buttonSlotMainBoardScrambler.BackColor = System.Drawing.Color.Silver;
             this.buttonSlotMainBoardScrambler.ImageIndex = 7;
             this.buttonSlotMainBoardScrambler.ImageList = this.imageListDev;
-            this.buttonSlotMainBoardScrambler.Location = new System.Drawing.Point(402, 12);
-            this.buttonSlotMainBoardScrambler.Size = new System.Drawing.Size(125, 45);
+            this.buttonSlotMainBoardScrambler.Location = new System.Drawing.Point(342, 12);
+            this.buttonSlotMainBoardScrambler.Size = new System.Drawing.Size(105, 45);
             this.buttonSlotMainBoardScrambler.Name = "buttonSlotMainBoardScrambler";
             this.buttonSlotMainBoardScrambler.Click += new System.EventHandler(this.buttonSlotMainBoard_Click);
             // 
@@ -696,8 +696,8 @@ namespace AlroNo
             this.buttonSlotMainBoardQAM.BackColor = System.Drawing.Color.Silver;
             this.buttonSlotMainBoardQAM.ImageIndex = 8;
             this.buttonSlotMainBoardQAM.ImageList = this.imageListDev;
-            this.buttonSlotMainBoardQAM.Location = new System.Drawing.Point(532, 12);
-            this.buttonSlotMainBoardQAM.Size = new System.Drawing.Size(125, 45);
+            this.buttonSlotMainBoardQAM.Location = new System.Drawing.Point(452, 12);
+            this.buttonSlotMainBoardQAM.Size = new System.Drawing.Size(105, 45);
             this.buttonSlotMainBoardQAM.Name = "buttonSlotMainBoardQAM";
             this.buttonSlotMainBoardQAM.Click += new System.EventHandler(this.buttonSlotMainBoard_Click);
             // 
@@ -706,8 +706,8 @@ namespace AlroNo
             this.buttonSlotIPoTS_Receive.BackColor = System.Drawing.Color.Silver;
             this.buttonSlotIPoTS_Receive.ImageIndex = 10;
             this.buttonSlotIPoTS_Receive.ImageList = this.imageListDev;
-            this.buttonSlotIPoTS_Receive.Location = new System.Drawing.Point(662, 12);
-            this.buttonSlotIPoTS_Receive.Size = new System.Drawing.Size(125, 45);
+            this.buttonSlotIPoTS_Receive.Location = new System.Drawing.Point(562, 12);
+            this.buttonSlotIPoTS_Receive.Size = new System.Drawing.Size(105, 45);
             this.buttonSlotIPoTS_Receive.Name = "buttonSlotIPoTS_Receive";
             this.buttonSlotIPoTS_Receive.Click += new System.EventHandler(this.buttonSlotMainBoard_Click);
             // 
@@ -716,8 +716,8 @@ namespace AlroNo
             this.buttonSlotMainBoardIPoTS_Send.BackColor = System.Drawing.Color.Silver;
             this.buttonSlotMainBoardIPoTS_Send.ImageIndex = 11;
             this.buttonSlotMainBoardIPoTS_Send.ImageList = this.imageListDev;
-            this.buttonSlotMainBoardIPoTS_Send.Location = new System.Drawing.Point(792, 12);
-            this.buttonSlotMainBoardIPoTS_Send.Size = new System.Drawing.Size(125, 45);
+            this.buttonSlotMainBoardIPoTS_Send.Location = new System.Drawing.Point(672, 12);
+            this.buttonSlotMainBoardIPoTS_Send.Size = new System.Drawing.Size(105, 45);
             this.buttonSlotMainBoardIPoTS_Send.Name = "buttonSlotMainBoardIPoTS_Send";
             this.buttonSlotMainBoardIPoTS_Send.Click += new System.EventHandler(this.buttonSlotMainBoard_Click);
             // 
@@ -726,7 +726,7 @@ namespace AlroNo
             this.buttonSlot1_1.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot1_1.Enabled = false;
             this.buttonSlot1_1.Location = new System.Drawing.Point(12, 75);
-            this.buttonSlot1_1.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot1_1.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot1_1.Name = "buttonSlot1_1";
             this.buttonSlot1_1.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -735,7 +735,7 @@ namespace AlroNo
             this.buttonSlot1_2.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot1_2.Enabled = false;
             this.buttonSlot1_2.Location = new System.Drawing.Point(12, 130);
-            this.buttonSlot1_2.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot1_2.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot1_2.Name = "buttonSlot1_2";
             this.buttonSlot1_2.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -743,8 +743,8 @@ namespace AlroNo
             // 
             this.buttonSlot2_1.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot2_1.Enabled = false;
-            this.buttonSlot2_1.Location = new System.Drawing.Point(142, 75);
-            this.buttonSlot2_1.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot2_1.Location = new System.Drawing.Point(122, 75);
+            this.buttonSlot2_1.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot2_1.Name = "buttonSlot2_1";
             this.buttonSlot2_1.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -752,8 +752,8 @@ namespace AlroNo
             // 
             this.buttonSlot2_2.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot2_2.Enabled = false;
-            this.buttonSlot2_2.Location = new System.Drawing.Point(142, 130);
-            this.buttonSlot2_2.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot2_2.Location = new System.Drawing.Point(122, 130);
+            this.buttonSlot2_2.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot2_2.Name = "buttonSlot2_2";
             this.buttonSlot2_2.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -761,8 +761,8 @@ namespace AlroNo
             // 
             this.buttonSlot3_1.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot3_1.Enabled = false;
-            this.buttonSlot3_1.Location = new System.Drawing.Point(272, 75);
-            this.buttonSlot3_1.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot3_1.Location = new System.Drawing.Point(232, 75);
+            this.buttonSlot3_1.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot3_1.Name = "buttonSlot3_1";
             this.buttonSlot3_1.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -770,8 +770,8 @@ namespace AlroNo
             // 
             this.buttonSlot3_2.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot3_2.Enabled = false;
-            this.buttonSlot3_2.Location = new System.Drawing.Point(272, 130);
-            this.buttonSlot3_2.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot3_2.Location = new System.Drawing.Point(232, 130);
+            this.buttonSlot3_2.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot3_2.Name = "buttonSlot3_2";
             this.buttonSlot3_2.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -779,8 +779,8 @@ namespace AlroNo
             // 
             this.buttonSlot4_1.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot4_1.Enabled = false;
-            this.buttonSlot4_1.Location = new System.Drawing.Point(402, 75);
-            this.buttonSlot4_1.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot4_1.Location = new System.Drawing.Point(342, 75);
+            this.buttonSlot4_1.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot4_1.Name = "buttonSlot4_1";
             this.buttonSlot4_1.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -788,8 +788,8 @@ namespace AlroNo
             // 
             this.buttonSlot4_2.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot4_2.Enabled = false;
-            this.buttonSlot4_2.Location = new System.Drawing.Point(402, 130);
-            this.buttonSlot4_2.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot4_2.Location = new System.Drawing.Point(342, 130);
+            this.buttonSlot4_2.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot4_2.Name = "buttonSlot4_2";
             this.buttonSlot4_2.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -797,8 +797,8 @@ namespace AlroNo
             // 
             this.buttonSlot5_1.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot5_1.Enabled = false;
-            this.buttonSlot5_1.Location = new System.Drawing.Point(532, 75);
-            this.buttonSlot5_1.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot5_1.Location = new System.Drawing.Point(452, 75);
+            this.buttonSlot5_1.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot5_1.Name = "buttonSlot5_1";
             this.buttonSlot5_1.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -806,8 +806,8 @@ namespace AlroNo
             // 
             this.buttonSlot5_2.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot5_2.Enabled = false;
-            this.buttonSlot5_2.Location = new System.Drawing.Point(532, 130);
-            this.buttonSlot5_2.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot5_2.Location = new System.Drawing.Point(452, 130);
+            this.buttonSlot5_2.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot5_2.Name = "buttonSlot5_2";
             this.buttonSlot5_2.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -815,8 +815,8 @@ namespace AlroNo
             // 
             this.buttonSlot6_1.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot6_1.Enabled = false;
-            this.buttonSlot6_1.Location = new System.Drawing.Point(662, 75);
-            this.buttonSlot6_1.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot6_1.Location = new System.Drawing.Point(562, 75);
+            this.buttonSlot6_1.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot6_1.Name = "buttonSlot6_1";
             this.buttonSlot6_1.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -824,8 +824,8 @@ namespace AlroNo
             // 
             this.buttonSlot6_2.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot6_2.Enabled = false;
-            this.buttonSlot6_2.Location = new System.Drawing.Point(662, 130);
-            this.buttonSlot6_2.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot6_2.Location = new System.Drawing.Point(562, 130);
+            this.buttonSlot6_2.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot6_2.Name = "buttonSlot6_2";
             this.buttonSlot6_2.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -833,8 +833,8 @@ namespace AlroNo
             // 
             this.buttonSlot7_1.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot7_1.Enabled = false;
-            this.buttonSlot7_1.Location = new System.Drawing.Point(792, 75);
-            this.buttonSlot7_1.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot7_1.Location = new System.Drawing.Point(672, 75);
+            this.buttonSlot7_1.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot7_1.Name = "buttonSlot7_1";
             this.buttonSlot7_1.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -842,8 +842,8 @@ namespace AlroNo
             // 
             this.buttonSlot7_2.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot7_2.Enabled = false;
-            this.buttonSlot7_2.Location = new System.Drawing.Point(792, 130);
-            this.buttonSlot7_2.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot7_2.Location = new System.Drawing.Point(672, 130);
+            this.buttonSlot7_2.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot7_2.Name = "buttonSlot7_2";
             this.buttonSlot7_2.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -851,8 +851,8 @@ namespace AlroNo
             // 
             this.buttonSlot8_1.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot8_1.Enabled = false;
-            this.buttonSlot8_1.Location = new System.Drawing.Point(922, 75);
-            this.buttonSlot8_1.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot8_1.Location = new System.Drawing.Point(782, 75);
+            this.buttonSlot8_1.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot8_1.Name = "buttonSlot8_1";
             this.buttonSlot8_1.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -860,8 +860,8 @@ namespace AlroNo
             // 
             this.buttonSlot8_2.BackColor = System.Drawing.Color.Silver;
             this.buttonSlot8_2.Enabled = false;
-            this.buttonSlot8_2.Location = new System.Drawing.Point(922, 130);
-            this.buttonSlot8_2.Size = new System.Drawing.Size(125, 50);
+            this.buttonSlot8_2.Location = new System.Drawing.Point(782, 130);
+            this.buttonSlot8_2.Size = new System.Drawing.Size(105, 50);
             this.buttonSlot8_2.Name = "buttonSlot8_2";
             this.buttonSlot8_2.Click += new System.EventHandler(this.buttonSlotx_x_Click);
             // 
@@ -872,7 +872,7 @@ namespace AlroNo
             this.tabPageStatus.ImageIndex = 3;
             this.tabPageStatus.Location = new System.Drawing.Point(4, 23);
             this.tabPageStatus.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageStatus.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageStatus.Size = new System.Drawing.Size(909, 493);
             this.tabPageStatus.Text = "Status";
             this.tabPageStatus.UseVisualStyleBackColor = true;
             this.tabPageStatus.Name = "tabPageStatus";
@@ -899,7 +899,7 @@ namespace AlroNo
             this.tabPageMux.ImageIndex = 6;
             this.tabPageMux.Location = new System.Drawing.Point(4, 23);
             this.tabPageMux.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageMux.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageMux.Size = new System.Drawing.Size(909, 493);
             this.tabPageMux.Text = "Mux";
             this.tabPageMux.UseVisualStyleBackColor = true;
             this.tabPageMux.Name = "tabPageMux";
@@ -917,7 +917,7 @@ namespace AlroNo
             this.tabPageScrambler.ImageIndex = 7;
             this.tabPageScrambler.Location = new System.Drawing.Point(4, 23);
             this.tabPageScrambler.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageScrambler.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageScrambler.Size = new System.Drawing.Size(909, 493);
             this.tabPageScrambler.Text = "Scrambler";
             this.tabPageScrambler.UseVisualStyleBackColor = true;
             this.tabPageScrambler.Name = "tabPageScrambler";
@@ -935,7 +935,7 @@ namespace AlroNo
             this.tabPageQAM.ImageIndex = 8;
             this.tabPageQAM.Location = new System.Drawing.Point(4, 23);
             this.tabPageQAM.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageQAM.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageQAM.Size = new System.Drawing.Size(909, 493);
             this.tabPageQAM.Text = "QAM";
             this.tabPageQAM.UseVisualStyleBackColor = true;
             this.tabPageQAM.Name = "tabPageQAM";
@@ -954,7 +954,7 @@ namespace AlroNo
             this.tabPageIPoTS.ImageIndex = 9;
             this.tabPageIPoTS.Location = new System.Drawing.Point(4, 23);
             this.tabPageIPoTS.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageIPoTS.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageIPoTS.Size = new System.Drawing.Size(909, 493);
             this.tabPageIPoTS.Text = "IPoTS";
             this.tabPageIPoTS.UseVisualStyleBackColor = true;
             this.tabPageIPoTS.Name = "tabPageIPoTS";
@@ -979,7 +979,7 @@ namespace AlroNo
             this.tabPageSPTS.ImageIndex = 14;
             this.tabPageSPTS.Location = new System.Drawing.Point(4, 23);
             this.tabPageSPTS.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageSPTS.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageSPTS.Size = new System.Drawing.Size(909, 493);
             this.tabPageSPTS.Text = "SPTS";
             this.tabPageSPTS.UseVisualStyleBackColor = true;
             this.tabPageSPTS.Name = "tabPageSPTS";
@@ -998,7 +998,7 @@ namespace AlroNo
             this.tabPageAvsEnc.ImageIndex = 15;
             this.tabPageAvsEnc.Location = new System.Drawing.Point(4, 23);
             this.tabPageAvsEnc.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageAvsEnc.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageAvsEnc.Size = new System.Drawing.Size(909, 493);
             this.tabPageAvsEnc.Text = "AVS Encoder";
             this.tabPageAvsEnc.UseVisualStyleBackColor = true;
             this.tabPageAvsEnc.Name = "tabPageAvsEnc";
@@ -1023,7 +1023,7 @@ namespace AlroNo
             this.tabPageMPEG2EnV1.ImageIndex = 5;
             this.tabPageMPEG2EnV1.Location = new System.Drawing.Point(4, 23);
             this.tabPageMPEG2EnV1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageMPEG2EnV1.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageMPEG2EnV1.Size = new System.Drawing.Size(909, 493);
             this.tabPageMPEG2EnV1.Text = "MPEG-2 Encoder";
             this.tabPageMPEG2EnV1.UseVisualStyleBackColor = true;
             this.tabPageMPEG2EnV1.Name = "tabPageMPEG2EnV1";
@@ -1041,7 +1041,7 @@ namespace AlroNo
             this.tabPageCI.ImageIndex = 13;
             this.tabPageCI.Location = new System.Drawing.Point(4, 23);
             this.tabPageCI.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageCI.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageCI.Size = new System.Drawing.Size(909, 493);
             this.tabPageCI.Text = "CI";
             this.tabPageCI.UseVisualStyleBackColor = true;
             this.tabPageCI.Name = "tabPageCI";
@@ -1059,7 +1059,7 @@ namespace AlroNo
             this.tabPageDNZ_4AS.ImageIndex = 12;
             this.tabPageDNZ_4AS.Location = new System.Drawing.Point(4, 23);
             this.tabPageDNZ_4AS.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageDNZ_4AS.Size = new System.Drawing.Size(1053, 395);
+            this.tabPageDNZ_4AS.Size = new System.Drawing.Size(909, 493);
             this.tabPageDNZ_4AS.Text = "DNZ-4AS";
             this.tabPageDNZ_4AS.UseVisualStyleBackColor = true;
             this.tabPageDNZ_4AS.Name = "tabPageDNZ_4AS";
@@ -1081,7 +1081,7 @@ namespace AlroNo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1264, 761);
+            this.ClientSize = new System.Drawing.Size(1100, 700);
             this.Controls.Add(this.tabControlModule);
             this.Controls.Add(this.splitterDevList);
             this.Controls.Add(this.treeViewDevList);
