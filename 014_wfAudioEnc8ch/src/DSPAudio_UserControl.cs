@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using DSPAudio_IniFile;
+using GarviRix;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 
@@ -63,7 +63,7 @@ namespace wfAudioEnc8ch
                     return;
                 }
 
-                DSPAudio_ClsIni _ini = new DSPAudio_ClsIni(value);
+                DRAMEVAN_ClsIni _ini = new DRAMEVAN_ClsIni(value);
                 groupBox1.Text = _ini.GetString("FormAudio8ch", "Audio8ch.title");
                 groupBox_global.Text = _ini.GetString("FormAudio8ch", "Audio8ch.titleGlobal");
                 label_encdode1.Text = _ini.GetString("FormAudio8ch", "Audio8ch.enccode");
@@ -180,7 +180,7 @@ namespace wfAudioEnc8ch
         /// </summary>
         private void Initialize_ENC8CH(byte[] RxMsgBuf)
         {
-            DSPAudio_ClsIni myDspAudioIni;
+            DRAMEVAN_ClsIni myDspAudioIni;
 
             // Byte 1 is a bit mask of the fields the device lets the user edit. Bit 0 is encode
             // code, bit 1 sample, bit 2 sound mode, bit 3 the eight bit rates and bit 4 the eight
@@ -220,10 +220,10 @@ namespace wfAudioEnc8ch
                 comboBoxEx_audioRate2.Enabled = false;
                 comboBoxEx_audioRate3.Enabled = false;
                 comboBoxEx_audioRate4.Enabled = false;
-                comboBoxEx_audioRate5.Enabled = true;
-                comboBoxEx_audioRate6.Enabled = true;
-                comboBoxEx_audioRate7.Enabled = true;
-                comboBoxEx_audioRate8.Enabled = true;
+                comboBoxEx_audioRate5.Enabled = false;
+                comboBoxEx_audioRate6.Enabled = false;
+                comboBoxEx_audioRate7.Enabled = false;
+                comboBoxEx_audioRate8.Enabled = false;
             }
 
             //音量
@@ -244,10 +244,10 @@ namespace wfAudioEnc8ch
                 numericUpDown_Volume_Adjust2.Enabled = false;
                 numericUpDown_Volume_Adjust3.Enabled = false;
                 numericUpDown_Volume_Adjust4.Enabled = false;
-                numericUpDown_Volume_Adjust5.Enabled = true;
-                numericUpDown_Volume_Adjust6.Enabled = true; 
-                numericUpDown_Volume_Adjust7.Enabled = true;
-                numericUpDown_Volume_Adjust8.Enabled = true;
+                numericUpDown_Volume_Adjust5.Enabled = false;
+                numericUpDown_Volume_Adjust6.Enabled = false; 
+                numericUpDown_Volume_Adjust7.Enabled = false;
+                numericUpDown_Volume_Adjust8.Enabled = false;
             }
 
 
@@ -264,7 +264,7 @@ namespace wfAudioEnc8ch
                     return;
                 }
 
-                myDspAudioIni = new DSPAudio_ClsIni (myInifile);
+                myDspAudioIni = new DRAMEVAN_ClsIni (myInifile);
 
                 string[] opts;
                 int[] vals;
@@ -293,7 +293,7 @@ namespace wfAudioEnc8ch
                     return;
                 }
 
-                myDspAudioIni = new DSPAudio_ClsIni(myInifile);
+                myDspAudioIni = new DRAMEVAN_ClsIni(myInifile);
 
                 string[] opts;
                 int[] vals;
@@ -491,17 +491,20 @@ namespace wfAudioEnc8ch
             m_val[6] = (byte)idx;
 
             //sample
+            idx = 0;
             if (comboBoxEx_sample1.Enabled && comboBoxEx_sample1.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx_sample1.SelectedItem).Tag;
             m_val[7] = (byte)idx;
 
             //sound mode
+            idx = 0;
             if (comboBoxEx1_SoundMode.Enabled && comboBoxEx1_SoundMode.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx1_SoundMode.SelectedItem).Tag;
             m_val[8] = (byte)idx;
 
             //audio 1
             //audio 码率
+            idx = 0;
             if (comboBoxEx_audioRate1.Enabled && comboBoxEx_audioRate1.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx_audioRate1.SelectedItem).Tag;
             m_val[9] = (byte)idx;
@@ -515,6 +518,7 @@ namespace wfAudioEnc8ch
 
 
             //audio 2
+            idx = 0;
             if (comboBoxEx_audioRate2.Enabled && comboBoxEx_audioRate2.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx_audioRate2.SelectedItem).Tag;
             m_val[11] = (byte)idx;
@@ -526,6 +530,7 @@ namespace wfAudioEnc8ch
             }
 
             //audio 3
+            idx = 0;
             if (comboBoxEx_audioRate3.Enabled && comboBoxEx_audioRate3.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx_audioRate3.SelectedItem).Tag;
             m_val[13] = (byte)idx;
@@ -537,6 +542,7 @@ namespace wfAudioEnc8ch
             }
 
             //audio 4
+            idx = 0;
             if (comboBoxEx_audioRate4.Enabled && comboBoxEx_audioRate4.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx_audioRate4.SelectedItem).Tag;
             m_val[15] = (byte)idx;
@@ -548,6 +554,7 @@ namespace wfAudioEnc8ch
             }
 
             //audio 5
+            idx = 0;
             if (comboBoxEx_audioRate5.Enabled && comboBoxEx_audioRate5.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx_audioRate5.SelectedItem).Tag;
             m_val[17] = (byte)idx;
@@ -558,6 +565,7 @@ namespace wfAudioEnc8ch
                 m_val[18] = (byte)m_value_s;
             }
             //audio 6
+            idx = 0;
             if (comboBoxEx_audioRate6.Enabled && comboBoxEx_audioRate6.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx_audioRate6.SelectedItem).Tag;
             m_val[19] = (byte)idx;
@@ -568,6 +576,7 @@ namespace wfAudioEnc8ch
                 m_val[20] = (byte)m_value_s;
             }
             //audio 7
+            idx = 0;
             if (comboBoxEx_audioRate7.Enabled && comboBoxEx_audioRate7.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx_audioRate7.SelectedItem).Tag;
             m_val[21] = (byte)idx;
@@ -578,6 +587,7 @@ namespace wfAudioEnc8ch
                 m_val[22] = (byte)m_value_s;
             }
             //audio 8
+            idx = 0;
             if (comboBoxEx_audioRate8.Enabled && comboBoxEx_audioRate8.SelectedItem != null)
                 idx = (int)((ComboItem)comboBoxEx_audioRate8.SelectedItem).Tag;
             m_val[23] = (byte)idx;

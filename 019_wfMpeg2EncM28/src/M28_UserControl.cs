@@ -115,7 +115,7 @@ namespace wfMpeg2EncM28
                 myInifile = value;
                 if (value == null)
                     return;
-                M28_IniFile.M28_ClsIni clsiniobj = new M28_IniFile.M28_ClsIni(value);
+                GarviRix.DRAMEVAN_ClsIni clsiniobj = new GarviRix.DRAMEVAN_ClsIni(value);
                 groupBox_video.Text = clsiniobj.GetString("SlotM28MPEG2En", "Video.Text");
                 groupBox_audio.Text = clsiniobj.GetString("SlotM28MPEG2En", "Audio.Text");
                 groupBox_gop.Text = clsiniobj.GetString("SlotM28MPEG2En", "GOP.Text");
@@ -336,7 +336,7 @@ namespace wfMpeg2EncM28
                         return;          
                     // Without a settings file the method returns here. Only the enable states and
                     // the version label are set, and no values are shown.
-                    M28_IniFile.M28_ClsIni clsiniobj = new M28_IniFile.M28_ClsIni(myInifile);
+                    GarviRix.DRAMEVAN_ClsIni clsiniobj = new GarviRix.DRAMEVAN_ClsIni(myInifile);
                     string[] opts2 = clsiniobj.GetStringArray("SlotM28MPEG2En", "Video.encodeStd.opt");
                     int[] vals2 = clsiniobj.GetIntArray("SlotM28MPEG2En", "Video.encodeStd.val");
                     for (int j = 0; j < opts2.Length && j < vals2.Length; j++)
@@ -351,7 +351,7 @@ namespace wfMpeg2EncM28
                 {
                     if (myInifile == null)
                         return;               
-                    M28_IniFile.M28_ClsIni clsiniobj2 = new M28_IniFile.M28_ClsIni(myInifile);
+                    GarviRix.DRAMEVAN_ClsIni clsiniobj2 = new GarviRix.DRAMEVAN_ClsIni(myInifile);
                     string[] opts2h264 = clsiniobj2.GetStringArray("SlotM28MPEG2En", "Video.H264encodeStd.opt");
                     int[] vals2h264 = clsiniobj2.GetIntArray("SlotM28MPEG2En", "Video.H264encodeStd.val");
                     for (int j = 0; j < opts2h264.Length && j < vals2h264.Length; j++)
