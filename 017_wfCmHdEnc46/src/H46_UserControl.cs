@@ -444,6 +444,7 @@ namespace wfCmHdEnc46
                     TxBuf[8] = (byte)(Temp_16 & 0xFF);
                 }
                 //码率方式ratemode_mode
+                uValue = 0;
                 if (this.comboBoxEx_ratemode1.Enabled && this.comboBoxEx_ratemode1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_ratemode1.SelectedItem)).Tag;
                 TxBuf[9] = (byte)uValue;
@@ -455,30 +456,37 @@ namespace wfCmHdEnc46
                     TxBuf[11] = (byte)(Temp_16 & 0xFF);
                 }
                 //分辨率
+                uValue = 0;
                 if (this.comboBoxEx_videopixel1.Enabled && this.comboBoxEx_videopixel1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_videopixel1.SelectedItem)).Tag;
                 TxBuf[12] = (byte)uValue;
                 //GOP
+                uValue = 0;
                 if (this.comboBoxEx_gop1.Enabled && this.comboBoxEx_gop1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_gop1.SelectedItem)).Tag;
                 TxBuf[13] = (byte)uValue;
                 //音频输入
+                uValue = 0;
                 if (this.comboBoxEx_ainput1.Enabled && this.comboBoxEx_ainput1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_ainput1.SelectedItem)).Tag;
                 TxBuf[14] = (byte)uValue;
                 //编码模式
+                uValue = 0;
                 if (this.comboBoxEx_encmode1.Enabled && this.comboBoxEx_encmode1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_encmode1.SelectedItem)).Tag;
                 TxBuf[15] = (byte)uValue;
                 //编码速率
+                uValue = 0;
                 if (this.comboBoxEx_audioRate1.Enabled && this.comboBoxEx_audioRate1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_audioRate1.SelectedItem)).Tag;
                 TxBuf[16] = (byte)uValue;
                 //音频采样
+                uValue = 0;
                 if (this.comboBoxEx_sample1.Enabled && this.comboBoxEx_sample1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_sample1.SelectedItem)).Tag;
                 TxBuf[17] = (byte)uValue;
                 //级别
+                uValue = 0;
                 if (this.comboBoxEx_EncLevel1.Enabled && this.comboBoxEx_EncLevel1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_EncLevel1.SelectedItem)).Tag;
                 TxBuf[18] = (byte)uValue;

@@ -4,7 +4,7 @@ namespace wfCmHdDecEncH46 {
     using DevComponents.DotNetBar.SuperGrid;
     using DevComponents.DotNetBar.Controls;
     using System.Net.Sockets;
-    using ParseTS;
+    using TS.Parse;
     using DevComponents.Editors;
     using DevComponents.DotNetBar;
 
@@ -833,5 +833,72 @@ namespace wfCmHdDecEncH46 {
                 numericUpDown_gopsize3.Value = (int)tmp16;
             }
         }//Initialize_DecEncH46結束
+
+        /// <summary>
+        /// The inverse of Initialize_DecEncH46: bytes 0..4 go back as received, then each channel's
+        /// 30 bytes are rebuilt from its controls and fields. 16-bit fields go out high byte first,
+        /// and RxMsgBuf holds them swapped by Initialize_DecEncH46, so a disabled field is swapped
+        /// back. A disabled control or a list with no selection leaves the received byte.
+        /// </summary>
+        private byte[] RelocateParameters(byte[] RxMsgBuf) {
+            byte[] TxMsgBuf = (byte[])RxMsgBuf.Clone();
+            CheckBox[] enc = { checkBox_encEnabled1, checkBox_encEnabled2, checkBox_encEnabled3 };
+            CheckBox[] pcr = { checkBox_pcrvpid1, checkBox_pcrvpid2, checkBox_pcrvpid3 };
+            NumericUpDown[] sysrate = { numericUpDown_sysbitrate1, numericUpDown_sysbitrate2, numericUpDown_sysbitrate3 };
+            NumericUpDown[] rate = { numericUpDown_bitrate1, numericUpDown_bitrate2, numericUpDown_bitrate3 };
+            NumericUpDown[] volume = { numericUpDown_volume1, numericUpDown_volume2, numericUpDown_volume3 };
+            NumericUpDown[] gopsize = { numericUpDown_gopsize1, numericUpDown_gopsize2, numericUpDown_gopsize3 };
+            int[] vpid = { enc1VPID, enc2VPID, enc3VPID };
+            int[] apid = { enc1APID, enc2APID, enc3APID };
+            int[] pcrpid = { enc1PCRPID, enc2PCRPID, enc3PCRPID };
+            byte[] vtype = { enc1VType, enc2VType, enc3VType };
+            byte[] atype = { enc1AType, enc2AType, enc3AType };
+            // One row per one-byte list field, with its offset in the channel's 30 bytes.
+            int[] offset = { 3, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 17, 26, 28 };
+            ComboBoxEx[,] cmb = {
+                { comboBoxEx_CBR1, comboBoxEx_CBR2, comboBoxEx_CBR3 },
+                { comboBoxEx_videopixel1, comboBoxEx_videopixel2, comboBoxEx_videopixel3 },
+                { comboBoxEx_gop1, comboBoxEx_gop2, comboBoxEx_gop3 },
+                { comboBoxEx_EncLevel1, comboBoxEx_EncLevel2, comboBoxEx_EncLevel3 },
+                { comboBoxEx_encmode1, comboBoxEx_encmode2, comboBoxEx_encmode3 },
+                { comboBoxEx_audioRate1, comboBoxEx_audioRate2, comboBoxEx_audioRate3 },
+                { comboBoxEx_sample1, comboBoxEx_sample2, comboBoxEx_sample3 },
+                { comboBox_video_source_1, comboBox_video_source_2, comboBox_video_source_3 },
+                { comboBoxEx_name_1, comboBoxEx_name_2, comboBoxEx_name_3 },
+                { comboBoxEx_audSf1, comboBoxEx_audSf2, comboBoxEx_audSf3 },
+                { comboBoxEx_track1, comboBoxEx_track2, comboBoxEx_track3 },
+                { comboBoxEx_pixel1, comboBoxEx_pixel2, comboBoxEx_pixel3 },
+                { comboBoxEx_h2641, comboBoxEx_h2642, comboBoxEx_h2643 },
+                { comboBoxEx_mode1, comboBoxEx_mode2, comboBoxEx_mode3 } };
+
+            for (int ch = 0; ch < 3; ch++) {
+                int m_n = 5 + 30 * ch;
+                // The flags keep the received state when their checkbox is disabled.
+                TxMsgBuf[m_n] = (byte)((enc[ch].Enabled ? enc[ch].Checked : RxMsgBuf[m_n] != 0) ? 1 : 0);
+                PutUInt16(TxMsgBuf, m_n + 1, sysrate[ch].Enabled ? (int)sysrate[ch].Value : BitConverter.ToUInt16(RxMsgBuf, m_n + 1));
+                PutUInt16(TxMsgBuf, m_n + 4, rate[ch].Enabled ? (int)rate[ch].Value : BitConverter.ToUInt16(RxMsgBuf, m_n + 4));
+                for (int k = 0; k < offset.Length; k++) {
+                    if (cmb[k, ch].Enabled && cmb[k, ch].SelectedItem != null)
+                        TxMsgBuf[m_n + offset[k]] = (byte)(int)((ComboItem)cmb[k, ch].SelectedItem).Tag;
+                }
+                if (volume[ch].Enabled)
+                    TxMsgBuf[m_n + 16] = (byte)volume[ch].Value;
+                PutUInt16(TxMsgBuf, m_n + 18, vpid[ch]);
+                PutUInt16(TxMsgBuf, m_n + 20, apid[ch]);
+                PutUInt16(TxMsgBuf, m_n + 22, pcrpid[ch]);
+                TxMsgBuf[m_n + 24] = vtype[ch];
+                TxMsgBuf[m_n + 25] = atype[ch];
+                TxMsgBuf[m_n + 27] = (byte)((pcr[ch].Enabled ? pcr[ch].Checked : RxMsgBuf[m_n + 27] != 0) ? 1 : 0);
+                if (gopsize[ch].Enabled)
+                    TxMsgBuf[m_n + 29] = (byte)gopsize[ch].Value;
+            }
+            return TxMsgBuf;
+        }
+
+        /// <summary>Writes a 16-bit field high byte first.</summary>
+        private static void PutUInt16(byte[] buf, int index, int value) {
+            buf[index] = (byte)(value >> 8);
+            buf[index + 1] = (byte)value;
+        }
     }//c#類HDDecEncH46_UserControl結束
 }//命名空間結束

@@ -132,6 +132,92 @@ namespace wfCmHdDecEncH46
             UpdateSingSlect(encId,ts);
         }
         /// <summary>
+        /// Takes program progIndex of ts for decoder channel encId (0..2): its PCR PID, the PID and
+        /// stream type of its first video and first audio stream (0x1FFF and 0 when there is none),
+        /// and shows the two PIDs. Private data (0x06) counts as AC-3 or DRA audio when it carries
+        /// their descriptor. An index outside the program list changes nothing.
+        /// </summary>
+        private void UpdateProgInfo(int encId, int progIndex, ClsParseTS ts)
+        {
+            if (ts == null || progIndex < 0 || progIndex >= ts.plist.number)
+                return;
+            ClsParseTS.PROG prog = ts.plist.program[progIndex];
+            int vpid = 0x1FFF, apid = 0x1FFF;
+            byte vtype = 0, atype = 0;
+            for (int i = 0; i < prog.stream_num && i < prog.stream.Length; i++)
+            {
+                byte type = prog.stream[i].type;
+                if (type == (byte)STREAM_TYPE.USER_DEFINE_STREAM)
+                {
+                    foreach (ClsParseTS.DESCRIPTOR d in prog.stream[i].descriptor)
+                    {
+                        if (d.tag == DESCRIBE_AC3_TAG || d.tag == DESCRIBE_EAC3_TAG)
+                            type = (byte)STREAM_TYPE.AUDIO_AC3;
+                        else if (d.tag == DESCRIBE_DRA_TAG)
+                            type = (byte)STREAM_TYPE.AUDIO_DRA;
+                    }
+                }
+                switch ((STREAM_TYPE)type)
+                {
+                    case STREAM_TYPE.VIDEO_MPEG1:
+                    case STREAM_TYPE.VIDEO_MPEG2:
+                    case STREAM_TYPE.VIDEO_MPEG4:
+                    case STREAM_TYPE.VIDEO_H264:
+                    case STREAM_TYPE.VIDEO_AVS:
+                    case STREAM_TYPE.VIDEO_AVSPLUS:
+                    case STREAM_TYPE.VIDEO_VC1:
+                        if (vtype == 0) { vpid = prog.stream[i].pid; vtype = type; }
+                        break;
+                    case STREAM_TYPE.AUDIO_MPEG1:
+                    case STREAM_TYPE.AUDIO_MPEG2:
+                    case STREAM_TYPE.AUDIO_MPEG4:
+                    case STREAM_TYPE.AUDIO_AAC:
+                    case STREAM_TYPE.AUDIO_AC3:
+                    case STREAM_TYPE.AUDIO_DRA:
+                        if (atype == 0) { apid = prog.stream[i].pid; atype = type; }
+                        break;
+                }
+            }
+            if (encId == 0)
+            {
+                enc1VPID = vpid; enc1APID = apid; enc1PCRPID = prog.pcr_pid; enc1VType = vtype; enc1AType = atype;
+                this.labelX_vpid_1.Text = vpid.ToString();
+                this.labelX_apid_1.Text = apid.ToString();
+            }
+            else if (encId == 1)
+            {
+                enc2VPID = vpid; enc2APID = apid; enc2PCRPID = prog.pcr_pid; enc2VType = vtype; enc2AType = atype;
+                this.labelX_vpid_2.Text = vpid.ToString();
+                this.labelX_apid_2.Text = apid.ToString();
+            }
+            else if (encId == 2)
+            {
+                enc3VPID = vpid; enc3APID = apid; enc3PCRPID = prog.pcr_pid; enc3VType = vtype; enc3AType = atype;
+                this.labelX_vpid_3.Text = vpid.ToString();
+                this.labelX_apid_3.Text = apid.ToString();
+            }
+        }
+        /// <summary>
+        /// A program picked in a channel's name list: source index 0, 1 and 2 choose ts1, ts2 and
+        /// tsL, as in Dec1_inputslect.
+        /// </summary>
+        private void TS1_Get_ProgramInfo(object sender, EventArgs e)
+        {
+            UpdateProgInfo(0, this.comboBoxEx_name_1.SelectedIndex, SourceTS(this.comboBox_video_source_1.SelectedIndex));
+        }
+        private void TS2_Get_ProgramInfo(object sender, EventArgs e)
+        {
+            UpdateProgInfo(1, this.comboBoxEx_name_2.SelectedIndex, SourceTS(this.comboBox_video_source_2.SelectedIndex));
+        }
+        private void TS3_Get_ProgramInfo(object sender, EventArgs e)
+        {
+            UpdateProgInfo(2, this.comboBoxEx_name_3.SelectedIndex, SourceTS(this.comboBox_video_source_3.SelectedIndex));
+        }
+        private ClsParseTS SourceTS(int sourceIndex)
+        {
+            return sourceIndex == 0 ? this.ts1 : sourceIndex == 1 ? this.ts2 : sourceIndex == 2 ? this.tsL : null;
+        }
+        /// <summary>
         /// Source index 0, 1 and 2 choose ts1, ts2 and tsL. Any other index leaves the program list
         /// as it is.
         /// </summary>
