@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using TS.Parse;
-using BRINOLIA.BISSdes;
-using CM3BISSdes_Encrypt;
 using wfDvbBISSe;
 
-namespace BRINOLIA.BISSdes
+namespace CM3.BISSdes
 {
 	public partial class CM3BISSdes_UserControl : UserControl
 	{
@@ -85,11 +83,11 @@ namespace BRINOLIA.BISSdes
 
 						}
 
+						// A stream with no stored key shows the all-zero key.
+						dataGridView1.Rows[NewRowIndex].Cells[5].Value = "00-00-00-00-00-00-00-00";
 						try
 						{
-							// The stored key is looked up by PID in this channel's saved list. If
-							// the list is null or empty, column 5 is left unset rather than filled
-							// with zeros.
+							// The stored key is looked up by PID in this channel's saved list.
 							if ((TCH[chindex].plist != null) && (TCH[chindex].plist.Length > 0))
 							{
 								for (int n = 0; n < TCH[chindex].plist.Length; n++)
@@ -180,6 +178,7 @@ namespace BRINOLIA.BISSdes
 								break;
 
 						}
+						dataGridView2.Rows[NewRowIndex].Cells[5].Value = "00-00-00-00-00-00-00-00";
 						try
 						{
 							if ((TCH[chindex].plist != null) && (TCH[chindex].plist.Length > 0))
@@ -267,6 +266,7 @@ namespace BRINOLIA.BISSdes
 								break;
 
 						}
+						dataGridView3.Rows[NewRowIndex].Cells[5].Value = "00-00-00-00-00-00-00-00";
 						try
 						{
 							if ((TCH[chindex].plist != null) && (TCH[chindex].plist.Length > 0))

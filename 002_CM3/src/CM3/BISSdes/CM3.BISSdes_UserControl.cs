@@ -5,21 +5,60 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using CM3BISSdes_IniFile;
-using CM3_FRINGE_Intel_hx;
-using CM3_FRINGE_S2biss_hx;
+using GarviRix;
 
 
 namespace CM3.BISSdes
 {
-	public delegate void SetTunerParamSearchProgramDelegate(object sender, EventArgs e);
-
 	public partial class CM3BISSdes_UserControl : System.Windows.Forms.UserControl
 	{
 		public event SetTunerParamSearchProgramDelegate SetTuner;
 		public event SetTunerParamSearchProgramDelegate SendKey;
 
 		public event SetTunerParamSearchProgramDelegate GetPrarm;
+
+		/// <summary>A stored key of one PID, as the parameter buffer carries it.</summary>
+		private struct PID_KEY
+		{
+			public ushort pid;
+			public byte[] Key;
+		}
+
+		/// <summary>The stored keys of one channel.</summary>
+		private struct CH_KEYS
+		{
+			public PID_KEY[] plist;
+		}
+
+		private string _ipAddress;
+		// The last parameter buffer received, at least the 37 header bytes the packer copies.
+		private byte[] RxBuf = new byte[37];
+		private int Len;
+		private TS.Parse.ClsParseTS ts1 = new TS.Parse.ClsParseTS();
+		private TS.Parse.ClsParseTS ts2 = new TS.Parse.ClsParseTS();
+		private TS.Parse.ClsParseTS ts3 = new TS.Parse.ClsParseTS();
+		private CH_KEYS[] TCH = new CH_KEYS[3];
+		// The grid cell under the key overlay, and each overlay's text one byte per character.
+		private int IndexRows, IndexCells;
+		private byte[] byte_buf1, byte_buf2, byte_buf3;
+		// Each injected-ID box's text, one byte per character.
+		private byte[] InjectedId_byte_buf1, InjectedId_byte_buf2, InjectedId_byte_buf3;
+
+		public CM3BISSdes_UserControl()
+		{
+			InitializeComponent();
+			// The key overlays show only over a key cell, and channel 1's page comes first.
+			this.richTextBox_buf1.Visible = this.richTextBox_buf2.Visible = this.richTextBox_buf3.Visible = false;
+			toolStripButton1_Click(this, EventArgs.Empty);
+			InjectedIdToBuffers();
+		}
+
+		private void InjectedIdToBuffers()
+		{
+			InjectedId_byte_buf1 = Encoding.Default.GetBytes(textBox_injectdeid1.Text);
+			InjectedId_byte_buf2 = Encoding.Default.GetBytes(textBox_injectdeid2.Text);
+			InjectedId_byte_buf3 = Encoding.Default.GetBytes(textBox_injectdeid3.Text);
+		}
 
 		public string m_IpAddress
 		{
@@ -424,7 +463,7 @@ namespace CM3.BISSdes
 
 				// Every label and option list below comes from section "3chDemS2biss" of this
 				// file. The same text is applied to all three channels.
-				CM3BISSdes_ClsIni CM3BissIni = new CM3BISSdes_ClsIni(value);
+				DRAMEVAN_ClsIni CM3BissIni = new DRAMEVAN_ClsIni(value);
 
 				// 标题说明
 				this.groupBox_Tuner3.Text = this.groupBox_Tuner2.Text = this.groupBox_Tuner.Text = CM3BissIni.GetString("3chDemS2biss", "title1");

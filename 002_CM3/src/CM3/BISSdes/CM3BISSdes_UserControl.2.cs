@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.ComponentModel;
 
 using wfDvbBISSe;
-using ParseTS;
 
 namespace CM3.BISSdes
 {
@@ -332,11 +331,11 @@ namespace CM3.BISSdes
         private void Biss_ModeSelect1(object sender, EventArgs e)
         {
             int mode = 0;
-            CM3BISSdes_IniFile.CM3BISSdes_ClsIni myIni;
+            GarviRix.DRAMEVAN_ClsIni myIni;
 
             if (myInifile != null)
             {
-                myIni = new CM3BISSdes_IniFile.CM3BISSdes_ClsIni(myInifile);
+                myIni = new GarviRix.DRAMEVAN_ClsIni(myInifile);
             }
             else
                 return;
@@ -376,11 +375,11 @@ namespace CM3.BISSdes
         private void Biss_ModeSelect2(object sender, EventArgs e)
         {
             int mode = 0;
-            CM3BISSdes_IniFile.CM3BISSdes_ClsIni myIni;
+            GarviRix.DRAMEVAN_ClsIni myIni;
 
             if (myInifile != null)
             {
-                myIni = new CM3BISSdes_IniFile.CM3BISSdes_ClsIni(myInifile);
+                myIni = new GarviRix.DRAMEVAN_ClsIni(myInifile);
             }
             else
                 return;
@@ -413,11 +412,11 @@ namespace CM3.BISSdes
         private void Biss_ModeSelect3(object sender, EventArgs e)
         {
             int mode = 0;
-            CM3BISSdes_IniFile.CM3BISSdes_ClsIni myIni;
+            GarviRix.DRAMEVAN_ClsIni myIni;
 
             if (myInifile != null)
             {
-                myIni = new CM3BISSdes_IniFile.CM3BISSdes_ClsIni(myInifile);
+                myIni = new GarviRix.DRAMEVAN_ClsIni(myInifile);
             }
             else
                 return;

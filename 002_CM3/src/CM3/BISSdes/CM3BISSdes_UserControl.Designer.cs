@@ -5,6 +5,24 @@ namespace CM3.BISSdes
 {
     partial class CM3BISSdes_UserControl
     {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region 组件设计器生成的代码
 
         /// <summary> 
@@ -1874,5 +1892,145 @@ namespace CM3.BISSdes
 
         #endregion
 
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.GroupBox groupBox_Tuner;
+        private System.Windows.Forms.Label label_DeviceUid1;
+        private System.Windows.Forms.TextBox textBox_injectdeid1;
+        private System.Windows.Forms.TextBox textBox_DeviceUid1;
+        private System.Windows.Forms.Button button_search1;
+        private System.Windows.Forms.Label label_v;
+        private System.Windows.Forms.NumericUpDown numericUpDown_LO1;
+        private System.Windows.Forms.NumericUpDown numericUpDown_pl1;
+        private System.Windows.Forms.NumericUpDown numericUpDown_fhl1;
+        private System.Windows.Forms.NumericUpDown numericUpDown_dk1;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_f22k1;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_workmode1;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_Modulation1;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_jh1;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_choice1;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_mode1;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_lx1;
+        private System.Windows.Forms.Label label_fhl;
+        private System.Windows.Forms.Label label_dk;
+        private System.Windows.Forms.Label label_F22k;
+        private System.Windows.Forms.Label label_workmode;
+        private System.Windows.Forms.Label label_Modulation;
+        private System.Windows.Forms.Label label_Version;
+        private System.Windows.Forms.Label label_LO;
+        private System.Windows.Forms.Label label_jh;
+        private System.Windows.Forms.Label label_pl;
+        private System.Windows.Forms.Label label_kbps;
+        private System.Windows.Forms.Label label_mmm;
+        private System.Windows.Forms.Label label_choice1;
+        private System.Windows.Forms.Label label_m;
+        private System.Windows.Forms.Label label_injectdeid1;
+        private System.Windows.Forms.Label label_mode1;
+        private System.Windows.Forms.Label label_mm;
+        private System.Windows.Forms.Label label_lx;
+        private System.Windows.Forms.GroupBox groupBox_decode;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CHn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Names;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Sid;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Type;
+        private System.Windows.Forms.DataGridViewTextBoxColumn JKey;
+        private System.Windows.Forms.TextBox richTextBox_buf1;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.GroupBox groupBox_Tuner2;
+        private System.Windows.Forms.Label label_DeviceUid2;
+        private System.Windows.Forms.TextBox textBox_DeviceUid2;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_choice2;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_mode2;
+        private System.Windows.Forms.Label label_choice2;
+        private System.Windows.Forms.Label label_injectdeid2;
+        private System.Windows.Forms.Label label_mode2;
+        private System.Windows.Forms.TextBox textBox_injectdeid2;
+        private System.Windows.Forms.Button button_search2;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_workmode2;
+        private System.Windows.Forms.Label label_workmode2;
+        private System.Windows.Forms.Label label_v2;
+        private System.Windows.Forms.NumericUpDown numericUpDown_LO2;
+        private System.Windows.Forms.NumericUpDown numericUpDown_pl2;
+        private System.Windows.Forms.NumericUpDown numericUpDown_fhl2;
+        private System.Windows.Forms.NumericUpDown numericUpDown_dk2;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_f22k2;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_Modulation2;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_jh2;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_lx2;
+        private System.Windows.Forms.Label label_fhl2;
+        private System.Windows.Forms.Label label_dk2;
+        private System.Windows.Forms.Label label_F22k2;
+        private System.Windows.Forms.Label label_Modulation2;
+        private System.Windows.Forms.Label label_Version2;
+        private System.Windows.Forms.Label label_LO1;
+        private System.Windows.Forms.Label label_jh2;
+        private System.Windows.Forms.Label label_pl2;
+        private System.Windows.Forms.Label label_kbps2;
+        private System.Windows.Forms.Label label_mmm2;
+        private System.Windows.Forms.Label label_m2;
+        private System.Windows.Forms.Label label_mm2;
+        private System.Windows.Forms.Label label_lx2;
+        private System.Windows.Forms.GroupBox groupBox_decode2;
+        private System.Windows.Forms.DataGridView dataGridView2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private System.Windows.Forms.TextBox richTextBox_buf2;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.GroupBox groupBox_Tuner3;
+        private System.Windows.Forms.Label label_DeviceUid3;
+        private System.Windows.Forms.TextBox textBox_DeviceUid3;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_choice3;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_mode3;
+        private System.Windows.Forms.Label label_choice3;
+        private System.Windows.Forms.Label label_injectdeid3;
+        private System.Windows.Forms.Label label_mode3;
+        private System.Windows.Forms.TextBox textBox_injectdeid3;
+        private System.Windows.Forms.Button button_search3;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_workmode3;
+        private System.Windows.Forms.Label label_workmode3;
+        private System.Windows.Forms.Label label_v3;
+        private System.Windows.Forms.NumericUpDown numericUpDown_LO3;
+        private System.Windows.Forms.NumericUpDown numericUpDown_pl3;
+        private System.Windows.Forms.NumericUpDown numericUpDown_fhl3;
+        private System.Windows.Forms.NumericUpDown numericUpDown_dk3;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_f22k3;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_Modulation3;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_jh3;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx_lx3;
+        private System.Windows.Forms.Label label_fhl3;
+        private System.Windows.Forms.Label label_dk3;
+        private System.Windows.Forms.Label label_F22k3;
+        private System.Windows.Forms.Label label_Modulation3;
+        private System.Windows.Forms.Label label_Version3;
+        private System.Windows.Forms.Label label_LO2;
+        private System.Windows.Forms.Label label_jh3;
+        private System.Windows.Forms.Label label_pl3;
+        private System.Windows.Forms.Label label_kbps3;
+        private System.Windows.Forms.Label label_mmm3;
+        private System.Windows.Forms.Label label_m3;
+        private System.Windows.Forms.Label label_mm3;
+        private System.Windows.Forms.Label label_lx3;
+        private System.Windows.Forms.GroupBox groupBox_decode3;
+        private System.Windows.Forms.DataGridView dataGridView3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn10;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn9;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn11;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn12;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn13;
+        private System.Windows.Forms.TextBox richTextBox_buf3;
+        private System.Windows.Forms.TabPage tabPage4;
+        private WfDvbBISSe wfDvbBISSe1;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripButton toolStripButton3;
+        private System.Windows.Forms.ToolStripButton toolStripButton4;
     }
 }

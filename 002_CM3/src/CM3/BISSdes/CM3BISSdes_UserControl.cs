@@ -25,7 +25,7 @@ namespace CM3.BISSdes {
 			byte[] InJectDecryptKey_buff8 = new byte[8];
 			byte[] InJectDecryptKey_buff4 = new byte[8];
 
-			int device_cnt = 0;
+			int device_cnt = 36;
 			byte ProNum;
 			string InJectDecryptKey_string = "";
 
@@ -63,7 +63,8 @@ namespace CM3.BISSdes {
 					if(ch_num == 0xFF)
 					{
 						// ComboBox_tag_temp is not reset here. If the selected combo is disabled
-						// or empty, the value from the previous read is reused.
+						// or empty, the value from the previous read is reused. DVB-C adds the
+						// modulation in the low nibble.
 						if (Table_num == 0) { if(comboBoxEx_workmode1.Enabled==true&&comboBoxEx_workmode1.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_workmode1.SelectedItem as ComboItem).Tag;}
 						else if (Table_num == 1) { if(comboBoxEx_workmode2.Enabled==true&&comboBoxEx_workmode2.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_workmode2.SelectedItem as ComboItem).Tag;}
 						else if (Table_num == 2) { if(comboBoxEx_workmode3.Enabled==true&&comboBoxEx_workmode3.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_workmode3.SelectedItem as ComboItem).Tag;}
@@ -71,9 +72,9 @@ namespace CM3.BISSdes {
 
 						if (temp1 == 0)
 						{
-							if (Table_num == 0) { if(comboBoxEx_workmode1.Enabled==true&&comboBoxEx_workmode1.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_workmode1.SelectedItem as ComboItem).Tag;}
-							else if (Table_num == 1) { if(comboBoxEx_workmode2.Enabled==true&&comboBoxEx_workmode2.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_workmode2.SelectedItem as ComboItem).Tag;}
-							else if (Table_num == 2) { if(comboBoxEx_workmode3.Enabled==true&&comboBoxEx_workmode3.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_workmode3.SelectedItem as ComboItem).Tag;}
+							if (Table_num == 0) { if(comboBoxEx_Modulation1.Enabled==true&&comboBoxEx_Modulation1.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_Modulation1.SelectedItem as ComboItem).Tag;}
+							else if (Table_num == 1) { if(comboBoxEx_Modulation2.Enabled==true&&comboBoxEx_Modulation2.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_Modulation2.SelectedItem as ComboItem).Tag;}
+							else if (Table_num == 2) { if(comboBoxEx_Modulation3.Enabled==true&&comboBoxEx_Modulation3.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_Modulation3.SelectedItem as ComboItem).Tag;}
 							temp2 = (byte)ComboBox_tag_temp;
 							device[9+cnt*10] = (byte)(temp1 << 4 | temp2);
 
@@ -391,6 +392,138 @@ namespace CM3.BISSdes {
 		}
 
 		/// <summary>
+		/// Shows the tuner part of a parameter buffer, the inverse of the first loop of
+		/// CM3BISSdes_updateInBuf_Prarm: for each input c (their number is the low nibble of byte 3)
+		/// the tuner type at 4+c and the 10-byte block at 7+10c, on the control set that the block's
+		/// table index names. The frequency is LO less the 24-bit IF / 1000; an IF of 0 leaves it.
+		/// </summary>
+		private void CM3BISSdes_Rx(byte[] buf, int len)
+		{
+			DevComponents.DotNetBar.Controls.ComboBoxEx[] lx = { comboBoxEx_lx1, comboBoxEx_lx2, comboBoxEx_lx3 };
+			DevComponents.DotNetBar.Controls.ComboBoxEx[] wm = { comboBoxEx_workmode1, comboBoxEx_workmode2, comboBoxEx_workmode3 };
+			DevComponents.DotNetBar.Controls.ComboBoxEx[] md = { comboBoxEx_Modulation1, comboBoxEx_Modulation2, comboBoxEx_Modulation3 };
+			DevComponents.DotNetBar.Controls.ComboBoxEx[] jh = { comboBoxEx_jh1, comboBoxEx_jh2, comboBoxEx_jh3 };
+			DevComponents.DotNetBar.Controls.ComboBoxEx[] f22k = { comboBoxEx_f22k1, comboBoxEx_f22k2, comboBoxEx_f22k3 };
+			NumericUpDown[] fhl = { numericUpDown_fhl1, numericUpDown_fhl2, numericUpDown_fhl3 };
+			NumericUpDown[] dk = { numericUpDown_dk1, numericUpDown_dk2, numericUpDown_dk3 };
+			NumericUpDown[] lo = { numericUpDown_LO1, numericUpDown_LO2, numericUpDown_LO3 };
+			NumericUpDown[] pl = { numericUpDown_pl1, numericUpDown_pl2, numericUpDown_pl3 };
+
+			for (int c = 0; c < (buf[3] & 0x0F) && c < 3 && 17 + c * 10 <= len; c++)
+			{
+				int b = 7 + c * 10;
+				int t = buf[b + 1] >> 4;
+				if (t > 2)
+					continue;
+				byte mode = buf[b + 2];
+				int value = buf[b + 3] << 8 | buf[b + 4];
+				SetCmbIndexByTag(ref lx[t], buf[4 + c], 0);
+				switch ((Tuner_Type)buf[4 + c])
+				{
+					case Tuner_Type.DVBCTT2:
+						SetCmbIndexByTag(ref wm[t], mode >> 4, 0);
+						if ((mode >> 4) == (int)Work_Mode.DVBC)
+						{
+							SetCmbIndexByTag(ref md[t], mode & 0x0F, 0);
+							SetValue(fhl[t], value);
+						}
+						else
+							SetValue(dk[t], value / 1000);
+						break;
+					case Tuner_Type.DVBS:
+					case Tuner_Type.ABSS:
+						SetCmbIndexByTag(ref f22k[t], mode >> 3 & 0x01, 0);
+						SetCmbIndexByTag(ref jh[t], mode & 0x07, 0);
+						SetValue(fhl[t], value);
+						break;
+					case Tuner_Type.DVBC:
+						SetCmbIndexByTag(ref md[t], mode, 0);
+						SetValue(fhl[t], value);
+						break;
+					case Tuner_Type.DVBT:
+					case Tuner_Type.DVBT2:
+					case Tuner_Type.DTMB:
+						SetValue(dk[t], value / 1000);
+						break;
+				}
+				if ((buf[b + 1] & 0x08) != 0)
+					SetValue(lo[t], buf[b + 8] << 8 | buf[b + 9]);
+				int freq = buf[b + 5] << 16 | buf[b + 6] << 8 | buf[b + 7];
+				if (freq > 0)
+					SetValue(pl[t], lo[t].Value - freq / 1000);
+			}
+		}
+
+		private static void SetValue(NumericUpDown n, decimal v)
+		{
+			n.Value = Math.Max(n.Minimum, Math.Min(n.Maximum, v));
+		}
+
+		/// <summary>
+		/// Reads the key records from byte 37 on, the inverse of the second loop of the packer: 0x85,
+		/// the flags (channel << 4 | last << 3 | first << 2 | mode << 1 | choice) and a row count;
+		/// a first record then holds the 7 injected-ID bytes, and each row a 16-bit PID and an 8-byte
+		/// key. A first record sets its channel's mode, choice and injected ID and starts its keys
+		/// (TCH); the grids then show the keys by PID.
+		/// </summary>
+		private void CM3BISSdes_Rx_KeyData(byte[] buf, int len)
+		{
+			DevComponents.DotNetBar.Controls.ComboBoxEx[] mode = { comboBoxEx_mode1, comboBoxEx_mode2, comboBoxEx_mode3 };
+			DevComponents.DotNetBar.Controls.ComboBoxEx[] choice = { comboBoxEx_choice1, comboBoxEx_choice2, comboBoxEx_choice3 };
+			EventHandler[] modeSelect = { Biss_ModeSelect1, Biss_ModeSelect2, Biss_ModeSelect3 };
+			EventHandler[] choiceSelect = { Biss_ChoiceSelect1, Biss_ChoiceSelect2, Biss_ChoiceSelect3 };
+			TextBox[] id = { textBox_injectdeid1, textBox_injectdeid2, textBox_injectdeid3 };
+			System.Collections.Generic.List<PID_KEY>[] keys = new System.Collections.Generic.List<PID_KEY>[3];
+
+			int i = 37;
+			while (i + 3 <= len && buf[i] == 0x85 && (buf[i + 1] >> 4) < 3)
+			{
+				int t = buf[i + 1] >> 4, flags = buf[i + 1], count = buf[i + 2];
+				i += 3;
+				if ((flags & 0x04) != 0 && i + 7 <= len)
+				{
+					SetCmbIndexByTag(ref mode[t], flags >> 1 & 0x01, 0);
+					modeSelect[t](this, EventArgs.Empty);
+					SetCmbIndexByTag(ref choice[t], flags & 0x01, 0);
+					choiceSelect[t](this, EventArgs.Empty);
+					id[t].Text = BitConverter.ToString(buf, i, 7);
+					keys[t] = new System.Collections.Generic.List<PID_KEY>();
+					i += 7;
+				}
+				for (int r = 0; r < count && i + 10 <= len; r++, i += 10)
+				{
+					PID_KEY k;
+					k.pid = (ushort)(buf[i] << 8 | buf[i + 1]);
+					k.Key = new byte[8];
+					Array.Copy(buf, i + 2, k.Key, 0, 8);
+					if (keys[t] == null)
+						keys[t] = new System.Collections.Generic.List<PID_KEY>();
+					keys[t].Add(k);
+				}
+			}
+			for (int c = 0; c < 3; c++)
+			{
+				if (keys[c] != null)
+					TCH[c].plist = keys[c].ToArray();
+			}
+			InjectedIdToBuffers();
+			RefreshTs(ts1, 0);
+			RefreshTs(ts2, 1);
+			RefreshTs(ts3, 2);
+		}
+
+		/// <summary>
+		/// The three 10-byte "set tuner and search" commands, one per input: the tuner blocks
+		/// (bytes 7 to 36) of the buffer packed from the controls.
+		/// </summary>
+		private byte[] CM3BISSdes_Tx()
+		{
+			byte[] tx = new byte[30];
+			Array.Copy(CM3BISSdes_updateInBuf_Prarm(), 7, tx, 0, 30);
+			return tx;
+		}
+
+		/// <summary>
 		/// Sends the single-byte command 2 through the f callback. Exceptions are only written to
 		/// the debug output.
 		/// </summary>
@@ -401,7 +534,7 @@ namespace CM3.BISSdes {
 			try
 			{
 				buff[0] = cmdNum;
-                f.Invoke(this, new MyEventArgs(buff));
+                GetPrarm.Invoke(this, new MyEventArgs(buff));
 			}
 			catch(Exception e)
 			{
@@ -423,7 +556,7 @@ namespace CM3.BISSdes {
 			{
 				buff[i] = temp[i + count * cmdlen];
 			}
-			a.Invoke(this, new MyEventArgs(buff));
+			SetTuner.Invoke(this, new MyEventArgs(buff));
 		}
 
 		private void button_search1_Click(object sender, System.EventArgs e)
@@ -439,7 +572,7 @@ namespace CM3.BISSdes {
 			{
 				buff[i] = temp[i + count * cmdlen];
 			}
-            a.Invoke(this, new MyEventArgs(buff));
+            SetTuner.Invoke(this, new MyEventArgs(buff));
 		}
 
 		private void button_search2_Click(object sender, System.EventArgs e)
@@ -455,7 +588,7 @@ namespace CM3.BISSdes {
 			{
 				buff[i] = temp[i + count * cmdlen];
 			}
-            a.Invoke(this, new MyEventArgs(buff));
+            SetTuner.Invoke(this, new MyEventArgs(buff));
 		}
         #endregion
 	}
