@@ -366,6 +366,28 @@ namespace AlroNo
                 slotS2bissSearch((int)((itemEx)list.SelectedItem).Tag);
         }
 
+        /// <summary>
+        /// Sends the DNZ-4AS panel's V2 frame to the device. It goes once the reply being parsed
+        /// has ended its session, as ParseDNZ_4AS_V2's callers do after handing the reply on.
+        /// </summary>
+        private void lanteVelControl1_SendMsg(object sender, lanteVel.lanteVelEvent.SendMsgEventArgs e)
+        {
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (treeViewDevList.SelectedNode == null)
+                    return;
+                ClsDevice dev = (ClsDevice)treeViewDevList.SelectedNode.Tag;
+                snmpConnectingUI();
+                snmp.socket.Clear();
+                snmp.socket.RemoteIP = dev.IP;
+                snmp.socket.timer = 0;
+                dev.MsgType = ClsSNMP.GET_RESQUST_MESSAGE;
+                dev.ParamType = ParamAll_Dev;
+                snmp.socket.TxBuf = e.msg;
+                messageOut(snmp.socket.ExceptionInfo, MessageBoxIcon.Asterisk, false);
+            });
+        }
+
         #region device list
         private void SaveDevList()
         {

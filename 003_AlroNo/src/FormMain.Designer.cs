@@ -1070,6 +1070,7 @@ namespace AlroNo
             this.lanteVelControl1.Location = new System.Drawing.Point(3, 3);
             this.lanteVelControl1.Size = new System.Drawing.Size(387, 389);
             this.lanteVelControl1.Name = "lanteVelControl1";
+            this.lanteVelControl1.SendMsg += new System.EventHandler<lanteVel.lanteVelEvent.SendMsgEventArgs>(this.lanteVelControl1_SendMsg);
             // 
             // columnHeaderMessage
             // 
