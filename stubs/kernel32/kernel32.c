@@ -23,9 +23,10 @@ typedef struct {
     const char *eol;
 } ini_t;
 
+/* A null file name (Windows would read WIN.INI) is taken as a file that does not exist. */
 static char *ini_path(const char *file)
 {
-    char *p = strdup(file), *c;
+    char *p = strdup(file ? file : ""), *c;
     for (c = p; *c; c++)
         if (*c == '\\')
             *c = '/';

@@ -22,8 +22,8 @@ namespace wfControl
         }
 
 
-        [DllImport("kernel32", EntryPoint = "LCMapString", CharSet = CharSet.Auto, SetLastError = true)]
-        private static extern int LCMapString(int Locale, int dwMapFlags, string lpSrcStr, int cchSrc, [Out] string lpDestStr, int cchDest);
+        [DllImport("kernel32", EntryPoint = "LCMapString", CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern int LCMapString(int Locale, int dwMapFlags, string lpSrcStr, int cchSrc, StringBuilder lpDestStr, int cchDest);
 
         /// <summary>
         /// 由繁体转换为简体
@@ -34,9 +34,9 @@ namespace wfControl
         {
             // The API writes into this buffer in place, so the result is never longer than the
             // source.
-            string target = new string(' ', source.Length);
+            StringBuilder target = new StringBuilder(new string(' ', source.Length));
             int Result = LCMapString(LOCALE_SYSTEM_DEFAULT, LCMAP_SIMPLIFIED_CHINESE, source, source.Length, target, source.Length);
-            return target;
+            return target.ToString();
         }
 
 
@@ -47,9 +47,9 @@ namespace wfControl
         /// <returns>转换完成后的字符串</returns>
         public static string ToTraditional(string source)
         {
-            string target = new string(' ', source.Length);
+            StringBuilder target = new StringBuilder(new string(' ', source.Length));
             int Result = LCMapString(LOCALE_SYSTEM_DEFAULT, LCMAP_TRADITIONAL_CHINESE, source, source.Length, target, source.Length);
-            return target;
+            return target.ToString();
         }
 
 

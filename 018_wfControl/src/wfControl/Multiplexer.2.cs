@@ -9,8 +9,7 @@ using wfControl.Slot.Port;
 using wfControl.MUX;
 using wfControl.MUX.Input;
 using wfControl.MUX.Output;
-using wfControl.MUX.MTS2TS;
-using wfControlIniFile;
+using GarviRix;
 
 
 using System.ComponentModel;
@@ -73,7 +72,7 @@ namespace wfControl
                 if (MyIniFile == null)
                     return;
 
-               ClswfControlIni MyIni = new ClswfControlIni(iniPath);
+               DRAMEVAN_ClsIni MyIni = new DRAMEVAN_ClsIni(iniPath);
 
                slotIniInfo.portTypeOpt = MyIni.GetStringArray("Multiplexer", "Port.Type.Opt");
                slotIniInfo.portTypeVal = MyIni.GetIntArray("Multiplexer", "Port.Type.Val");
@@ -347,9 +346,7 @@ namespace wfControl
             }
             if (outSlotPort[ch] == null)
             {
-                // This builds an output port with the same flag value the input path uses, unlike
-                // the OutPortConfigure setter and setOutputIPoTS, which pass true.
-                ClsSlotPort port = new ClsSlotPort(ch, false, slotIniInfo);
+                ClsSlotPort port = new ClsSlotPort(ch, true, slotIniInfo);
                 outSlotPort[ch] = port;
             }
             outSlotPort[ch].portType = port_type;
@@ -643,7 +640,7 @@ namespace wfControl
             tv.Nodes.Clear();
             // The ini file is read again on every rebuild; the program-list label comes from it,
             // and nodes start with zero counts.
-            ClswfControlIni MyIni = new ClswfControlIni(iniPath);
+            DRAMEVAN_ClsIni MyIni = new DRAMEVAN_ClsIni(iniPath);
 
             for (int i = 0; port != null && i < portNum; i++)
             {
@@ -715,7 +712,7 @@ namespace wfControl
             }
             if (node_exist == false)
             {               
-                ClswfControlIni MyIni = new ClswfControlIni(iniPath);
+                DRAMEVAN_ClsIni MyIni = new DRAMEVAN_ClsIni(iniPath);
                 nodeTag TAG = new nodeTag();
                 TAG.ch = port.ch_id;
                 TAG.srcCh = (byte)port.ch_id;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using MUX=wfControl.MUX;
 using Slot=wfControl.Slot;
 using SiPSI=PrinoTor;
-using ControlIniFile=wfControlIniFile;
+using ControlIniFile=GarviRix;
 using MyControl;
 
 namespace wfControl
@@ -40,7 +40,7 @@ namespace wfControl
 
             // Stream type names and the video and audio type lists are read from the ini on every
             // call. Types missing from Stream.Type.Val are labelled with the private text.
-            ControlIniFile.ClswfControlIni ini = new ControlIniFile.ClswfControlIni(iniPath);
+            ControlIniFile.DRAMEVAN_ClsIni ini = new ControlIniFile.DRAMEVAN_ClsIni(iniPath);
             string[] streamTypeOpt = ini.GetStringArray("DVB", "Stream.Type.Opt");
             int[] streamTypeVal = ini.GetIntArray("DVB", "Stream.Type.Val");
             int[] videoIndex = ini.GetIntArray("Multiplexer", "Stream.Video.Val");
@@ -238,7 +238,7 @@ namespace wfControl
         private TreeNode GreatOutProgramNode(MUX.Output.ClsMUXOutput output,
             int prg_idx)
         {
-            ControlIniFile.ClswfControlIni ini = new ControlIniFile.ClswfControlIni(iniPath);
+            ControlIniFile.DRAMEVAN_ClsIni ini = new ControlIniFile.DRAMEVAN_ClsIni(iniPath);
             string[] streamTypeOpt = ini.GetStringArray("DVB", "Stream.Type.Opt");
             int[] streamTypeVal = ini.GetIntArray("DVB", "Stream.Type.Val");
             int[] videoIndex = ini.GetIntArray("Multiplexer", "Stream.Video.Val");
@@ -600,7 +600,7 @@ namespace wfControl
             if (chTree == null || newPID >= 8191)
                 return;
             nodeTag pl_tag;
-            ControlIniFile.ClswfControlIni ini = new ControlIniFile.ClswfControlIni(iniPath);
+            ControlIniFile.DRAMEVAN_ClsIni ini = new ControlIniFile.DRAMEVAN_ClsIni(iniPath);
             string[] streamTypeOpt = ini.GetStringArray("DVB", "Stream.Type.Opt");
             int[] streamTypeVal = ini.GetIntArray("DVB", "Stream.Type.Val");
             string privateTxt = ini.GetString("Multiplexer", "Stream.Private.Text");

@@ -70,6 +70,7 @@ namespace wfControl {
           // The same buffer goes to SetInputTS and to the subscribers of h, along with the
           // selected input channel.
           SetInputTS(((nodeTag)tvInput.SelectedNode.Tag).ch, buffer);
+          var h = ImortChinTS;
           if (h != null) {
             ImportInfo.Chin = ((nodeTag)tvInput.SelectedNode.Tag).ch;
             ImportInfo.ts = buffer;
@@ -345,10 +346,9 @@ namespace wfControl {
         ushort sid = mux.Outport[tag.ch].pmt[idx].SourceProgramNumber;
         ushort outsid = mux.Outport[tag.ch].pmt[idx].programNumber;
         if (mux.Outport[tag.ch].delProgram(idx)) {
+          TreeNode list = tvOutput.SelectedNode.Parent;
           tvOutput.SelectedNode.Remove();
-          // After Remove, SelectedNode is some other node that the tree picked. Its Parent is
-          // taken to be the list node, so the label relies on that selection.
-          tvOutput.SelectedNode.Parent.Text = prgListNodeText+"("+(tvOutput.SelectedNode.Parent.Nodes.Count)+")";
+          list.Text = prgListNodeText+"("+(list.Nodes.Count)+")";
           // Removing a program or CA entry can change the packed PID list, so the PIDs node is
           // rebuilt.
           UpdateOutPIDsNodes(tag.ch);
@@ -357,13 +357,15 @@ namespace wfControl {
         }
       }  
       else if ((tvOutput.SelectedNode.ImageIndex == 15 || tvOutput.SelectedNode.ImageIndex == 16) && mux.Outport[tag.ch].delCA(idx)) {//CA
+        TreeNode list = tvOutput.SelectedNode.Parent;
         tvOutput.SelectedNode.Remove();
-        tvOutput.SelectedNode.Parent.Text = "CAT("+(tvOutput.SelectedNode.Parent.Nodes.Count)+")";
+        list.Text = "CAT("+(list.Nodes.Count)+")";
         UpdateOutPIDsNodes(tag.ch);
       }
       else if ((tvOutput.SelectedNode.ImageIndex == 18 || tvOutput.SelectedNode.ImageIndex == 19) && mux.Outport[tag.ch].delPID(tag.newPid)) {//串流
+        TreeNode list = tvOutput.SelectedNode.Parent;
         tvOutput.SelectedNode.Remove();
-        tvOutput.SelectedNode.Parent.Text = "PIDs("+(tvOutput.SelectedNode.Parent.Nodes.Count)+")";
+        list.Text = "PIDs("+(list.Nodes.Count)+")";
       }
       // When the channel's status turns false, the channel icon goes back to image 1.
       if (mux.Outport[tag.ch].status==false) {
@@ -382,7 +384,7 @@ namespace wfControl {
       TreeNode outChNode = GetMuxChNode(tvOutput, ch);
       if ((tvInput.SelectedNode == null) || (outChNode==null) || (tvOutput.Nodes.Count==0)) return;
       nodeTag inNodeTag = (nodeTag)tvInput.SelectedNode.Tag;
-      wfControlIniFile.ClswfControlIni wfControlIni=new wfControlIniFile.ClswfControlIni(iniPath);  
+      GarviRix.DRAMEVAN_ClsIni wfControlIni=new GarviRix.DRAMEVAN_ClsIni(iniPath);  
       UInt16[] ScramblerPIDs;
       if (scrmPtr!=null) ScramblerPIDs= scrmPtr.ScramblerPIDs; else ScramblerPIDs =null;
       Boolean reLoadGui=false;          
@@ -440,7 +442,7 @@ namespace wfControl {
       // TDT PID 0x14 is added by hand only when the port does not send its own TDT. The reload
       // flags from this call are not used.
       if ((inPID == (ushort)0x14) && (mux.Outport[ch].tdtSend == false)) 
-        mux.Outport[ch].handAddPID((byte)inNodeTag.ch, inPID, (byte)ch, outPID, ScramblerPIDs, out reloadInput, out reloadOutput);
+        mux.Outport[ch].handAddPID((byte)inNodeTag.ch, inPID, 1, outPID, ScramblerPIDs, out reloadInput, out reloadOutput);
       ///剩下PIDs串流				
       for (int i=0; i<mux.Inport[inNodeTag.ch].PIDlist.Length; i++) { 
         outPID=inPID=(ushort)( mux.Inport[inNodeTag.ch].PIDlist[i] & 0X1FFF);
@@ -458,7 +460,7 @@ namespace wfControl {
         }
         // PID 0 (the PAT) and null or invalid PIDs are never added as raw streams.
         if ((inPID == 0) || (inPID >= 0X1FFF)) continue;
-        if (mux.Outport[ch].handAddPID((byte)inNodeTag.ch, inPID, (byte)ch, outPID, ScramblerPIDs, out reloadInput, out reloadOutput)) reLoadGui=true;     
+        if (mux.Outport[ch].handAddPID((byte)inNodeTag.ch, inPID, 1, outPID, ScramblerPIDs, out reloadInput, out reloadOutput)) reLoadGui=true;     
       }    
       // This label uses the count from before UpdateOutPIDsNodes runs. That call sets the label
       // again when anything changed.

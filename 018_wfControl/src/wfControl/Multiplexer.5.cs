@@ -7,7 +7,7 @@ using wfControl.MUX;
 using wfControl.SCRAMBLER;
 using wfControl.Slot;
 using wfControl.Slot.Port;
-using wfControlIniFile;
+using GarviRix;
 
 namespace wfControl
 {
@@ -38,7 +38,7 @@ namespace wfControl
             // child 1 lists CAT entries, and child 2 lists PIDs, and the code below indexes those
             // children by these fixed positions.
             TreeNode outNode = GetMuxChNode(tvOutput, chout);//输出ts节点
-            ClswfControlIni ini = new ClswfControlIni(iniPath);
+            DRAMEVAN_ClsIni ini = new DRAMEVAN_ClsIni(iniPath);
 
             // A null value is passed on when no scrambler is attached.
             ushort[] scramblerpid;
@@ -201,13 +201,13 @@ namespace wfControl
                 mux.saveDelAllOutProgram((byte)tmpTag.ch);
                 mux.Outport[tmpTag.ch].Clear();//清除输出ts数据
                 // Image 1 marks the channel as having no active output.
-                tvOutput.Nodes[tmpTag.ch].SelectedImageIndex = tvOutput.Nodes[tmpTag.ch].ImageIndex = 1;
-                tvOutput.Nodes[tmpTag.ch].Nodes[0].Nodes.Clear();
-                tvOutput.Nodes[tmpTag.ch].Nodes[1].Nodes.Clear();
-                tvOutput.Nodes[tmpTag.ch].Nodes[2].Nodes.Clear();
-                tvOutput.Nodes[tmpTag.ch].Nodes[0].Text = prgListNodeText + "(0)";
-                tvOutput.Nodes[tmpTag.ch].Nodes[1].Text = "CAT(0)";
-                tvOutput.Nodes[tmpTag.ch].Nodes[2].Text = "PIDs(0)";
+                GetMuxChNode(tvOutput, tmpTag.ch).SelectedImageIndex = GetMuxChNode(tvOutput, tmpTag.ch).ImageIndex = 1;
+                GetMuxChNode(tvOutput, tmpTag.ch).Nodes[0].Nodes.Clear();
+                GetMuxChNode(tvOutput, tmpTag.ch).Nodes[1].Nodes.Clear();
+                GetMuxChNode(tvOutput, tmpTag.ch).Nodes[2].Nodes.Clear();
+                GetMuxChNode(tvOutput, tmpTag.ch).Nodes[0].Text = prgListNodeText + "(0)";
+                GetMuxChNode(tvOutput, tmpTag.ch).Nodes[1].Text = "CAT(0)";
+                GetMuxChNode(tvOutput, tmpTag.ch).Nodes[2].Text = "PIDs(0)";
                 if (scrmEditorPtr != null)
                     scrmEditorPtr.updataUI = true;
             }
@@ -383,7 +383,7 @@ namespace wfControl
                 //添加输出节目
                 tvOutput.SelectedNode.Nodes.Add(GreatOutProgramNode(mux.Outport[tmpOutTag.ch], mux.Outport[tmpOutTag.ch].pmtNum - 1));
                 tvOutput.SelectedNode = tvOutput.SelectedNode.Nodes[tvOutput.SelectedNode.Nodes.Count - 1];
-                tvOutput.Nodes[tmpOutTag.ch].Nodes[0].Text = prgListNodeText + "(" + tvOutput.Nodes[tmpOutTag.ch].Nodes[0].Nodes.Count + ")";
+                GetMuxChNode(tvOutput, tmpOutTag.ch).Nodes[0].Text = prgListNodeText + "(" + GetMuxChNode(tvOutput, tmpOutTag.ch).Nodes[0].Nodes.Count + ")";
             }
         }
 
@@ -425,7 +425,7 @@ namespace wfControl
                     }
                     else if (mux.Outport[muxTag.ch].pmt[pmtidx].addStream((byte)frmAddStream.streamType, frmAddStream.newPID, null))
                     {
-                        ClswfControlIni ini = new ClswfControlIni(iniPath);
+                        DRAMEVAN_ClsIni ini = new DRAMEVAN_ClsIni(iniPath);
                         // The type names and type values lists are matched by position. If a type
                         // is not found, or there is no matching name, the label falls back to the
                         // private-stream text.
@@ -522,9 +522,7 @@ namespace wfControl
                     FormAddEcmEmm frmAddCa = new FormAddEcmEmm(iniPath, mux.Outport[muxTag.ch].Compositor_pidlist, true);
                     if (frmAddCa.ShowDialog() == DialogResult.OK && frmAddCa.newPID >= 32 && frmAddCa.newPID < 8191)
                     {
-                        // The PID and CA system ID are passed here in a different argument order
-                        // than in programLoop.addCA above.
-                        if (mux.Outport[muxTag.ch].pmt[pmtidx].streamList[stridx].esDescriptor.addCA((byte)frmAddCa.src, frmAddCa.newPID, frmAddCa.casID, null))
+                        if (mux.Outport[muxTag.ch].pmt[pmtidx].streamList[stridx].esDescriptor.addCA((byte)frmAddCa.src, frmAddCa.casID, frmAddCa.newPID, null))
                         {
                             Multiplexer.nodeTag newCaTag = new Multiplexer.nodeTag();
                             newCaTag.ch = muxTag.ch;
@@ -561,7 +559,7 @@ namespace wfControl
                     {
                         tvOutput.SelectedNode.Nodes.Add(GreatOutEMMNode(mux.Outport[muxTag.ch], mux.Outport[muxTag.ch].cat.casNum - 1));
                         tvOutput.SelectedNode = tvOutput.SelectedNode.Nodes[tvOutput.SelectedNode.Nodes.Count - 1];
-                        tvOutput.Nodes[muxTag.ch].Nodes[1].Text = "CAT(" + tvOutput.Nodes[muxTag.ch].Nodes[1].Nodes.Count + ")";
+                        GetMuxChNode(tvOutput, muxTag.ch).Nodes[1].Text = "CAT(" + GetMuxChNode(tvOutput, muxTag.ch).Nodes[1].Nodes.Count + ")";
                     }
                 }
             }
@@ -586,7 +584,7 @@ namespace wfControl
                 if (mux.Outport[muxTag.ch].delProgram(idx))
                 {
                     tvOutput.SelectedNode.Remove();
-                    tvOutput.Nodes[muxTag.ch].Nodes[0].Text = prgListNodeText + "(" + tvOutput.Nodes[muxTag.ch].Nodes[0].Nodes.Count + ")";
+                    GetMuxChNode(tvOutput, muxTag.ch).Nodes[0].Text = prgListNodeText + "(" + GetMuxChNode(tvOutput, muxTag.ch).Nodes[0].Nodes.Count + ")";
                     UpdateOutPIDsNodes(muxTag.ch);
                     // The deletion is recorded so that sending the same input program again can
                     // restore its scrambler mapping.
@@ -602,7 +600,7 @@ namespace wfControl
                 if (mux.Outport[muxTag.ch].delCA(idx))
                 {
                     tvOutput.SelectedNode.Remove();
-                    tvOutput.Nodes[muxTag.ch].Nodes[1].Text = "CAT(" + tvOutput.Nodes[muxTag.ch].Nodes[1].Nodes.Count + ")";
+                    GetMuxChNode(tvOutput, muxTag.ch).Nodes[1].Text = "CAT(" + GetMuxChNode(tvOutput, muxTag.ch).Nodes[1].Nodes.Count + ")";
                     UpdateOutPIDsNodes(muxTag.ch);
                 }
             }
@@ -612,7 +610,7 @@ namespace wfControl
                 if (mux.Outport[muxTag.ch].delPID(muxTag.newPid))
                 {
                     tvOutput.SelectedNode.Remove();
-                    tvOutput.Nodes[muxTag.ch].Nodes[2].Text = "PIDs(" + tvOutput.Nodes[muxTag.ch].Nodes[2].Nodes.Count + ")";
+                    GetMuxChNode(tvOutput, muxTag.ch).Nodes[2].Text = "PIDs(" + GetMuxChNode(tvOutput, muxTag.ch).Nodes[2].Nodes.Count + ")";
                 }
             }
             else if (tvOutput.SelectedNode.ImageIndex == 7)

@@ -179,7 +179,7 @@ namespace wfControl
             // switching a table off is never blocked.
             if (btIdx >= 0 && btIdx < mux.Outport[tg.ch].newPIDs.Length&&cb.Checked)
             {
-                wfControlIniFile.ClswfControlIni     inip = new wfControlIniFile.ClswfControlIni(iniPath);        //設定檔
+                GarviRix.DRAMEVAN_ClsIni     inip = new GarviRix.DRAMEVAN_ClsIni(iniPath);        //設定檔
                 MessageBox.Show(inip.Format("Multiplexer", "Input.PIDSent.Text", pid), inip.GetString("msgBox", "Warning.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 cb.Checked = false;
             }
@@ -325,7 +325,7 @@ namespace wfControl
             nodeTag             tg;                                                         //節點的Tag
             int                 sidIdx;                                                     //sid有幾個
             ushort              oldSrv, newSrv;                                             //新舊SID
-            wfControlIniFile.ClswfControlIni  inip;                                            //設定檔物件
+            GarviRix.DRAMEVAN_ClsIni  inip;                                            //設定檔物件
             //IF s0
             tg = (nodeTag)tvOutput.SelectedNode.Tag;
             if (tvOutput.SelectedNode.Nodes.Count > 0 && tvOutput.SelectedNode.Nodes[0].ImageIndex == (int)ChICO.sid || (tvOutput.SelectedNode.Parent != null && tvOutput.SelectedNode.Parent.Nodes[0].ImageIndex == (int)ChICO.sid))
@@ -360,7 +360,7 @@ namespace wfControl
                     }
                     else//更新失敗, 回復原值
                     {
-                        inip = new wfControlIniFile.ClswfControlIni(iniPath);
+                        inip = new GarviRix.DRAMEVAN_ClsIni(iniPath);
                         MessageBox.Show(inip.Format("Multiplexer", "Output.ServicIDUsed.Text", newSrv), inip.GetString("msgBox", "Warning.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         numericUpDownServiceID.Value = oldSrv;
                     }
@@ -377,7 +377,7 @@ namespace wfControl
             TreeNode                pcrNode;                                                //pmt節點
             ushort                  oldPmt, newPmt;                                         //program的PMT pid
             ushort[]                scrmPIDs;                                               //已加密的PIDs
-            wfControlIniFile.ClswfControlIni  inip;                                            //設定檔物件
+            GarviRix.DRAMEVAN_ClsIni  inip;                                            //設定檔物件
             
             //IF s0
             tg = (nodeTag)tvOutput.SelectedNode.Tag;
@@ -413,7 +413,7 @@ namespace wfControl
                     }
                     else //修改失敗，回復原值
                     {
-                        inip = new wfControlIniFile.ClswfControlIni(iniPath);
+                        inip = new GarviRix.DRAMEVAN_ClsIni(iniPath);
                         MessageBox.Show(inip.Format("Multiplexer", "Ouput.PIDUsed.Text", newPmt), inip.GetString("msgBox", "Warning.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // A rejected PID is shown as in use and the box returns to the old PMT
                         // PID.
@@ -433,7 +433,7 @@ namespace wfControl
             TreeNode                pcrNode;                                                //pcrNode
             ushort                  oldPcr, newPcr;                                         //program的PCR pid
             ushort[]                scrmPIDs;                                               //加密的pid的array
-            wfControlIniFile.ClswfControlIni  inip;                                            //設定檔物件
+            GarviRix.DRAMEVAN_ClsIni  inip;                                            //設定檔物件
             //IF s0
             tg = (nodeTag)tvOutput.SelectedNode.Tag;
             if ((tvOutput.SelectedNode.Nodes.Count > 1 && tvOutput.SelectedNode.Nodes[0].ImageIndex == (int)ChICO.sid) ||
@@ -470,7 +470,7 @@ namespace wfControl
                     }
                     else
                     {
-                        inip = new wfControlIniFile.ClswfControlIni(iniPath);
+                        inip = new GarviRix.DRAMEVAN_ClsIni(iniPath);
                         MessageBox.Show(inip.Format("Multiplexer", "Ouput.PIDUsed.Text", newPcr), inip.GetString("msgBox", "Warning.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         numericUpDownPcrPID.Value = oldPcr;
                     }
@@ -486,7 +486,7 @@ namespace wfControl
             nodeTag                 tg;                                                     //節點的Tag
             ushort                  oldPid, newPid;                                         //stream的pid
             ushort[]                scrmPIDs;                                               //已加密的PIDs
-            wfControlIniFile.ClswfControlIni  inip;                                            //設定檔物件
+            GarviRix.DRAMEVAN_ClsIni  inip;                                            //設定檔物件
             tg = (nodeTag)tvOutput.SelectedNode.Tag;
             if (scrmPtr != null) scrmPIDs = scrmPtr.ScramblerPIDs; else scrmPIDs = null;
             newPid = (ushort)numericUpDownStreamPID.Value;
@@ -497,7 +497,7 @@ namespace wfControl
                  tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid || tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid_unlock || tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm || tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm_unlock) && oldPid != newPid)    //影音資料
             {
                 //IF s1
-                inip = new wfControlIniFile.ClswfControlIni(iniPath);
+                inip = new GarviRix.DRAMEVAN_ClsIni(iniPath);
                 //IF s2
                 if (newPid == 0x01 && mux.Outport[tg.ch].catSend)                           //防止新旧pid相同
                 {
@@ -557,21 +557,21 @@ namespace wfControl
             TreeNode stsRoot = GetMuxChNode(tvInput, ChIn);                                 //locate到輸入的Mux節點
             if (stsRoot == null)                                                            //沒找到
             {
-                wfControlIniFile.ClswfControlIni inip = new wfControlIniFile.ClswfControlIni(iniPath);
+                GarviRix.DRAMEVAN_ClsIni inip = new GarviRix.DRAMEVAN_ClsIni(iniPath);
                 MessageBox.Show(inip.GetString("Multiplexer", "Input.Undefined.Text"), inip.GetString("msgBox", "Warning.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             stsRoot = GetMuxChNode(tvOutput, ChOut);                                        //locate到輸出的Mux節點
             if (stsRoot == null)                                                            //沒找到
             {
-                wfControlIniFile.ClswfControlIni inip = new wfControlIniFile.ClswfControlIni(iniPath);
+                GarviRix.DRAMEVAN_ClsIni inip = new GarviRix.DRAMEVAN_ClsIni(iniPath);
                 MessageBox.Show(inip.GetString("Multiplexer", "Output.Undefined.Text"), inip.GetString("msgBox", "Warning.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             bool pidIsSent, pidIsUsed;
             // handAddPID reports through pidIsSent and pidIsUsed why it refused, and those pick
             // the warning shown.
-            if (mux.Outport[ChOut].handAddPID((byte)ChIn, InPid, (byte)ChOut, OutPid, scrmPIDs, out pidIsSent, out pidIsUsed))
+            if (mux.Outport[ChOut].handAddPID((byte)ChIn, InPid, 1, OutPid, scrmPIDs, out pidIsSent, out pidIsUsed))
             {
                 // The output PID nodes are rebuilt, and the new PID is found again by value under
                 // the third child of the channel node.
@@ -588,7 +588,7 @@ namespace wfControl
             }
             else if (mux.Outport[ChOut].status)
             {
-                wfControlIniFile.ClswfControlIni inip = new wfControlIniFile.ClswfControlIni(iniPath);
+                GarviRix.DRAMEVAN_ClsIni inip = new GarviRix.DRAMEVAN_ClsIni(iniPath);
                 if (pidIsSent)
                 {
                     MessageBox.Show(inip.Format("Multiplexer", "Input.PIDSent.Text", InPid), inip.GetString("msgBox", "Warning.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);

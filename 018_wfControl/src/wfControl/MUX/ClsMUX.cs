@@ -86,8 +86,8 @@ namespace wfControl.MUX
             {
                 // An inSID of 0 never sets exit, so such entries are always appended while space
                 // remains.
-                if ((inSID > 0) && (chin != delPlist[i].chin) && (inSID != delPlist[i].inSID)
-                        && (chout != delPlist[i].chout) && (outSID != delPlist[i].outSID))
+                if ((inSID > 0) && (chin == delPlist[i].chin) && (inSID == delPlist[i].inSID)
+                        && (chout == delPlist[i].chout) && (outSID == delPlist[i].outSID))
                 {
                     exit = true;
                     break;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using DVB.TS.table.descriptor;
-using DVB.TS.table.service;
 
 namespace DVB.TS.table.PMT
 {
