@@ -65,10 +65,10 @@ namespace MyControl
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            // Digits, Backspace, and a point when decimals are allowed; Enter takes the text.
+            // Digits, control keys, and a point when decimals are allowed; Enter takes the text.
             if (e.KeyChar == '\r')
                 Commit();
-            else if (!char.IsDigit(e.KeyChar) && e.KeyChar != '\b' && !(_float && e.KeyChar == '.'))
+            else if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar) && !(_float && e.KeyChar == '.'))
                 e.Handled = true;
             base.OnKeyPress(e);
         }
