@@ -267,14 +267,14 @@ namespace AlroNo
                 multiplexer1.SetInputTS(i, dev.getInTS(i));
             for (int i = 0; i < dev.outPortNum; i++)
                 multiplexer1.SetOutputTS(i, dev.getOutTS(i));
-            hexEditorQAM.buffer = dev.qam.Buffer;
-            hexEditorIPoTStx.buffer = dev.IPoTStx.Buffer;
-            hexEditorIPoTSrx.buffer = dev.IPoTSrx.Buffer;
-            hexEditorSPTS.buffer = dev.sptsMux.Buffer;
-            hexEditorAvsEnc.buffer = dev.AvsEnc.Buffer;
-            hexEditorAvsEncSource.buffer = dev.avsEncSource.Buffer;
-            hexEditorMPEG2EnV1.buffer = dev.mpeg2env1.status ? dev.mpeg2env1.port[0].siBuffer : null;
-            hexEditorCI.buffer = dev.DNCI1F.paramBuffer;
+            ShowBuffer(hexEditorQAM, dev.qam.Buffer);
+            ShowBuffer(hexEditorIPoTStx, dev.IPoTStx.Buffer);
+            ShowBuffer(hexEditorIPoTSrx, dev.IPoTSrx.Buffer);
+            ShowBuffer(hexEditorSPTS, dev.sptsMux.Buffer);
+            ShowBuffer(hexEditorAvsEnc, dev.AvsEnc.Buffer);
+            ShowBuffer(hexEditorAvsEncSource, dev.avsEncSource.Buffer);
+            ShowBuffer(hexEditorMPEG2EnV1, dev.mpeg2env1.status ? dev.mpeg2env1.port[0].siBuffer : null);
+            ShowBuffer(hexEditorCI, dev.DNCI1F.paramBuffer);
             lanteVelControl1.m_IpAddress = dev.IP.ToString();
             if (dev.dnz4as.status)
                 lanteVelControl1.RecvMsgBuf = dev.dnz4as.Buffer;
@@ -327,15 +327,30 @@ namespace AlroNo
                 dev.setInTS(i, multiplexer1.GetInputTS(i));
             for (int i = 0; i < dev.outPortNum && i < multiplexer1.outportNum; i++)
                 dev.setOutTS(i, multiplexer1.GetOutputTS(i));
-            dev.qam.Buffer = hexEditorQAM.buffer;
-            dev.IPoTStx.Buffer = hexEditorIPoTStx.buffer;
-            dev.IPoTSrx.Buffer = hexEditorIPoTSrx.buffer;
-            dev.sptsMux.Buffer = hexEditorSPTS.buffer;
-            dev.AvsEnc.Buffer = hexEditorAvsEnc.buffer;
-            dev.avsEncSource.Buffer = hexEditorAvsEncSource.buffer;
+            dev.qam.Buffer = TakeBuffer(hexEditorQAM);
+            dev.IPoTStx.Buffer = TakeBuffer(hexEditorIPoTStx);
+            dev.IPoTSrx.Buffer = TakeBuffer(hexEditorIPoTSrx);
+            dev.sptsMux.Buffer = TakeBuffer(hexEditorSPTS);
+            dev.AvsEnc.Buffer = TakeBuffer(hexEditorAvsEnc);
+            dev.avsEncSource.Buffer = TakeBuffer(hexEditorAvsEncSource);
             if (dev.mpeg2env1.status)
-                dev.mpeg2env1.port[0].siBuffer = hexEditorMPEG2EnV1.buffer;
-            dev.DNCI1F.paramBuffer = hexEditorCI.buffer;
+                dev.mpeg2env1.port[0].siBuffer = TakeBuffer(hexEditorMPEG2EnV1);
+            dev.DNCI1F.paramBuffer = TakeBuffer(hexEditorCI);
+        }
+
+        /// <summary>
+        /// A buffer longer than the editor holds is shown in part, read-only, and kept as it was.
+        /// </summary>
+        private static void ShowBuffer(MyControl.HexEditor editor, byte[] buf)
+        {
+            editor.buffer = buf;
+            editor.Tag = buf != null && editor.buffer.Length < buf.Length ? buf : null;
+            editor.Enabled = editor.Tag == null;
+        }
+
+        private static byte[] TakeBuffer(MyControl.HexEditor editor)
+        {
+            return editor.Tag != null ? (byte[])editor.Tag : editor.buffer;
         }
 
         /// <summary>
