@@ -26,6 +26,7 @@ namespace AlroNo.Tests
         readonly byte[] iniBefore = File.ReadAllBytes(Ui.Ini);
         readonly ClsFenbenoIni ini = new ClsFenbenoIni(Ui.Ini);
         Process device;
+        string conf;
         FormMain form;
 
         public void Dispose()
@@ -36,6 +37,7 @@ namespace AlroNo.Tests
             {
                 device.Kill();
                 device.Dispose();
+                File.Delete(conf);
             }
             File.WriteAllBytes(Ui.Ini, iniBefore);
         }
@@ -51,7 +53,7 @@ namespace AlroNo.Tests
                 port = ((IPEndPoint)free.Client.LocalEndPoint).Port;
             if (config.Length > 0)
             {
-                string conf = Path.Combine(Path.GetTempPath(), "device-" + port + ".conf");
+                conf = Path.Combine(Path.GetTempPath(), "device-" + port + ".conf");
                 File.WriteAllLines(conf, config);
                 device = Process.Start(new ProcessStartInfo("mono", "device.exe " + port + " " + conf) { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true });
                 device.StandardOutput.ReadLine();
