@@ -1,7 +1,7 @@
 namespace xDistributor
 {
     // PSI的表ID
-    public enum PSI_TABLE_ID_e
+    public enum SI_TABLE_ID
     {
         /// <summary>
         /// The table_id values for the PAT, PMT and SDT sections.

@@ -6,9 +6,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using xDistributor.Lib;
 using xDistributor.Ts;
-using xDistributor.Ts.ClsParseTS;
+using static xDistributor.Ts.ClsParseTS;
 using xDistributor.SI;
-using xDistributor.SI.Class;
 
 using IPMaskedTextBox;
 using HexEditBox;
@@ -491,8 +490,8 @@ namespace xDistributor
             ipMaskTextBoxIp.IPV4 = param.dstIP;
             numericUpDownPort.Value = param.dstPort;
             // dstMac is passed by ref and may be rewritten before the box shows it. The box is
-            // editable only when the result is NONE.
-            if (IPMac.CheckTransByIp(param.dstIP, ref param.dstMac) != IPMac.NotESetResult_e.NONE)
+            // editable only when the result is UNICAST.
+            if (IPMac.CheckTransByIp(param.dstIP, ref param.dstMac) != NetTrans_e.UNICAST)
             {
                 hexEditBoxMac.Enabled = false;
             }
@@ -811,7 +810,7 @@ namespace xDistributor
                 sendProg.dstIP.CopyTo(devParam.ip, 0);
                 devParam.IpAutoPlus(ref devParam.ip, 3);
 
-                if (IPMac.CheckTransByIp(sendProg.dstIP, ref sendProg.dstMac) != IPMac.NotESetResult_e.NONE)
+                if (IPMac.CheckTransByIp(sendProg.dstIP, ref sendProg.dstMac) != NetTrans_e.UNICAST)
                 {
                     hexEditBoxMac.Enabled = false;
                 }

@@ -145,7 +145,7 @@ namespace xDistributor.SI
             section[2] = (byte)section_length;
 
             // The CRC is computed after the length bytes are in place, because it covers them.
-            uint crc = Crc32.CalculateCRC32(ref section, (uint)(index));
+            uint crc = DVB.TS.CRC32.ClsCRC32.CRC32(section, index);
 
             section[index++] = (byte)(crc >> 24);
             section[index++] = (byte)(crc >> 16);

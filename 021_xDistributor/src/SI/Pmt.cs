@@ -70,7 +70,7 @@ namespace xDistributor.SI
             tsData[2] = (byte)(section_length);
 
             // calculate crc32
-            UInt32 crc = Crc32.CalculateCRC32(ref tsData, (UInt32)pos);
+            UInt32 crc = DVB.TS.CRC32.ClsCRC32.CRC32(tsData, pos);
             tsData[pos++] = (byte)(crc >> 24);
             tsData[pos++] = (byte)(crc >> 16);
             tsData[pos++] = (byte)(crc >> 8);

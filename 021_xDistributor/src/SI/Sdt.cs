@@ -87,7 +87,7 @@ namespace xDistributor.SI
 
             // The CRC covers every byte before it, so the length bytes must already be written at
             // this point.
-            uint crc = Crc32.CalculateCRC32(ref section, (uint)(index));
+            uint crc = DVB.TS.CRC32.ClsCRC32.CRC32(section, index);
 
             section[index++] = (byte)(crc >> 24);
             section[index++] = (byte)(crc >> 16);
@@ -132,7 +132,7 @@ namespace xDistributor.SI
             return serviceInfos.Add(sid, descriptors);
         }
 
-        public int RemoveServiceInfo(ushort sid, List<Descriptor> descriptors)
+        public int RemoveServiceInfo(ushort sid, List<Descriptor> descriptors = null)
         {
             return serviceInfos.Remove(sid, descriptors);
         }

@@ -1,7 +1,7 @@
 namespace xDistributor.Ts
 {
     // PSI的PID
-    internal enum PSI_PID_e
+    internal enum SI_PID
     {
         /// <summary>
         /// Fixed PIDs of the PAT, CAT, NIT and SDT.

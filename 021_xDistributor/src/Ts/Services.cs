@@ -24,24 +24,24 @@ namespace xDistributor.Ts
     {
         public static string ToSimplified(String source)
         {
-            // Preallocates an output string of the source length for LCMapString to fill, because
+            // Preallocates an output buffer of the source length for LCMapString to fill, because
             // the mapping keeps the length the same.
-            string target = new String(' ', source.Length);
+            StringBuilder target = new StringBuilder(new String(' ', source.Length));
             LCMapString(LOCALE_SYSTEM_DEFAULT,
             LCMAP_SIMPLIFIED_CHINESE,
             source, source.Length,
             target, source.Length);
-            return target;
+            return target.ToString();
         }
 
         public static string ToTraditional(String source)
         {
-            string target = new String(' ', source.Length);
+            StringBuilder target = new StringBuilder(new String(' ', source.Length));
             LCMapString(LOCALE_SYSTEM_DEFAULT,
             LCMAP_TRADITIONAL_CHINESE,
             source, source.Length,
             target, source.Length);
-            return target;
+            return target.ToString();
         }
 
         /// <summary>
@@ -61,13 +61,13 @@ namespace xDistributor.Ts
         private const int LOCALE_SYSTEM_DEFAULT = 0x0800;
         [System.Runtime.InteropServices.DllImport("kernel32",
         EntryPoint="LCMapString",
-        CharSet=System.Runtime.InteropServices.CharSet.Auto,
+        CharSet=System.Runtime.InteropServices.CharSet.Unicode,
         SetLastError = true)]
         private static extern int LCMapString(
         int Locale, int dwMapFlags,
         string lpSrcStr,
         int cchSrc,
-        [System.Runtime.InteropServices.Out] string lpDestStr,
+        StringBuilder lpDestStr,
         int cchDest);
         private const int LCMAP_SIMPLIFIED_CHINESE = 0x02000000;
         private const int LCMAP_TRADITIONAL_CHINESE = 0x04000000;
