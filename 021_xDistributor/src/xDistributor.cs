@@ -716,7 +716,7 @@ namespace xDistributor
             {
                 bytes[i++] = sendProg.service_provider_name_charcode;  
             }
-            byte[] name_byte = ClsCharCode.NameConvertBytes(sendProg.charCode, sendProg.service_provider_name);
+            byte[] name_byte = ClsCharCode.NameConvertBytes(sendProg.service_provider_name_charcode, sendProg.service_provider_name);
             name_byte.CopyTo(bytes,i);
             i += name_byte.Length;
             // The length byte counts everything after itself. Example: a 3-byte provider name with
@@ -941,7 +941,14 @@ namespace xDistributor
                 if (ch == devTs.tsChannel[i].ch)
                 {
                     devTs.tsChannel[i].name = name;
-                    treeViewSrcPrograms.Nodes[i].Text = name;
+                    // Hidden channels have no node, so the node is found by its channel.
+                    foreach (TreeNode tn in treeViewSrcPrograms.Nodes)
+                    {
+                        if (tn.Tag == devTs.tsChannel[i])
+                        {
+                            tn.Text = name;
+                        }
+                    }
                     break;
                 }
             }

@@ -354,7 +354,7 @@ namespace xDistributor.Ts
                 tablelength |= (table[i++]);
                 tablelength += 3;
                 i += 8; //	transport_stream_id + version_number + current_next_indicator + section_number + last_section_number + original_network_id + reserved_future_use
-                tablelength -= (i + 4);
+                tablelength -= 4;
                 int posStart = 0;
                 int sectionLen = 0;
                 while (i < tablelength)
@@ -413,7 +413,7 @@ namespace xDistributor.Ts
                                     {
                                         plist.program[plidx].service_type = service_type;
                                         plist.program[plidx].service_provider_name_charcode = service_provider_name_charcode;
-                                        plist.program[plidx].service_provider_name = ClsCharCode.NameConvertString(service_name_charcode, name);
+                                        plist.program[plidx].service_provider_name = ClsCharCode.NameConvertString(service_provider_name_charcode, name);
                                         plist.program[plidx].charCode = service_name_charcode;
                                         plist.program[plidx].name = ClsCharCode.NameConvertString(service_name_charcode, sname);
                                         break;
