@@ -6,9 +6,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using xDistributor.Lib;
 using xDistributor.Ts;
-using xDistributor.Ts.ClsParseTS;
+using static xDistributor.Ts.ClsParseTS;
 using xDistributor.SI;
-using xDistributor.SI.Class;
 
 using IPMaskedTextBox;
 using HexEditBox;
@@ -491,8 +490,8 @@ namespace xDistributor
             ipMaskTextBoxIp.IPV4 = param.dstIP;
             numericUpDownPort.Value = param.dstPort;
             // dstMac is passed by ref and may be rewritten before the box shows it. The box is
-            // editable only when the result is NONE.
-            if (IPMac.CheckTransByIp(param.dstIP, ref param.dstMac) != IPMac.NotESetResult_e.NONE)
+            // editable only when the result is UNICAST.
+            if (IPMac.CheckTransByIp(param.dstIP, ref param.dstMac) != NetTrans_e.UNICAST)
             {
                 hexEditBoxMac.Enabled = false;
             }
@@ -717,7 +716,7 @@ namespace xDistributor
             {
                 bytes[i++] = sendProg.service_provider_name_charcode;  
             }
-            byte[] name_byte = ClsCharCode.NameConvertBytes(sendProg.charCode, sendProg.service_provider_name);
+            byte[] name_byte = ClsCharCode.NameConvertBytes(sendProg.service_provider_name_charcode, sendProg.service_provider_name);
             name_byte.CopyTo(bytes,i);
             i += name_byte.Length;
             // The length byte counts everything after itself. Example: a 3-byte provider name with
@@ -811,7 +810,7 @@ namespace xDistributor
                 sendProg.dstIP.CopyTo(devParam.ip, 0);
                 devParam.IpAutoPlus(ref devParam.ip, 3);
 
-                if (IPMac.CheckTransByIp(sendProg.dstIP, ref sendProg.dstMac) != IPMac.NotESetResult_e.NONE)
+                if (IPMac.CheckTransByIp(sendProg.dstIP, ref sendProg.dstMac) != NetTrans_e.UNICAST)
                 {
                     hexEditBoxMac.Enabled = false;
                 }
@@ -942,7 +941,14 @@ namespace xDistributor
                 if (ch == devTs.tsChannel[i].ch)
                 {
                     devTs.tsChannel[i].name = name;
-                    treeViewSrcPrograms.Nodes[i].Text = name;
+                    // Hidden channels have no node, so the node is found by its channel.
+                    foreach (TreeNode tn in treeViewSrcPrograms.Nodes)
+                    {
+                        if (tn.Tag == devTs.tsChannel[i])
+                        {
+                            tn.Text = name;
+                        }
+                    }
                     break;
                 }
             }
