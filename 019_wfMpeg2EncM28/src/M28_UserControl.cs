@@ -364,16 +364,11 @@ namespace wfMpeg2EncM28
                 }
                 
                 //码率根据控件的enable条件初始化
-                byte c = 0;
                 ushort d = 0;
-                // Bytes 6 and 7 hold the video bitrate high byte first, in Kbps. BitConverter
-                // reads in machine byte order, which is low byte first on Windows PCs, so the two
-                // bytes are swapped before the read. For example, received 0x0B 0xB8 becomes 0xB8
-                // 0x0B after the swap and reads as 0x0BB8 = 3000.
-                c = RxMsgBuf[6];
-                RxMsgBuf[6] = RxMsgBuf[7];
-                RxMsgBuf[7] = c;
-                d = BitConverter.ToUInt16(RxMsgBuf, 6);
+                // Bytes 6 and 7 hold the video bitrate high byte first, in Kbps: received 0x0B 0xB8
+                // reads as 0x0BB8 = 3000. They are read in place, so a bitrate the card locks goes
+                // back as received.
+                d = (ushort)((RxMsgBuf[6] << 8) | RxMsgBuf[7]);
                 // Bytes 8 and 9 below are decoded whether or not their checkbox is enabled. The
                 // flags keep the received state so it can be sent back even when the user cannot
                 // change it.
@@ -532,7 +527,7 @@ namespace wfMpeg2EncM28
             if (numericUpDown_bitrate.Enabled)
             {
                 bitrate = (ushort)numericUpDown_bitrate.Value;
-                // The bitrate goes back high byte first, mirroring the swap in Initialize_M28. For
+                // The bitrate goes back high byte first, as Initialize_M28 reads it. For
                 // example, 3000 = 0x0BB8 is written as 0x0B, 0xB8.
                 TxMsgBuf[6] = (byte)((bitrate >> 8) & 0xff);
                 TxMsgBuf[7] = (byte)(bitrate & 0xff);
