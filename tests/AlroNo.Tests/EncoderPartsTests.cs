@@ -9,7 +9,7 @@ namespace AlroNo.Tests
     public class EncoderPartsTests
     {
         // 25 bytes: all fields editable, SD list, enabled, 8ch, 48 kHz, joint stereo, 8 x (rate, volume).
-        static byte[] Audio8chParam()
+        internal static byte[] Audio8chParam()
         {
             return new byte[] { 0, 0x1F, 0, 0, 1, 1, 1, 2, 1, 0, 10, 1, 11, 2, 12, 3, 13, 4, 14, 5, 15, 0, 16, 1, 17 };
         }
@@ -51,7 +51,7 @@ namespace AlroNo.Tests
         // 27 bytes: every field editable, MPEG-2 list, V2.5, 3000 kbps, enabled, SDI, PAL, 422P,
         // picture 128/100/90/0, AES audio, layer II, stereo, 128 kbps, Auto sample, volume 100,
         // GOP size 12, IBP, 704x576, PCR = video PID.
-        static byte[] M28Param()
+        internal static byte[] M28Param()
         {
             return new byte[] { 0, 0x7F, 0x7F, 0x3F, 1, 0x85, 0x0B, 0xB8, 1, 0, 1, 0, 1, 128, 100, 90, 0, 2, 0, 0, 2, 3, 100, 12, 2, 1, 1 };
         }
@@ -69,6 +69,17 @@ namespace AlroNo.Tests
             expected[6] = 0x0F;  // 4000 kbps, high byte first
             expected[7] = 0xA0;
             Assert.Equal(expected, c.M28_buf);
+        }
+
+        [Fact]
+        public void M28BitRateTheCardLocksGoesBackAsReceived()
+        {
+            var c = new M28_UserControl { iniFiless = Ui.Ini };
+            byte[] param = M28Param();
+            param[1] = 0x77;   // bit rate locked
+            c.M28_buf = param;
+            Assert.False(Ui.Get<NumericUpDown>(c, "numericUpDown_bitrate").Enabled);
+            Assert.Equal(param, c.M28_buf);
         }
 
         [Fact]
