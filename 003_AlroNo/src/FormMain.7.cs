@@ -61,6 +61,7 @@ namespace AlroNo
             if (xIni.GetInt("Device", "Port") > 0)
                 snmp.socket.Port = xIni.GetInt("Device", "Port");
             multiplexer1.iniPath = xIni.currPath;
+            xDNCI1FControl1.iniFile = xIni.currPath;
             multiplexer1.bindScrambler(scrambler1);
             // The device list: names and addresses kept in the ini, in tree order.
             string[] names = xIni.GetStringArray("Device", "Name");
@@ -274,7 +275,7 @@ namespace AlroNo
             ShowBuffer(hexEditorAvsEnc, dev.AvsEnc.Buffer);
             ShowBuffer(hexEditorAvsEncSource, dev.avsEncSource.Buffer);
             ShowBuffer(hexEditorMPEG2EnV1, dev.mpeg2env1.status ? dev.mpeg2env1.port[0].siBuffer : null);
-            ShowBuffer(hexEditorCI, dev.DNCI1F.paramBuffer);
+            xDNCI1FControl1.PostBoardData(dev.DNCI1F.paramBuffer, dev.DNCI1F.tsBuffer);
             lanteVelControl1.m_IpAddress = dev.IP.ToString();
             if (dev.dnz4as.status)
                 lanteVelControl1.RecvMsgBuf = dev.dnz4as.Buffer;
@@ -335,7 +336,7 @@ namespace AlroNo
             dev.avsEncSource.Buffer = TakeBuffer(hexEditorAvsEncSource);
             if (dev.mpeg2env1.status)
                 dev.mpeg2env1.port[0].siBuffer = TakeBuffer(hexEditorMPEG2EnV1);
-            dev.DNCI1F.paramBuffer = TakeBuffer(hexEditorCI);
+            dev.DNCI1F.paramBuffer = xDNCI1FControl1.sysParam;
         }
 
         /// <summary>
@@ -401,6 +402,26 @@ namespace AlroNo
                 snmp.socket.TxBuf = e.msg;
                 messageOut(snmp.socket.ExceptionInfo, MessageBoxIcon.Asterisk, false);
             });
+        }
+
+        /// <summary>
+        /// The CI tab's requests: the device keeps the block sent, and a tuner set reads the
+        /// module's TS back (DNCI1FSetTuner).
+        /// </summary>
+        private void xDNCI1FControl1_SetTuner(object sender, xDNCI_1F.xNDCIEvent.PostEventArgs e)
+        {
+            if (treeViewDevList.SelectedNode == null)
+                return;
+            ((ClsDevice)treeViewDevList.SelectedNode.Tag).DNCI1F.paramBuffer = e.msg;
+            DNCI1FSetTuner(0, e.msg);
+        }
+
+        private void xDNCI1FControl1_SetParam(object sender, xDNCI_1F.xNDCIEvent.PostEventArgs e)
+        {
+            if (treeViewDevList.SelectedNode == null)
+                return;
+            ((ClsDevice)treeViewDevList.SelectedNode.Tag).DNCI1F.paramBuffer = e.msg;
+            DNCI1FSetParam(0, e.msg);
         }
 
         #region device list

@@ -133,7 +133,7 @@ namespace AlroNo
             this.tabPageAvsEnc = new System.Windows.Forms.TabPage();
             this.hexEditorMPEG2EnV1 = new MyControl.HexEditor();
             this.tabPageMPEG2EnV1 = new System.Windows.Forms.TabPage();
-            this.hexEditorCI = new MyControl.HexEditor();
+            this.xDNCI1FControl1 = new xDNCI_1F.xDNCI1FControl();
             this.tabPageCI = new System.Windows.Forms.TabPage();
             this.lanteVelControl1 = new lanteVel.lanteVelControl();
             this.tabPageDNZ_4AS = new System.Windows.Forms.TabPage();
@@ -1037,7 +1037,7 @@ namespace AlroNo
             // 
             // tabPageCI
             // 
-            this.tabPageCI.Controls.Add(this.hexEditorCI);
+            this.tabPageCI.Controls.Add(this.xDNCI1FControl1);
             this.tabPageCI.ImageIndex = 13;
             this.tabPageCI.Location = new System.Drawing.Point(4, 23);
             this.tabPageCI.Padding = new System.Windows.Forms.Padding(3);
@@ -1046,12 +1046,14 @@ namespace AlroNo
             this.tabPageCI.UseVisualStyleBackColor = true;
             this.tabPageCI.Name = "tabPageCI";
             // 
-            // hexEditorCI
+            // xDNCI1FControl1
             // 
-            this.hexEditorCI.Dock = System.Windows.Forms.DockStyle.Left;
-            this.hexEditorCI.Location = new System.Drawing.Point(3, 3);
-            this.hexEditorCI.Size = new System.Drawing.Size(387, 389);
-            this.hexEditorCI.Name = "hexEditorCI";
+            this.xDNCI1FControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xDNCI1FControl1.Location = new System.Drawing.Point(3, 3);
+            this.xDNCI1FControl1.Size = new System.Drawing.Size(903, 487);
+            this.xDNCI1FControl1.Name = "xDNCI1FControl1";
+            this.xDNCI1FControl1.SetTuner += new xDNCI_1F.xNDCIEvent.RequestPostEventHandler(this.xDNCI1FControl1_SetTuner);
+            this.xDNCI1FControl1.SetParam += new xDNCI_1F.xNDCIEvent.RequestPostEventHandler(this.xDNCI1FControl1_SetParam);
             // 
             // tabPageDNZ_4AS
             // 
@@ -1229,7 +1231,7 @@ namespace AlroNo
         private System.Windows.Forms.TabPage tabPageAvsEnc;
         private MyControl.HexEditor hexEditorMPEG2EnV1;
         private System.Windows.Forms.TabPage tabPageMPEG2EnV1;
-        private MyControl.HexEditor hexEditorCI;
+        private xDNCI_1F.xDNCI1FControl xDNCI1FControl1;
         private System.Windows.Forms.TabPage tabPageCI;
         private lanteVel.lanteVelControl lanteVelControl1;
         private System.Windows.Forms.TabPage tabPageDNZ_4AS;
