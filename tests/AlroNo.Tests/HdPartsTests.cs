@@ -31,7 +31,7 @@ namespace AlroNo.Tests
         // Variant 0 (bytes 0-4), then per channel: enabled, system rate 4000, VBR, rate 3000, 480i,
         // IBP, level 4.1, AAC, 192 kbps, 48 kHz, source 0, program 0, 48 kHz, left, volume 50,
         // 480i, its PIDs and types, H.264, PCR = video PID, 352x576, GOP size 30.
-        static byte[] DecEncParam()
+        internal static byte[] DecEncParam()
         {
             byte[] ch = { 1, 0x0F, 0xA0, 1, 0x0B, 0xB8, 1, 2, 1, 1, 3, 2, 0, 0, 2, 1, 50, 1, 0x01, 0x00, 0x01, 0x01, 0x01, 0x00, 0x1B, 0x03, 1, 1, 4, 30 };
             byte[] p = new byte[95];
@@ -80,7 +80,7 @@ namespace AlroNo.Tests
 
         // 24 bytes: all fields editable, SD frame; enabled, CVBS, system rate 6000, VBR, rate 3000,
         // 480i, IBBP, embedded audio, AAC, 192 kbps, Auto, level 4.1, picture 128/100/90, hue -90.
-        static byte[] H46Param()
+        internal static byte[] H46Param()
         {
             return new byte[] { 0, 0x7D, 0x3F, 0, 2, 1, 0, 0x17, 0x70, 1, 0x0B, 0xB8, 1, 2, 1, 1, 3, 3, 1, 128, 100, 90, 0xFF, 0xA6 };
         }
