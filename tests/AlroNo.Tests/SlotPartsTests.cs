@@ -15,7 +15,7 @@ namespace AlroNo.Tests
     {
         static readonly string Dir = Path.GetDirectoryName(typeof(SlotPartsTests).Assembly.Location);
 
-        static readonly byte[] Ts12 = Ts.Make(
+        internal static readonly byte[] Ts12 = Ts.Make(
             new Ts.Prog(1, 0x100, "One", (0x1B, 0x101, 0), (0x04, 0x102, 0)),
             new Ts.Prog(2, 0x200, "Two", (0x1B, 0x201, 0), (0x06, 0x202, 0xA0)));
 
@@ -41,7 +41,7 @@ namespace AlroNo.Tests
         // 004: F0 sources (2 tuners, 1 inner TS), F1 CAM-1 from tuner 1 and CAM-2 from the inner TS,
         // F2 a DVB-C tuner at 474 MHz and an auto tuner in DVB-T at 650 MHz, F3 CAM-1 descrambles "Two".
         static readonly int[] Cm3Tuners = { 0xF2, 0, 0x1B, 2, 1, 5, 0x1A, 0xDB, 0x07, 0x3B, 0x90, 0, 0, 0, 0, 0, 0, 0xFF, 0x10, 0x1F, 0x40, 0x09, 0xEB, 0x10, 0, 0, 0, 0, 0, 0 };
-        static readonly byte[] Cm3Param = Bytes(new[] { 0xF0, 0, 2, 2, 1, 0xF1, 0, 5, 2, 0x08, 0x00, 0x10, 0x01 }
+        internal static readonly byte[] Cm3Param = Bytes(new[] { 0xF0, 0, 2, 2, 1, 0xF1, 0, 5, 2, 0x08, 0x00, 0x10, 0x01 }
             .Concat(Cm3Tuners).Concat(new[] { 0xF3, 0, 0x0C, 2, 1, 0, 1, 0, 2, 0x02, 0, 0x08, 1, 0, 0 }).ToArray());
 
         [Fact]
@@ -214,7 +214,7 @@ namespace AlroNo.Tests
         }
 
         // 026: a DVB-C tuner at 474 MHz, 6875 KS/s, QAM64, searching CAT and SDT; no CAM programs yet.
-        static readonly byte[] PcmciaParam = Bytes(0xF1, 0x80, 2, 0, 0x07, 0x3B, 0x90, 0, 0, 0x1A, 0xDB, 0x50, 0, 0, 0, 0xF2, 0, 0);
+        internal static readonly byte[] PcmciaParam = Bytes(0xF1, 0x80, 2, 0, 0x07, 0x3B, 0x90, 0, 0, 0x1A, 0xDB, 0x50, 0, 0, 0, 0xF2, 0, 0);
 
         [Fact]
         public void PcmciaListsTheInputProgramsAndReturnsTheTickedOnes()

@@ -1,24 +1,37 @@
+using System.Windows.Forms;
+
 namespace AlroNo
 {
     /// <summary>
-    /// Settings of the PCMCIA CI card (port type 0x12): for now its parameter
-    /// bytes in the hex editor; the panel of 026_xPcmcia takes their place.
+    /// Settings of the PCMCIA CI card (port type 0x12) in the panel of 026_xPcmcia: the tuner, its
+    /// search and the programs of the card's input to descramble. A search goes to the device
+    /// through FormMain.slotCiSetTuner.
     /// </summary>
-    public class FormSlotPcmcia : FormParamDlg, ISlotParamDlg
+    public partial class FormSlotPcmcia : Form, ISlotParamDlg
     {
+        private int ch_id;
+
         public FormSlotPcmcia(string appPath, string iniPath, int ch_id, byte[] param, byte[] inTS)
-            : base("PCMCIA CI", param)
         {
+            InitializeComponent();
+            this.ch_id = ch_id;
+            this.xPcmciaControl1.iniFile = appPath;
+            this.xPcmciaControl1.xPcmciaIni(param, inTS);
         }
 
         public byte[] GetSysParamBuffer()
         {
-            return newParam;
+            return this.xPcmciaControl1.sysParam;
         }
 
         public byte[] GetSetParamBuffer()
         {
-            return newParam;
+            return this.xPcmciaControl1.outParam;
+        }
+
+        private void xPcmciaControl1_PostMessage(object sender, xPcmcia.xPcmciaEvent.PostEventArgs e)
+        {
+            ((FormMain)this.Owner).slotCiSetTuner(this.ch_id, e.msg);
         }
     }
 }
