@@ -45,6 +45,9 @@ namespace wfControl
         }
         public void Clear()
         {           
+            // Under Mono, emptying a tree moves its selection to a node that is still there,
+            // whose port is already gone; with no selection nothing is shown of a cleared port.
+            tvInput.SelectedNode = tvOutput.SelectedNode = null;
             mux.Clear();
             
             _MaxInSlotNum = 0;
