@@ -263,6 +263,8 @@ namespace AlroNo
             multiplexer1.Clear();
             multiplexer1.InPortConfigure = (uint[])dev.inPortConfig;
             multiplexer1.OutPortConfigure = (uint[])dev.outPortConfig;
+            scrambler1.getScrambler().Buffer = dev.scramber.Buffer;
+            scrambler1.updataUI = true;
             for (int i = 0; i < dev.inPortNum; i++)
                 multiplexer1.SetInputTS(i, dev.getInTS(i));
             for (int i = 0; i < dev.outPortNum; i++)
@@ -327,6 +329,7 @@ namespace AlroNo
                 dev.setInTS(i, multiplexer1.GetInputTS(i));
             for (int i = 0; i < dev.outPortNum && i < multiplexer1.outportNum; i++)
                 dev.setOutTS(i, multiplexer1.GetOutputTS(i));
+            dev.scramber.Buffer = scrambler1.getScrambler().Buffer;
             dev.qam.Buffer = TakeBuffer(hexEditorQAM);
             dev.IPoTStx.Buffer = TakeBuffer(hexEditorIPoTStx);
             dev.IPoTSrx.Buffer = TakeBuffer(hexEditorIPoTSrx);
@@ -365,7 +368,7 @@ namespace AlroNo
             {
                 if (ch >= 0 && (multiplexer1.inSlotPort[ch] == null || multiplexer1.inSlotPort[ch].portType == 0xFF))
                     continue;
-                itemEx item = new itemEx(ch < 0 ? "All inputs" : multiplexer1.inSlotPort[ch].Name);
+                itemEx item = new itemEx(ch < 0 ? xIni.GetString("FormMain", "Search.AllInputs.Text") : multiplexer1.inSlotPort[ch].Name);
                 item.Tag = ch;
                 toolComboBoxSearchChList.Items.Add(item);
                 MenuComboBoxSearchChList.Items.Add(item);
@@ -379,6 +382,56 @@ namespace AlroNo
             ToolStripComboBox list = sender == searchToolStripMenuItem ? MenuComboBoxSearchChList : toolComboBoxSearchChList;
             if (treeViewDevList.SelectedNode != null && list.SelectedItem != null)
                 slotS2bissSearch((int)((itemEx)list.SelectedItem).Tag);
+        }
+
+        /// <summary>
+        /// Sends one setting of the device (channel 0) as the Setting menu's handlers do.
+        /// </summary>
+        private void SendSetting(ClsDevice dev, UInt16 paramType, byte[] value, string showMsg)
+        {
+            snmpConnectingUI();
+            snmp.socket.Clear();
+            snmp.socket.RemoteIP = dev.IP;
+            dev.channel = 0;
+            dev.MsgType = ClsSNMP.SET_VALUE_MESSAGE;
+            dev.ParamType = paramType;
+            snmp.socket.TxBuf = ClsSNMP.greatMsgBuf(dev.ProtocolVer, dev.DeviceType, dev.channel, dev.MsgType,
+                new object[] { ClsSNMP.greatParam(dev.ParamType, value) });
+            messageOut(snmp.socket.ExceptionInfo, MessageBoxIcon.Asterisk, false);
+            messageOut(showMsg, MessageBoxIcon.Asterisk, true);
+        }
+
+        private void sISendIntervalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (treeViewDevList.SelectedNode == null)
+                return;
+            ClsDevice dev = (ClsDevice)treeViewDevList.SelectedNode.Tag;
+            FormSiInterval frmDlg = new FormSiInterval(xIni.currPath, dev.siInterval.Buffer);
+            if (frmDlg.ShowDialog() != DialogResult.OK)
+                return;
+            dev.siInterval.Buffer = frmDlg.buffer;
+            SendSetting(dev, ParamSiInterval, dev.siInterval.Buffer, xIni.GetString("FormMain", "Message.SetSiInterval.Text"));
+        }
+
+        private void tDTTimeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (treeViewDevList.SelectedNode == null)
+                return;
+            FormTDTTime frmDlg = new FormTDTTime(xIni.currPath);
+            if (frmDlg.ShowDialog() == DialogResult.OK)
+                SendSetting((ClsDevice)treeViewDevList.SelectedNode.Tag, ParamMisc, frmDlg.UTCtime, xIni.GetString("FormMain", "Message.SetTDTTime.Text"));
+        }
+
+        private void fanSettingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (treeViewDevList.SelectedNode == null)
+                return;
+            ClsDevice dev = (ClsDevice)treeViewDevList.SelectedNode.Tag;
+            FormFanSet frmDlg = new FormFanSet(xIni.currPath, dev.fanSet.Buffer);
+            if (frmDlg.ShowDialog() != DialogResult.OK)
+                return;
+            dev.fanSet.Buffer = frmDlg.buffer;
+            SendSetting(dev, ParamFanSet, dev.fanSet.Buffer, xIni.GetString("FormMain", "Message.SetFan.Text"));
         }
 
         /// <summary>

@@ -304,16 +304,19 @@ namespace AlroNo
             // 
             this.sISendIntervalToolStripMenuItem.Text = "SI Send &Interval...";
             this.sISendIntervalToolStripMenuItem.Name = "sISendIntervalToolStripMenuItem";
+            this.sISendIntervalToolStripMenuItem.Click += new System.EventHandler(this.sISendIntervalToolStripMenuItem_Click);
             // 
             // tDTTimeToolStripMenuItem
             // 
             this.tDTTimeToolStripMenuItem.Text = "&TDT Time...";
             this.tDTTimeToolStripMenuItem.Name = "tDTTimeToolStripMenuItem";
+            this.tDTTimeToolStripMenuItem.Click += new System.EventHandler(this.tDTTimeToolStripMenuItem_Click);
             // 
             // fanSettingToolStripMenuItem
             // 
             this.fanSettingToolStripMenuItem.Text = "&Fan Setting...";
             this.fanSettingToolStripMenuItem.Name = "fanSettingToolStripMenuItem";
+            this.fanSettingToolStripMenuItem.Click += new System.EventHandler(this.fanSettingToolStripMenuItem_Click);
             // 
             // sNToolStripMenuItem
             // 
@@ -512,18 +515,21 @@ namespace AlroNo
             this.toolStripButtonSiInterval.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButtonSiInterval.Text = "SI Interval";
             this.toolStripButtonSiInterval.Name = "toolStripButtonSiInterval";
+            this.toolStripButtonSiInterval.Click += new System.EventHandler(this.sISendIntervalToolStripMenuItem_Click);
             // 
             // toolStripButtonTDTtime
             // 
             this.toolStripButtonTDTtime.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButtonTDTtime.Text = "TDT";
             this.toolStripButtonTDTtime.Name = "toolStripButtonTDTtime";
+            this.toolStripButtonTDTtime.Click += new System.EventHandler(this.tDTTimeToolStripMenuItem_Click);
             // 
             // toolStripButtonFan
             // 
             this.toolStripButtonFan.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButtonFan.Text = "Fan";
             this.toolStripButtonFan.Name = "toolStripButtonFan";
+            this.toolStripButtonFan.Click += new System.EventHandler(this.fanSettingToolStripMenuItem_Click);
             // 
             // toolStripButtonSN
             // 

@@ -120,6 +120,8 @@ static class Device
                 else
                     Put(body, type, stored);
             }
+            else if (msgType == 0x0103) // SCAN: keep its parameter too
+                param[key] = value;
             else if (msgType == 0x0106) // TT: the card command is not supported
             {
                 byte[] notSupported = { 0xFF, value.Length > 0 ? value[0] : (byte)0, 0x01 };

@@ -11,10 +11,10 @@ namespace AlroNo
         public bool packetMode;
 
         public FormASI_MODE(bool packetMode)
-            : base("ASI Out Mode")
+            : base(null, "FormASI_MODE")
         {
             checkPacket.Checked = packetMode;
-            Add("Packet mode", checkPacket);
+            Add(Say("PacketMode.Text"), checkPacket);
         }
 
         protected override bool Accept()

@@ -8,7 +8,7 @@ namespace AlroNo
     public class FormAbout : FormEdit
     {
         public FormAbout(string productAndVersion, string iniPath)
-            : base("About")
+            : base(iniPath, "FormAbout")
         {
             Label label = new Label();
             label.AutoSize = true;

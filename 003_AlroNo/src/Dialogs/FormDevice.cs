@@ -13,10 +13,10 @@ namespace AlroNo
         public IPAddress IP;
 
         public FormDevice(string name, IPAddress ip)
-            : base("Device")
+            : base(null, "FormDevice")
         {
-            textName = AddText("Name", name);
-            textIP = AddText("IP address", ip == null ? "" : ip.ToString());
+            textName = AddText(Say("Name.Text"), name);
+            textIP = AddText(Say("IP.Text"), ip == null ? "" : ip.ToString());
         }
 
         protected override bool Accept()

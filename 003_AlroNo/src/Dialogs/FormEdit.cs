@@ -1,20 +1,38 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Windows.Forms;
+using AlroNo.iniFile;
 
 namespace AlroNo
 {
     /// <summary>
     /// The plain form of the program's small dialogs: labelled fields above OK and Cancel.
-    /// OK closes the dialog only when Accept() takes the fields.
+    /// OK closes the dialog only when Accept() takes the fields. Its texts are in the ini: the
+    /// dialog's own section (Title.Text and its fields' keys) and [FormEdit] for the buttons.
     /// </summary>
     public class FormEdit : Form
     {
         private TableLayoutPanel fields = new TableLayoutPanel();
+        protected ClsFenbenoIni ini;
+        private string section;
 
         public FormEdit(string title)
+            : this(null, null)
         {
             Text = title;
+        }
+
+        /// <summary>
+        /// A dialog with its texts in the section of the ini at iniPath (null: the program's
+        /// AlroNo.ini).
+        /// </summary>
+        public FormEdit(string iniPath, string section)
+        {
+            ini = new ClsFenbenoIni(iniPath ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlroNo.ini"));
+            this.section = section;
+            if (section != null)
+                Text = Say("Title.Text");
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
@@ -25,8 +43,8 @@ namespace AlroNo
             fields.Dock = DockStyle.Fill;
             fields.Padding = new Padding(8);
             Button ok = new Button(), cancel = new Button();
-            ok.Text = "OK";
-            cancel.Text = "Cancel";
+            ok.Text = ini.GetString("FormEdit", "OK.Text");
+            cancel.Text = ini.GetString("FormEdit", "Cancel.Text");
             cancel.DialogResult = DialogResult.Cancel;
             ok.Click += delegate { if (Accept()) DialogResult = DialogResult.OK; };
             FlowLayoutPanel buttons = new FlowLayoutPanel();
@@ -39,6 +57,12 @@ namespace AlroNo
             Controls.Add(buttons);
             AcceptButton = ok;
             CancelButton = cancel;
+        }
+
+        /// <summary>The text of a key of the dialog's section.</summary>
+        protected string Say(string key)
+        {
+            return ini.GetString(section, key);
         }
 
         /// <summary>Adds a row: a label and its control.</summary>
@@ -69,12 +93,12 @@ namespace AlroNo
         }
 
         /// <summary>Reads an address field; a wrong one is reported and gives null.</summary>
-        protected static IPAddress ParseIP(TextBox box)
+        protected IPAddress ParseIP(TextBox box)
         {
             IPAddress ip;
             if (IPAddress.TryParse(box.Text.Trim(), out ip))
                 return ip;
-            MessageBox.Show("\"" + box.Text + "\" is not an IP address.");
+            MessageBox.Show(ini.Format("FormEdit", "IP.Error.Text", box.Text), Text);
             box.Focus();
             return null;
         }

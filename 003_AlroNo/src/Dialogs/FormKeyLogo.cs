@@ -12,9 +12,9 @@ namespace AlroNo
         public byte[] logo;
 
         public FormKeyLogo(byte[] keyLogo, string iniPath)
-            : base("LOGO")
+            : base(iniPath, "FormKeyLogo")
         {
-            textLogo = AddText("Logo", keyLogo == null ? "" : Encoding.Default.GetString(keyLogo));
+            textLogo = AddText(Say("Logo.Text"), keyLogo == null ? "" : Encoding.Default.GetString(keyLogo));
         }
 
         protected override bool Accept()

@@ -16,6 +16,13 @@ namespace AlroNo
             Add("", hexEditor);
         }
 
+        public FormParamDlg(string iniPath, string section, byte[] param)
+            : base(iniPath, section)
+        {
+            hexEditor.buffer = param;
+            Add("", hexEditor);
+        }
+
         protected override bool Accept()
         {
             newParam = hexEditor.buffer;

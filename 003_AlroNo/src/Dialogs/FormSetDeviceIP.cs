@@ -14,17 +14,17 @@ namespace AlroNo
         public byte[] MAC;
 
         public FormSetDeviceIP(IPAddress ip, IPAddress subIP, IPAddress gateway, byte[] mac, string iniPath)
-            : base("Modify Device IP")
+            : base(iniPath, "FormSetDeviceIP")
         {
-            textIP = AddText("IP address", ip.ToString());
-            textSubIP = AddText("Subnet mask", subIP.ToString());
-            textGateway = AddText("Gateway", gateway.ToString());
+            textIP = AddText(Say("IP.Text"), ip.ToString());
+            textSubIP = AddText(Say("SubIP.Text"), subIP.ToString());
+            textGateway = AddText(Say("Gateway.Text"), gateway.ToString());
             if (mac != null)
             {
                 boxMAC = new HexEditBox.HexEditBox();
                 boxMAC.ByteNum = 6;
                 boxMAC.Bytes = mac;
-                Add("MAC", boxMAC);
+                Add(Say("MAC.Text"), boxMAC);
             }
         }
 

@@ -6,7 +6,7 @@ namespace AlroNo
     public class FormSlotDriverTable : FormParamDlg
     {
         public FormSlotDriverTable(string iniPath, byte[] table, int maxPortPerInSlot)
-            : base("Slot Driver Table", table)
+            : base(iniPath, "FormSlotDriverTable", table)
         {
         }
 

@@ -11,9 +11,9 @@ namespace AlroNo
         public string Title;
 
         public FormTitle(string iniPath)
-            : base("Window Title")
+            : base(iniPath, "FormTitle")
         {
-            textTitle = AddText("Title", "");
+            textTitle = AddText(Say("Title.Label.Text"), "");
         }
 
         protected override bool Accept()

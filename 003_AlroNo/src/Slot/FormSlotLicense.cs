@@ -21,7 +21,7 @@ namespace SlotLicense
         private ISlotLicense card = null;
 
         public FormSlotLicense(string iniPath, byte[] slotTTMsgChid, Multiplexer mux)
-            : base("Slot Board SN")
+            : base(iniPath, "FormSlotLicense")
         {
             this.mux = mux;
             comboCard.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -37,12 +37,12 @@ namespace SlotLicense
             }
             if (comboCard.Items.Count > 0)
                 comboCard.SelectedIndex = 0;
-            Add("Card", comboCard);
-            textSn = AddText("SN (hex)", "");
+            Add(Say("Card.Text"), comboCard);
+            textSn = AddText(Say("SN.Text"), "");
             textSn.MaxLength = 126;
             FlowLayoutPanel commands = new FlowLayoutPanel();
             commands.AutoSize = true;
-            string[] names = { "Status", "UID", "Certify" };
+            string[] names = { Say("Status.Text"), Say("UID.Text"), Say("Certify.Text") };
             for (int i = 0; i < names.Length; i++)
             {
                 Button button = new Button();
@@ -53,7 +53,7 @@ namespace SlotLicense
             }
             Add("", commands);
             labelResult.AutoSize = true;
-            Add("Result", labelResult);
+            Add(Say("Result.Text"), labelResult);
         }
 
         private void Send(int command)
@@ -75,7 +75,7 @@ namespace SlotLicense
                 ret = card.CertifySn(textSn.Text.Trim(), out msg);
             if (ret < 0)
             {
-                labelResult.Text = "The SN is not a hex number.";
+                labelResult.Text = Say("Result.SnNotHex.Text");
                 return;
             }
             labelResult.Text = "";
@@ -91,14 +91,14 @@ namespace SlotLicense
             int ret = card == null ? -100 : card.Parser(msg, out info);
             switch (ret)
             {
-                case 100: labelResult.Text = "UID: " + info; break;
-                case 101: labelResult.Text = "Licensed"; break;
-                case 102: labelResult.Text = "SN accepted"; break;
-                case -103: labelResult.Text = "Not licensed"; break;
-                case -104: labelResult.Text = "The card refused the SN"; break;
-                case -101: labelResult.Text = "Command not supported " + info; break;
-                case -102: labelResult.Text = "Data format not supported " + info; break;
-                default: labelResult.Text = "No valid answer"; break;
+                case 100: labelResult.Text = ini.Format("FormSlotLicense", "Result.UID.Text", info); break;
+                case 101: labelResult.Text = Say("Result.Licensed.Text"); break;
+                case 102: labelResult.Text = Say("Result.SnAccepted.Text"); break;
+                case -103: labelResult.Text = Say("Result.NotLicensed.Text"); break;
+                case -104: labelResult.Text = Say("Result.SnRefused.Text"); break;
+                case -101: labelResult.Text = ini.Format("FormSlotLicense", "Result.NotSupported.Text", info); break;
+                case -102: labelResult.Text = ini.Format("FormSlotLicense", "Result.FormatNotSupported.Text", info); break;
+                default: labelResult.Text = Say("Result.NoAnswer.Text"); break;
             }
         }
     }
