@@ -12,13 +12,19 @@ namespace AlroNo
         public FormParamDlg(string title, byte[] param)
             : base(title)
         {
-            hexEditor.buffer = param;
-            Add("", hexEditor);
+            AddEditor(param);
         }
 
         public FormParamDlg(string iniPath, string section, byte[] param)
             : base(iniPath, section)
         {
+            AddEditor(param);
+        }
+
+        private void AddEditor(byte[] param)
+        {
+            // The editor sizes itself to its docked frame, which Mono lays out at no size.
+            hexEditor.MinimumSize = hexEditor.Size;
             hexEditor.buffer = param;
             Add("", hexEditor);
         }
