@@ -2,7 +2,8 @@
 // the program's UDP messages (format: 003_AlroNo/src/SNMP/ClsSnmp.cs) on 127.0.0.1. It keeps every
 // parameter it is sent, per channel, and returns it when asked; it starts from the parameters and
 // status lines of a small config file and acknowledges each SET and SCAN the way the program checks.
-// Slot-card (TT) commands get the card's "command not supported" reply.
+// A slot card's (TT) command gets the answer kept for its channel under A0 (from the config or a
+// SET), else the card's "command not supported" reply.
 // usage: mono device.exe <udp port> [config file, default device.conf beside device.exe]
 using System;
 using System.Collections.Generic;
@@ -120,10 +121,10 @@ static class Device
                 else
                     Put(body, type, stored);
             }
-            else if (msgType == 0x0106) // TT: the card command is not supported
+            else if (msgType == 0x0106) // TT: the card's kept answer, else the command is not supported
             {
-                byte[] notSupported = { 0xFF, value.Length > 0 ? value[0] : (byte)0, 0x01 };
-                Put(body, 0xA0, notSupported);
+                byte[] notSupported = { 0xFF, value.Length > 0 ? value[0] : (byte)0, 0x01 }, kept;
+                Put(body, 0xA0, param.TryGetValue(ch + ":" + 0xA0, out kept) ? kept : notSupported);
                 Put(body, 0x88, notSupported);
             }
         }
