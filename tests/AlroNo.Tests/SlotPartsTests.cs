@@ -151,7 +151,7 @@ namespace AlroNo.Tests
         }
 
         /// <summary>One GX3201 channel block: global volume 40, per-program track stereo, 720P, Pan Scan, 16:9.</summary>
-        static IEnumerable<byte> GxChannel(byte cur, params string[] names)
+        internal static IEnumerable<byte> GxChannel(byte cur, params string[] names)
         {
             var b = new List<byte> { 0xF1, 0, 0, 0, 0, 0, 0, 0, 0, 1, 40, 0x1C, 1, 1, cur, (byte)names.Length };
             for (int i = 0; i < names.Length; i++)
@@ -163,7 +163,7 @@ namespace AlroNo.Tests
             return b;
         }
 
-        static readonly byte[] GxSystem = { 0xFF, 0, 0, 0, 2, 0x41, 1, 2, 0x41, 0x41 };
+        internal static readonly byte[] GxSystem = { 0xFF, 0, 0, 0, 2, 0x41, 1, 2, 0x41, 0x41 };
 
         [Fact]
         public void Gx3201DecListsEachChannelsProgramsAndSendsTheEditedCommands()

@@ -1,19 +1,28 @@
+using System.Windows.Forms;
+using AlroNo.iniFile;
+
 namespace AlroNo
 {
     /// <summary>
-    /// Settings of the DVB-C/T CTTB Modulator card (port type 0x1C): for now its parameter
-    /// bytes in the hex editor; the panel of 006_xDvbCTTB takes their place.
+    /// Settings of the DVB-C/T CTTB Modulator card (port type 0x1C) in the panel of 006_xDvbCTTB:
+    /// its six parameter bytes in, the edited ones out of GetParamBuffer.
     /// </summary>
-    public class FormSlotDvbCTTB : FormParamDlg
+    public partial class FormSlotDvbCTTB : Form
     {
         public FormSlotDvbCTTB(string iniPath, byte[] param)
-            : base("DVB-C/T CTTB Modulator", param)
         {
+            InitializeComponent();
+            ClsFenbenoIni xIni = new ClsFenbenoIni(iniPath);
+            Text = xIni.GetString("SlotDvbCTTB", "Text");
+            btnOK.Text = xIni.GetString("SlotDvbCTTB", "btnOK.Text");
+            btnCancel.Text = xIni.GetString("SlotDvbCTTB", "btnCancel.Text");
+            xDvbCTTB1.iniFile = iniPath;
+            xDvbCTTB1.param = param;
         }
 
         public byte[] GetParamBuffer()
         {
-            return newParam;
+            return xDvbCTTB1.param;
         }
     }
 }

@@ -1,19 +1,28 @@
+using System.Windows.Forms;
+using AlroNo.iniFile;
+
 namespace AlroNo
 {
     /// <summary>
-    /// Settings of the DVB-T2 Modulator card (port type 0x1D): for now its parameter
-    /// bytes in the hex editor; the panel of 005_xModT2 takes their place.
+    /// Settings of the DVB-T2 Modulator card (port type 0x1D) in the panel of 005_xModT2: it shows
+    /// the card's parameters (its reply) and GetParamBuffer gives the request built from them.
     /// </summary>
-    public class FormSlotModT2 : FormParamDlg
+    public partial class FormSlotModT2 : Form
     {
         public FormSlotModT2(string iniPath, byte[] param)
-            : base("DVB-T2 Modulator", param)
         {
+            InitializeComponent();
+            ClsFenbenoIni xIni = new ClsFenbenoIni(iniPath);
+            Text = xIni.GetString("FormSlotModT2", "Text");
+            btnOK.Text = xIni.GetString("FormSlotModT2", "btnOK.Text");
+            btnCancel.Text = xIni.GetString("FormSlotModT2", "btnCancel.Text");
+            xModT21.iniFile = iniPath;
+            xModT21.param = param;
         }
 
         public byte[] GetParamBuffer()
         {
-            return newParam;
+            return xModT21.param;
         }
     }
 }
