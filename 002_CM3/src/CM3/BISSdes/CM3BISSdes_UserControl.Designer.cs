@@ -629,7 +629,7 @@ namespace CM3.BISSdes
             // groupBox_decode
             // 
             this.groupBox_decode.Controls.Add(this.dataGridView1);
-            this.groupBox_decode.Controls.Add(this.richTextBox_buf1);
+            this.dataGridView1.Controls.Add(this.richTextBox_buf1);
             this.groupBox_decode.Location = new System.Drawing.Point(8, 232);
             this.groupBox_decode.Name = "groupBox_decode";
             this.groupBox_decode.Size = new System.Drawing.Size(695, 277);
@@ -1145,7 +1145,7 @@ namespace CM3.BISSdes
             // groupBox_decode2
             // 
             this.groupBox_decode2.Controls.Add(this.dataGridView2);
-            this.groupBox_decode2.Controls.Add(this.richTextBox_buf2);
+            this.dataGridView2.Controls.Add(this.richTextBox_buf2);
             this.groupBox_decode2.Location = new System.Drawing.Point(3, 237);
             this.groupBox_decode2.Name = "groupBox_decode2";
             this.groupBox_decode2.Size = new System.Drawing.Size(698, 272);
@@ -1659,7 +1659,7 @@ namespace CM3.BISSdes
             // groupBox_decode3
             // 
             this.groupBox_decode3.Controls.Add(this.dataGridView3);
-            this.groupBox_decode3.Controls.Add(this.richTextBox_buf3);
+            this.dataGridView3.Controls.Add(this.richTextBox_buf3);
             this.groupBox_decode3.Location = new System.Drawing.Point(7, 235);
             this.groupBox_decode3.Name = "groupBox_decode3";
             this.groupBox_decode3.Size = new System.Drawing.Size(695, 274);
