@@ -254,12 +254,11 @@ namespace AlroNo
                         this.slotIfTTMsg = this.slotcm3_3chDemS2biss;
                         getParam[0] = 2;
                         this.slotS2bissGetParam(num2, getParam);
-                        // newParam stays null in this case, so the general send path below returns
-                        // early. The updated buffer is only stored on all three channels of the
-                        // module.
+                        // The updated buffer is stored on all three channels of the module and
+                        // sent by the general path below.
                         if (this.slotcm3_3chDemS2biss.ShowDialog(this) == DialogResult.OK)
                         {
-                            slotInParam = this.slotcm3_3chDemS2biss.updateInBuf;
+                            slotInParam = newParam = this.slotcm3_3chDemS2biss.updateInBuf;
                             dev.setSlotInParam(num2, tag.isChout, slotInParam);
                             dev.setSlotInParam(num2 + 1, tag.isChout, slotInParam);
                             dev.setSlotInParam(num2 + 2, tag.isChout, slotInParam);

@@ -137,7 +137,12 @@ namespace AlroNo
                 dev.MsgType = 0;
                 dev.ParamType = 0;
                 if (read)
+                {
                     devCopyToUserControl();
+                    // The open S2 BISS dialog goes on with its search, or takes the programs found.
+                    if (slotIfTTMsg != null && slotIfTTMsg == slotcm3_3chDemS2biss)
+                        slotcm3_3chDemS2biss.ReadDone(multiplexer1);
+                }
             }
             tabControlModule_SelectedIndexChanged(tabControlModule, null);
         }
