@@ -40,12 +40,6 @@ namespace AlroNo.Tests
             return (T)All(c).First(k => k.Name == name);
         }
 
-        byte[] Slot(int ch)
-        {
-            object dev = Get<TreeView>("treeViewDevList").SelectedNode.Tag;
-            return (byte[])dev.GetType().GetMethod("getSlotInParam").Invoke(dev, new object[] { ch, false });
-        }
-
         bool Idle()
         {
             return Get<ToolStripButton>("toolStripButtonRefresh").Enabled;
@@ -56,7 +50,7 @@ namespace AlroNo.Tests
         {
             Answer(fill);
             Get<Button>(button).PerformClick();
-            Assert.True(Pump(() => Said("Message.SetData.Compelet.Text") && Idle(), 10000));
+            WaitSetDone();
         }
 
         [Fact]
@@ -75,7 +69,7 @@ namespace AlroNo.Tests
             });
             Assert.Equal("DVB-C", tuner);
             Assert.Equal(new[] { "One", "Two" }, progs);
-            Assert.Equal(new byte[] { 0xF2, 0, 2, 0, 1, 0x01, 0x00, 0, 2, 0x22, 0x00 }, Slot(2));
+            Assert.Equal(new byte[] { 0xF2, 0, 2, 0, 1, 0x01, 0x00, 0, 2, 0x22, 0x00 }, SlotParam(2));
         }
 
         [Fact]
@@ -96,7 +90,7 @@ namespace AlroNo.Tests
             Assert.Equal("474", freq);
             Assert.Equal(new object[] { "One", "Two" }, progs);
             Assert.Equal(new object[] { false, true }, ticks);
-            Assert.Equal(new byte[] { 0xF3, 0, 0x11, 2, 1, 0, 2, 0, 1, 0x01, 0, 0x08, 0, 2, 0x02, 0, 0x08, 1, 0, 0 }, Slot(1));
+            Assert.Equal(new byte[] { 0xF3, 0, 0x11, 2, 1, 0, 2, 0, 1, 0x01, 0, 0x08, 0, 2, 0x02, 0, 0x08, 1, 0, 0 }, SlotParam(1));
         }
 
         [Fact]
@@ -116,7 +110,7 @@ namespace AlroNo.Tests
             Assert.Equal(new object[] { true, false }, ticks);
             byte[] param = (byte[])HdDecParam.Clone();
             param[10] = 70;
-            Assert.Equal(param, Slot(3));
+            Assert.Equal(param, SlotParam(3));
         }
 
         [Fact]
@@ -139,7 +133,7 @@ namespace AlroNo.Tests
             Assert.Equal("Three", playing);
             byte[] param = (byte[])AvsParam.Clone();
             param[11] = 60;
-            Assert.Equal(param, Slot(5));
+            Assert.Equal(param, SlotParam(5));
         }
 
         /// <summary>Presses a CI panel's tuner button; the slot as read back from the device after the request.</summary>
@@ -147,7 +141,7 @@ namespace AlroNo.Tests
         {
             Find<Button>(dlg, button).PerformClick();
             Pump(Idle, 10000);
-            return Slot(ch);
+            return SlotParam(ch);
         }
 
         [Fact]
@@ -164,7 +158,7 @@ namespace AlroNo.Tests
             });
             Get<Button>("buttonSlot2_1").PerformClick();
             Assert.Equal(new byte[] { 0xF1, 0x80, 2, 0, 0x07, 0x5A, 0xD0, 0, 0, 0x1A, 0xDB, 0x50, 0, 0, 0 }, pcmcia);
-            Assert.True(Pump(() => Said("Message.SetData.Compelet.Text") && Idle(), 10000));
+            WaitSetDone();
 
             Answer<FormSlotCm3Pcmcia>(dlg =>
             {

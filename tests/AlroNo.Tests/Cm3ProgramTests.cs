@@ -26,12 +26,6 @@ namespace AlroNo.Tests
             Get<ListView>("listViewMessage").Items.Clear();
         }
 
-        byte[] SlotParam(int ch)
-        {
-            object dev = Get<TreeView>("treeViewDevList").SelectedNode.Tag;
-            return (byte[])dev.GetType().GetMethod("getSlotInParam").Invoke(dev, new object[] { ch, false });
-        }
-
         [Fact]
         public void BissCardShowsItsThreeChannelsAndSendsTheKeyEdit()
         {
@@ -62,7 +56,7 @@ namespace AlroNo.Tests
             Assert.True(onCell);
             Assert.Equal(new byte[] { 0xA1, 0xA2, 0xA3, 0xA4, 0xA5, 0xA6, 0xA7, 0xA8 }, sent.Skip(59).Take(8));
 
-            Assert.True(Pump(() => Said("Message.SetData.Compelet.Text") && Get<ToolStripButton>("toolStripButtonRefresh").Enabled, 10000));
+            WaitSetDone();
             Get<ListView>("listViewMessage").Items.Clear();
             Refresh();
             Assert.Equal(sent, SlotParam(0));

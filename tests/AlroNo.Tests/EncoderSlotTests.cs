@@ -22,7 +22,7 @@ namespace AlroNo.Tests
             Answer<TForm>(dlg => { buf = shown(dlg); edit(dlg); });
             Get<ListView>("listViewMessage").Items.Clear();
             Get<Button>(slot).PerformClick();
-            Assert.True(Pump(() => Said("Message.SetData.Compelet.Text") && Get<ToolStripButton>("toolStripButtonRefresh").Enabled, 10000));
+            WaitSetDone();
             return buf;
         }
 

@@ -68,7 +68,7 @@ namespace AlroNo.Tests
             Refresh();
             Answer<FormSlotRevDVBS>(dlg => All(dlg).OfType<MyControl.HexEditor>().Single().buffer = new byte[] { 9, 8, 7 });
             Get<Button>("buttonSlot1_1").PerformClick();
-            Assert.True(Pump(() => Said("Message.SetData.Compelet.Text") && Get<ToolStripButton>("toolStripButtonRefresh").Enabled, 10000));
+            WaitSetDone();
             byte[] shown = null;
             Answer<FormSlotRevDVBS>(dlg => shown = All(dlg).OfType<MyControl.HexEditor>().Single().buffer);
             Get<Button>("buttonSlot1_1").PerformClick();

@@ -28,26 +28,11 @@ namespace AlroNo.Tests
             return BitConverter.ToString(b).Replace("-", "");
         }
 
-        /// <summary>
-        /// Fills the card's dialog and presses OK; once the device has taken the buffer, reads the
-        /// device again and returns the card's parameters as it now holds them.
-        /// </summary>
-        byte[] Send<TForm>(string button, int ch, Action<TForm> fill) where TForm : Form
-        {
-            Answer(fill);
-            Get<Button>(button).PerformClick();
-            Assert.True(Pump(() => Said("Message.SetData.Compelet.Text") && Get<ToolStripButton>("toolStripButtonRefresh").Enabled, 10000));
-            Get<ListView>("listViewMessage").Items.Clear();
-            Refresh();
-            object dev = Get<TreeView>("treeViewDevList").SelectedNode.Tag;
-            return (byte[])dev.GetType().GetMethod("getSlotInParam").Invoke(dev, new object[] { ch, false });
-        }
-
         [Fact]
         public void H264HdEncoderDialogSendsTheEditedParameters()
         {
             decimal shown = 0;
-            byte[] held = Send<FormH264EN_HD>("buttonSlot1_1", 1, dlg =>
+            byte[] held = SendSlot<FormH264EN_HD>("buttonSlot1_1", 1, dlg =>
             {
                 shown = Ui.Get<NumericUpDown>(dlg, "numericUpDown_sysbitrate1").Value;
                 Ui.Get<ComboBoxEx>(dlg, "comboBoxEx_gop1").SelectedIndex = 0;
@@ -62,7 +47,7 @@ namespace AlroNo.Tests
         public void AvSdiDialogSendsTheEditedParameters()
         {
             decimal shown = 0;
-            byte[] held = Send<Formcm3chAVSDI>("buttonSlot2_1", 2, dlg =>
+            byte[] held = SendSlot<Formcm3chAVSDI>("buttonSlot2_1", 2, dlg =>
             {
                 shown = Ui.Get<NumericUpDown>(dlg, "numericUpDown_HUE1").Value;
                 Ui.Get<NumericUpDown>(dlg, "numericUpDown_HUE2").Value = -90;
@@ -79,7 +64,7 @@ namespace AlroNo.Tests
         {
             string[] programs = null;
             string source = null;
-            byte[] held = Send<FormCM3_3chTc01HD>("buttonSlot3_1", 3, dlg =>
+            byte[] held = SendSlot<FormCM3_3chTc01HD>("buttonSlot3_1", 3, dlg =>
             {
                 ComboBoxEx names = Ui.Get<ComboBoxEx>(dlg, "comboBoxEx_name_1");
                 programs = names.Items.Cast<object>().Select(names.GetItemText).ToArray();

@@ -112,6 +112,33 @@ namespace AlroNo.Tests
             t.Start();
         }
 
+        /// <summary>Waits until the device has taken a setting and the session has ended.</summary>
+        protected void WaitSetDone()
+        {
+            Assert.True(Pump(() => Said("Message.SetData.Compelet.Text") && Get<ToolStripButton>("toolStripButtonRefresh").Enabled, 10000));
+        }
+
+        /// <summary>A slot channel's parameters as the program holds them for the selected device.</summary>
+        protected byte[] SlotParam(int ch)
+        {
+            object dev = Get<TreeView>("treeViewDevList").SelectedNode.Tag;
+            return (byte[])dev.GetType().GetMethod("getSlotInParam").Invoke(dev, new object[] { ch, false });
+        }
+
+        /// <summary>
+        /// Fills the slot's dialog and presses OK; once the device has taken the buffer, reads the
+        /// device again and returns the card's parameters as it now holds them.
+        /// </summary>
+        protected byte[] SendSlot<TForm>(string button, int ch, Action<TForm> fill) where TForm : Form
+        {
+            Answer(fill);
+            Get<Button>(button).PerformClick();
+            WaitSetDone();
+            Get<ListView>("listViewMessage").Items.Clear();
+            Refresh();
+            return SlotParam(ch);
+        }
+
         protected string[] Tree()
         {
             return Get<TreeView>("treeViewDevList").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();

@@ -24,13 +24,7 @@ namespace AlroNo.Tests
         {
             Start(Cards);
             Refresh();
-            Answer(edit);
-            Get<Button>(button).PerformClick();
-            Assert.True(Pump(() => Said("Message.SetData.Compelet.Text") && Get<ToolStripButton>("toolStripButtonRefresh").Enabled, 10000));
-            Get<ListView>("listViewMessage").Items.Clear();
-            Refresh();
-            object dev = Get<TreeView>("treeViewDevList").SelectedNode.Tag;
-            return (byte[])dev.GetType().GetMethod("getSlotInParam").Invoke(dev, new object[] { ch, false });
+            return SendSlot(button, ch, edit);
         }
 
         static byte[] Bytes(params int[] b)
