@@ -949,6 +949,7 @@ namespace AlroNo
             // hexEditorQAM
             // 
             this.hexEditorQAM.Dock = System.Windows.Forms.DockStyle.Left;
+            this.hexEditorQAM.AutoSize = false;
             this.hexEditorQAM.Location = new System.Drawing.Point(3, 3);
             this.hexEditorQAM.Size = new System.Drawing.Size(387, 389);
             this.hexEditorQAM.Name = "hexEditorQAM";
@@ -968,6 +969,7 @@ namespace AlroNo
             // hexEditorIPoTSrx
             // 
             this.hexEditorIPoTSrx.Dock = System.Windows.Forms.DockStyle.Left;
+            this.hexEditorIPoTSrx.AutoSize = false;
             this.hexEditorIPoTSrx.Location = new System.Drawing.Point(3, 3);
             this.hexEditorIPoTSrx.Size = new System.Drawing.Size(387, 389);
             this.hexEditorIPoTSrx.Name = "hexEditorIPoTSrx";
@@ -975,6 +977,7 @@ namespace AlroNo
             // hexEditorIPoTStx
             // 
             this.hexEditorIPoTStx.Dock = System.Windows.Forms.DockStyle.Left;
+            this.hexEditorIPoTStx.AutoSize = false;
             this.hexEditorIPoTStx.Location = new System.Drawing.Point(3, 3);
             this.hexEditorIPoTStx.Size = new System.Drawing.Size(387, 389);
             this.hexEditorIPoTStx.Name = "hexEditorIPoTStx";
@@ -993,6 +996,7 @@ namespace AlroNo
             // hexEditorSPTS
             // 
             this.hexEditorSPTS.Dock = System.Windows.Forms.DockStyle.Left;
+            this.hexEditorSPTS.AutoSize = false;
             this.hexEditorSPTS.Location = new System.Drawing.Point(3, 3);
             this.hexEditorSPTS.Size = new System.Drawing.Size(387, 389);
             this.hexEditorSPTS.Name = "hexEditorSPTS";
@@ -1012,6 +1016,7 @@ namespace AlroNo
             // hexEditorAvsEncSource
             // 
             this.hexEditorAvsEncSource.Dock = System.Windows.Forms.DockStyle.Left;
+            this.hexEditorAvsEncSource.AutoSize = false;
             this.hexEditorAvsEncSource.Location = new System.Drawing.Point(3, 3);
             this.hexEditorAvsEncSource.Size = new System.Drawing.Size(387, 389);
             this.hexEditorAvsEncSource.Name = "hexEditorAvsEncSource";
@@ -1019,6 +1024,7 @@ namespace AlroNo
             // hexEditorAvsEnc
             // 
             this.hexEditorAvsEnc.Dock = System.Windows.Forms.DockStyle.Left;
+            this.hexEditorAvsEnc.AutoSize = false;
             this.hexEditorAvsEnc.Location = new System.Drawing.Point(3, 3);
             this.hexEditorAvsEnc.Size = new System.Drawing.Size(387, 389);
             this.hexEditorAvsEnc.Name = "hexEditorAvsEnc";
@@ -1037,6 +1043,7 @@ namespace AlroNo
             // hexEditorMPEG2EnV1
             // 
             this.hexEditorMPEG2EnV1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.hexEditorMPEG2EnV1.AutoSize = false;
             this.hexEditorMPEG2EnV1.Location = new System.Drawing.Point(3, 3);
             this.hexEditorMPEG2EnV1.Size = new System.Drawing.Size(387, 389);
             this.hexEditorMPEG2EnV1.Name = "hexEditorMPEG2EnV1";

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using S_License;
@@ -95,14 +96,27 @@ namespace AlroNo.Tests
         }
 
         [Fact]
-        public void SubmitWritesAModulePage()
+        public void SubmitWritesWhatIsTypedIntoTheModulePages()
         {
-            Start(Ports.Concat(new[] { "0 0053 0103E8001A0B" }).ToArray());
+            Start(Ports.Concat(new[] { "0 0053 0103E8001A0B", "0 0052 7F0000011F40", "0 0055 7F0000011F41" }).ToArray());
             Refresh();
-            Get<Button>("buttonSlotMainBoardQAM").PerformClick();
-            Get<MyControl.HexEditor>("hexEditorQAM").buffer = new byte[] { 2, 4, 6 };
-            Submit();
-            Assert.Equal(new byte[] { 2, 4, 6 }, Held(0, 0x53));
+            var pages = new[] { ("tabPageQAM", "hexEditorQAM", 0x53), ("tabPageIPoTS", "hexEditorIPoTStx", 0x52), ("tabPageIPoTS", "hexEditorIPoTSrx", 0x55) };
+            foreach (var (page, name, type) in pages)
+            {
+                Get<TabControl>("tabControlModule").SelectedTab = Get<TabPage>(page);
+                MyControl.HexEditor editor = Get<MyControl.HexEditor>(name);
+                RichTextBox grid = Ui.Get<RichTextBox>(editor, "richTextBox_buf");
+                // The last of the bytes lies within the editor on screen; a user types over the first one.
+                Assert.True(editor.RectangleToScreen(editor.ClientRectangle).Contains(grid.PointToScreen(grid.GetPositionFromCharIndex(grid.TextLength - 1))));
+                grid.SelectionStart = 0;
+                foreach (char c in "55")
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyPressEventArgs(c) });
+                Submit();
+                Assert.Equal(0x55, Held(0, type)[0]);
+            }
+            Refresh();
+            foreach (var page in pages)
+                Assert.StartsWith("55-", Ui.Get<RichTextBox>(Get<MyControl.HexEditor>(page.Item2), "richTextBox_buf").Text);
         }
 
         [Fact]
