@@ -3,7 +3,8 @@
 // parameter it is sent, per channel, and returns it when asked; it starts from the parameters and
 // status lines of a small config file and acknowledges each SET and SCAN the way the program checks.
 // A slot card's (TT) command gets the answer kept for its channel under A0 (from the config or a
-// SET), else the card's "command not supported" reply.
+// SET), else the card's "command not supported" reply. With "dnz4as" in its config it is instead a
+// DNZ-4AS V2 device with the config's programs (AnswerDnz4as).
 // usage: mono device.exe <udp port> [config file, default device.conf beside device.exe]
 using System;
 using System.Collections.Generic;
@@ -25,6 +26,16 @@ static class Device
     // Channels whose slot parameter (0x88) is written in sectors.
     static readonly List<int> sectored = new List<int>();
     static string status = "", status2 = "";
+    // The DNZ-4AS V2 device: the channel it answers on (-1: not one), and its programs.
+    static int dnz4as = -1;
+    static readonly List<Dnz4asProgram> programs = new List<Dnz4asProgram>();
+
+    class Dnz4asProgram
+    {
+        public int number, pcr, volume;
+        public string name;
+        public List<int> video, audio;
+    }
 
     static int Main(string[] args)
     {
@@ -47,6 +58,11 @@ static class Device
                 status2 += (status2.Length > 0 ? "\n" : "") + rest;
             else if (w[0] == "sectored")
                 for (int i = 1; i < w.Length; i++) sectored.Add(int.Parse(w[i]));
+            else if (w[0] == "dnz4as")
+                dnz4as = int.Parse(w[1]);
+            else if (w[0] == "program")
+                programs.Add(new Dnz4asProgram { number = int.Parse(w[1]), name = w[2], pcr = int.Parse(w[3]),
+                    video = Pids(w[4]), audio = Pids(w[5]), volume = int.Parse(w[6]) });
             else // <channel> <param type, hex> <value, hex>
                 param[w[0] + ":" + Convert.ToInt32(w[1], 16)] = Hex(string.Join("", w, 2, w.Length - 2));
         }
@@ -70,6 +86,22 @@ static class Device
         return b;
     }
 
+    // PIDs joined by '&', "-" for none.
+    static List<int> Pids(string s)
+    {
+        return new List<int>(Array.ConvertAll(s.Split(new[] { '&', '-' }, StringSplitOptions.RemoveEmptyEntries), int.Parse));
+    }
+
+    static int Word(byte[] b, int i)
+    {
+        return (b[i] << 8) | b[i + 1];
+    }
+
+    static void AddWord(List<byte> b, int value)
+    {
+        b.Add((byte)(value >> 8)); b.Add((byte)value);
+    }
+
     static void Put(List<byte> body, int type, byte[] value)
     {
         body.Add((byte)(type >> 8)); body.Add((byte)type);
@@ -82,6 +114,8 @@ static class Device
     {
         if (rx.Length < 7)
             return null;
+        if (dnz4as >= 0)
+            return AnswerDnz4as(rx);
         int ch = rx[2], msgType = (rx[3] << 8) | rx[4], end = Math.Min(rx.Length, 7 + ((rx[5] << 8) | rx[6]));
         List<byte> body = new List<byte>();
         for (int i = 7; i + 4 <= end; )
@@ -146,5 +180,54 @@ static class Device
         tx[5] = (byte)(body.Count >> 8); tx[6] = (byte)body.Count;
         body.CopyTo(tx, 7);
         return tx;
+    }
+
+    /// <summary>
+    /// The reply of the DNZ-4AS V2 device, frame 70 80 channel type:2 len:2 params
+    /// (003_AlroNo/src/DVBNM808): a read (0102) gets 0202 on its channel, a search (0211) 0212,
+    /// program info (0213) 0214 with the program list, a set (0215) 0216 once the program's video
+    /// and audio PID go first in its lists and its volume is kept.
+    /// </summary>
+    static byte[] AnswerDnz4as(byte[] rx)
+    {
+        int msgType = (rx[3] << 8) | rx[4];
+        List<byte> body = new List<byte>();
+        if (msgType == 0x0215 && rx.Length >= 17) // number, PCR PID, video PID, audio PID, volume
+        {
+            Dnz4asProgram p = programs.Find(q => q.number == Word(rx, 7));
+            if (p != null)
+            {
+                p.video.Remove(Word(rx, 11)); p.video.Insert(0, Word(rx, 11));
+                p.audio.Remove(Word(rx, 13)); p.audio.Insert(0, Word(rx, 13));
+                p.volume = Word(rx, 15);
+            }
+        }
+        else if (msgType == 0x0213)
+        {
+            // Param 0304: 4 bytes, the count, then each program: number, volume (where the set frame
+            // has it), name (13 bytes, code page 936), PCR PID, and a count and PIDs of video and audio.
+            List<byte> list = new List<byte> { 0, 0, 0, 0 };
+            AddWord(list, programs.Count);
+            foreach (Dnz4asProgram p in programs)
+            {
+                AddWord(list, p.number);
+                AddWord(list, p.volume);
+                byte[] name = new byte[13], text = Encoding.GetEncoding(936).GetBytes(p.name);
+                Array.Copy(text, name, Math.Min(text.Length, name.Length));
+                list.AddRange(name);
+                AddWord(list, p.pcr);
+                foreach (List<int> pids in new[] { p.video, p.audio })
+                {
+                    list.Add((byte)pids.Count);
+                    foreach (int pid in pids) AddWord(list, pid);
+                }
+            }
+            Put(body, 0x0304, list.ToArray());
+        }
+        else if (msgType != 0x0102 && msgType != 0x0211)
+            return null;
+        List<byte> tx = new List<byte> { 0x70, 0x80, (byte)dnz4as };
+        Put(tx, msgType == 0x0102 ? 0x0202 : msgType + 1, body.ToArray());
+        return tx.ToArray();
     }
 }
