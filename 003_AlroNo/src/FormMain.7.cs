@@ -284,8 +284,6 @@ namespace AlroNo
             ShowBuffer(hexEditorMPEG2EnV1, dev.mpeg2env1.status ? dev.mpeg2env1.port[0].siBuffer : null);
             xDNCI1FControl1.PostBoardData(dev.DNCI1F.paramBuffer, dev.DNCI1F.tsBuffer);
             lanteVelControl1.m_IpAddress = dev.IP.ToString();
-            if (dev.dnz4as.status)
-                lanteVelControl1.RecvMsgBuf = dev.dnz4as.Buffer;
 
             // Only the pages of the modules the device has are shown, in their fixed order.
             bool[] show = { true, true, dev.muxStatus, dev.muxStatus, dev.qam.status, dev.IPoTStx.status || dev.IPoTSrx.status,
