@@ -76,6 +76,30 @@ namespace AlroNo.Tests
         }
 
         [Fact]
+        public void RefreshOfADnz4asShowsItsProgramsOnItsPageWhoseSetReachesTheDevice()
+        {
+            Start("dnz4as 1", "program 66 News 256 257 258 50", "program 67 Sport 304 513 338&339 50");
+            Refresh();
+            TabPage page = Get<TabPage>("tabPageDNZ_4AS");
+            ListView list = Ui.Get<ListView>(page, "lvProgram");
+            Assert.True(Pump(() => list.Items.Count == 2 && Get<ToolStripButton>("toolStripButtonRefresh").Enabled, 5000));
+            Assert.Contains(page, Get<TabControl>("tabControlModule").TabPages.Cast<TabPage>());
+            Get<TabControl>("tabControlModule").SelectedTab = page;
+            Assert.True(list.Visible && list.Height > 0);
+            Assert.Equal(new[] { "News", "Sport" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+
+            list.Items[1].Selected = true;
+            Answer<lanteVel.ProgramSetDlg>(dlg => { Ui.Get<ComboBox>(dlg, "cbAudPid").SelectedIndex = 1; Ui.Get<NumericUpDown>(dlg, "nudVolumn").Value = 75; }, "Set");
+            Get<ListView>("listViewMessage").Items.Clear();
+            Ui.Get<Button>(page, "btnSet").PerformClick();
+            Assert.True(Pump(() => Said("Message.GetData.Compelet.Text") && Get<ToolStripButton>("toolStripButtonRefresh").Enabled, 5000));
+            Ui.Get<Button>(page, "btnRefresh").PerformClick();
+            Assert.True(Pump(() => list.Items.Count == 2 && list.Items[1].SubItems[4].Text == "339&338", 5000));
+            object dev = Get<TreeView>("treeViewDevList").SelectedNode.Tag, info = dev.GetType().GetField("dnz4as").GetValue(dev);
+            Assert.Contains("0043004B", BitConverter.ToString((byte[])info.GetType().GetProperty("Buffer").GetValue(info)).Replace("-", ""));
+        }
+
+        [Fact]
         public void StatusPageShowsTheDeviceStatusLinesInTheirColours()
         {
             Start(Ports.Concat(new[] { "status Input 1: signal locked", "status Input 2: unlock", "status2 IPoTS: connection close" }).ToArray());

@@ -96,8 +96,8 @@ namespace AlroNo.Tests
             return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
         }
 
-        /// <summary>Answers the next modal dialog of type TForm, then presses its OK.</summary>
-        protected static void Answer<TForm>(Action<TForm> fill) where TForm : Form
+        /// <summary>Answers the next modal dialog of type TForm, then presses its OK (or the button named so).</summary>
+        protected static void Answer<TForm>(Action<TForm> fill, string ok = "OK") where TForm : Form
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
             t.Tick += delegate
@@ -107,7 +107,7 @@ namespace AlroNo.Tests
                     return;
                 t.Dispose();
                 fill(dlg);
-                All(dlg).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                All(dlg).OfType<Button>().First(b => b.Text == ok).PerformClick();
             };
             t.Start();
         }
