@@ -63,6 +63,35 @@ namespace AlroNo.Tests
         }
 
         [Fact]
+        public void BissToolStripShowsEachPageWhileChannel1HasTheFocus()
+        {
+            StartCard(true);
+            var shown = new System.Collections.Generic.List<string>();
+            Answer<FormCM3_3chDemS2biss>(dlg =>
+            {
+                // The focus on channel 1's page, as after a click there.
+                dlg.Activate();
+                Ui.Get<NumericUpDown>(dlg, "numericUpDown_pl1").Focus();
+                TabControl tabs = Ui.Get<TabControl>(dlg, "tabControl1");
+                try
+                {
+                    foreach (string button in new[] { "toolStripButton2", "toolStripButton3", "toolStripButton4", "toolStripButton1" })
+                    {
+                        Ui.Get<ToolStrip>(dlg, "toolStrip1").Items[button].PerformClick();
+                        TabPage page = tabs.SelectedTab;
+                        shown.Add(tabs.TabCount == 1 && page.Visible && page.Width > 0 && page.Height > 0 ? page.Name : "blank");
+                    }
+                }
+                catch (Exception e)
+                {
+                    shown.Add(e.GetType().Name);
+                }
+            });
+            Get<Button>("buttonSlot1_1").PerformClick();
+            Assert.Equal(new[] { "tabPage2", "tabPage3", "tabPage4", "tabPage1" }, shown);
+        }
+
+        [Fact]
         public void BissTunerChangeIsSentAndItsSearchBringsThePrograms()
         {
             StartCard(false);

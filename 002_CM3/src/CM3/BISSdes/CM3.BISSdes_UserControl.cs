@@ -611,9 +611,10 @@ namespace CM3.BISSdes
 		private void toolStripButton1_Click(object sender, EventArgs e)
 		{
 			// Only one page is kept in the tab control at a time. Pages are removed by clearing
-			// Parent, so index 0 is always the page shown.
-			this.tabControl1.SelectedIndex = 0;
+			// Parent; the new page goes in and is selected first, since under Mono taking out the
+			// shown page while it holds the focus leaves the control no page to select.
 			this.tabPage1.Parent = this.tabControl1;
+			this.tabControl1.SelectedTab = this.tabPage1;
 			this.tabPage2.Parent = null;
 			this.tabPage3.Parent = null;
 			this.tabPage4.Parent = null;
@@ -621,29 +622,29 @@ namespace CM3.BISSdes
 
 		private void toolStripButton2_Click(object sender, EventArgs e)
 		{
-			this.tabControl1.SelectedIndex = 0;
-			this.tabPage1.Parent = null;
 			this.tabPage2.Parent = this.tabControl1;
+			this.tabControl1.SelectedTab = this.tabPage2;
+			this.tabPage1.Parent = null;
 			this.tabPage3.Parent = null;
 			this.tabPage4.Parent = null;
 		}
 
 		private void toolStripButton3_Click(object sender, EventArgs e)
 		{
-			this.tabControl1.SelectedIndex = 0;
+			this.tabPage3.Parent = this.tabControl1;
+			this.tabControl1.SelectedTab = this.tabPage3;
 			this.tabPage1.Parent = null;
 			this.tabPage2.Parent = null;
-			this.tabPage3.Parent = this.tabControl1;
 			this.tabPage4.Parent = null;
 		}
 
 		private void toolStripButton4_Click(object sender, EventArgs e)
 		{
-			this.tabControl1.SelectedIndex = 0;
+			this.tabPage4.Parent = this.tabControl1;
+			this.tabControl1.SelectedTab = this.tabPage4;
 			this.tabPage1.Parent = null;
 			this.tabPage2.Parent = null;
 			this.tabPage3.Parent = null;
-			this.tabPage4.Parent = this.tabControl1;
 		}
 
 		private void InitWFbissE()
