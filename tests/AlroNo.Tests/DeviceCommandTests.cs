@@ -128,20 +128,6 @@ namespace AlroNo.Tests
             Assert.Equal(ts, Get<Multiplexer>("multiplexer1").GetInputTS(0));
         }
 
-        static void AnswerMessageBox()
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null)
-                    return;
-                t.Dispose();
-                All(box).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            };
-            t.Start();
-        }
-
         public static IEnumerable<object[]> SettingCommands()
         {
             // The licence SN dialog shows the ID; the serial typed goes to the device as it is.

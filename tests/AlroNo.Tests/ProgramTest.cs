@@ -112,6 +112,21 @@ namespace AlroNo.Tests
             t.Start();
         }
 
+        /// <summary>Presses OK on the next modal window, such as a message box.</summary>
+        protected static void AnswerMessageBox()
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (box == null)
+                    return;
+                t.Dispose();
+                All(box).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            t.Start();
+        }
+
         /// <summary>Waits until the device has taken a setting and the session has ended.</summary>
         protected void WaitSetDone()
         {

@@ -87,6 +87,21 @@ namespace AlroNo.Tests
         }
 
         [Fact]
+        public void ModT2SendsNothingForABlockThePanelRejects()
+        {
+            // The stand-in holds a request (0x02...) as sent before, not a reply of the card (0x80...).
+            Start(Cards.Concat(new[] { "4 0088 0201004C7C0232280200073B901B5850136414000000" }).ToArray());
+            Refresh();
+            Get<ListView>("listViewMessage").Items.Clear();
+            bool groups = true;
+            AnswerMessageBox();
+            Answer<FormSlotModT2>(dlg => groups = Ui.Get<GroupBox>(dlg, "gbParameter").Visible);
+            Get<Button>("buttonSlot3_1").PerformClick();
+            Assert.False(groups);
+            Assert.Empty(Get<ListView>("listViewMessage").Items);
+        }
+
+        [Fact]
         public void SlotLicenceAsksTheT2CardForItsStatus()
         {
             // The card on channel 4 answers a status query (0x85) with "not licensed" (2).

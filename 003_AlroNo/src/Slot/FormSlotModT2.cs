@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using AlroNo.iniFile;
 
@@ -5,10 +6,13 @@ namespace AlroNo
 {
     /// <summary>
     /// Settings of the DVB-T2 Modulator card (port type 0x1D) in the panel of 005_xModT2: it shows
-    /// the card's parameters (its reply) and GetParamBuffer gives the request built from them.
+    /// the card's parameters (its reply) and, on OK, GetParamBuffer gives the request built from
+    /// them (null when the panel rejected the block and hid its groups, so nothing is sent).
     /// </summary>
     public partial class FormSlotModT2 : Form
     {
+        private byte[] newParam = null;
+
         public FormSlotModT2(string iniPath, byte[] param)
         {
             InitializeComponent();
@@ -22,7 +26,15 @@ namespace AlroNo
 
         public byte[] GetParamBuffer()
         {
-            return xModT21.param;
+            return newParam;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (xModT21.Controls["gbParameter"].Visible)
+            {
+                newParam = xModT21.param;
+            }
         }
     }
 }
