@@ -3,7 +3,10 @@
 // parameter it is sent, per channel, and returns it when asked; it starts from the parameters and
 // status lines of a small config file and acknowledges each SET and SCAN the way the program checks.
 // A slot card's (TT) command gets the answer kept for its channel under A0 (from the config or a
-// SET), else the card's "command not supported" reply.
+// SET), else the card's "command not supported" reply. When a slot parameter (88) that is kept and
+// the one a SET brings are both runs of blocks (tag F0-F3, 2-byte length of the data that follows,
+// data), the kept blocks that the SET does not carry stay: it reads back whole, the sent blocks in
+// their place.
 // usage: mono device.exe <udp port> [config file, default device.conf beside device.exe]
 using System;
 using System.Collections.Generic;
@@ -77,6 +80,41 @@ static class Device
         body.AddRange(value);
     }
 
+    /// <summary>
+    /// What a SET keeps: its value, or for a slot parameter (88) whose kept and new values are both
+    /// runs of blocks, the kept blocks with those of the new value in their place, in tag order.
+    /// </summary>
+    static byte[] Keep(string key, int type, byte[] value)
+    {
+        byte[] stored;
+        SortedDictionary<byte, byte[]> blocks = Blocks(value), kept = param.TryGetValue(key, out stored) ? Blocks(stored) : null;
+        if (type != 0x88 || blocks == null || kept == null)
+            return value;
+        foreach (KeyValuePair<byte, byte[]> b in blocks)
+            kept[b.Key] = b.Value;
+        List<byte> run = new List<byte>();
+        foreach (byte[] b in kept.Values)
+            run.AddRange(b);
+        return run.ToArray();
+    }
+
+    /// <summary>A run's blocks by tag, or null when the value is no run of F0-F3 blocks, each tag once.</summary>
+    static SortedDictionary<byte, byte[]> Blocks(byte[] v)
+    {
+        SortedDictionary<byte, byte[]> blocks = new SortedDictionary<byte, byte[]>();
+        for (int i = 0, n; i < v.Length; i += n)
+        {
+            if (i + 3 > v.Length || v[i] < 0xF0 || v[i] > 0xF3 || blocks.ContainsKey(v[i]))
+                return null;
+            n = 3 + ((v[i + 1] << 8) | v[i + 2]);
+            if (i + n > v.Length)
+                return null;
+            blocks[v[i]] = new byte[n];
+            Array.Copy(v, i, blocks[v[i]], 0, n);
+        }
+        return blocks.Count > 0 ? blocks : null;
+    }
+
     /// <summary>The reply to one message: its header echoed, with the answering parameters.</summary>
     static byte[] Answer(byte[] rx)
     {
@@ -99,10 +137,10 @@ static class Device
                         inSectors[key] = new List<byte>();
                     for (int k = 2; k < value.Length; k++) inSectors[key].Add(value[k]);
                     if (value[0] >= value[1])
-                        param[key] = inSectors[key].ToArray();
+                        param[key] = Keep(key, type, inSectors[key].ToArray());
                 }
                 else
-                    param[key] = value;
+                    param[key] = Keep(key, type, value);
             }
             else if (msgType == 0x0102) // GET: return it, a sector at a time when asked so
             {

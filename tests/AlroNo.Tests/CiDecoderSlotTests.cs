@@ -90,7 +90,27 @@ namespace AlroNo.Tests
             Assert.Equal("474", freq);
             Assert.Equal(new object[] { "One", "Two" }, progs);
             Assert.Equal(new object[] { false, true }, ticks);
-            Assert.Equal(new byte[] { 0xF3, 0, 0x11, 2, 1, 0, 2, 0, 1, 0x01, 0, 0x08, 0, 2, 0x02, 0, 0x08, 1, 0, 0 }, SlotParam(1));
+            // The card keeps its F0-F2 blocks; the F3 block sent takes the place of its own.
+            Assert.Equal(SlotPartsTests.Cm3Param.Take(SlotPartsTests.Cm3Param.Length - 15)
+                .Concat(new byte[] { 0xF3, 0, 0x11, 2, 1, 0, 2, 0, 1, 0x01, 0, 0x08, 0, 2, 0x02, 0, 0x08, 1, 0, 0 }), SlotParam(1));
+        }
+
+        [Fact]
+        public void Cm3PcmciaDialogOpensAgainAfterOkWithItsTunersAndTheTickedPrograms()
+        {
+            Start(Cards("sectored 0 1"));
+            Refresh();
+            SendSlot<FormSlotCm3Pcmcia>("buttonSlot1_1", 0, dlg => Find<DataGridView>(dlg, "cam1Program").Rows[0].Cells[0].Value = true);
+            string freq = null;
+            object[] ticks = null;
+            Answer<FormSlotCm3Pcmcia>(dlg =>
+            {
+                freq = Find<TextBox>(dlg, "tuner1FrequencyVal").Text;
+                ticks = Find<DataGridView>(dlg, "cam1Program").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
+            });
+            Get<Button>("buttonSlot1_1").PerformClick();
+            Assert.Equal("474", freq);
+            Assert.Equal(new object[] { true, true }, ticks);
         }
 
         [Fact]
