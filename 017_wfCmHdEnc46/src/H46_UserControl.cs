@@ -278,7 +278,7 @@ namespace wfCmHdEnc46
                 }
 #endregion
 
-            byte swapByteVal; UInt16 Temp_16; Int16 sntemp;
+            UInt16 Temp_16; Int16 sntemp;
             Int16 iTempVal;
             #region 反推控件元素
             // Any nonzero byte 5 counts as enabled. RelocateParameters writes it back as 0 or 1,
@@ -293,12 +293,9 @@ namespace wfCmHdEnc46
 
             if (this.comboBoxEx_input1.Enabled)
                 this.SetCmbIndexByTag(ref comboBoxEx_input1, RxMsgBuf[6],0);
-            // The system bitrate arrives high byte first in bytes 7 and 8. Swapping them lets
-            // BitConverter read it on a little-endian machine: 0x01 0xF4 becomes 0xF4 0x01 and
-            // reads as 500. The swap is made in place, so RxBuf keeps the swapped order after this
-            // method.
-            swapByteVal = RxMsgBuf[7]; RxMsgBuf[7] = RxMsgBuf[8]; RxMsgBuf[8] = swapByteVal;
-            Temp_16 = BitConverter.ToUInt16(RxMsgBuf, 7);
+            // The system bitrate arrives high byte first in bytes 7 and 8: 0x01 0xF4 reads as 500.
+            // It is read in place, so a rate the card locks goes back as received.
+            Temp_16 = (UInt16)((RxMsgBuf[7] << 8) | RxMsgBuf[8]);
             if (this.numericUpDown_sysbitrate1.Enabled)
             {
                 // NumericUpDown.Value throws when set outside Minimum and Maximum, so the frame
@@ -313,11 +310,8 @@ namespace wfCmHdEnc46
             if (this.comboBoxEx_ratemode1.Enabled)
                 this.SetCmbIndexByTag(ref comboBoxEx_ratemode1, RxMsgBuf[9],0);
 
-            swapByteVal = RxMsgBuf[10];
-            RxMsgBuf[10] = RxMsgBuf[11];
-            RxMsgBuf[11] = swapByteVal;
-            // Same swap for the video bitrate in bytes 10 and 11, clamped to 100 to 18000 below.
-            Temp_16 = BitConverter.ToUInt16(RxMsgBuf, 10);
+            // The video bitrate in bytes 10 and 11 is read the same way, clamped to 100 to 18000 below.
+            Temp_16 = (UInt16)((RxMsgBuf[10] << 8) | RxMsgBuf[11]);
             if (this.numericUpDown_bitrate1.Enabled)
             {
                 if ((decimal)Temp_16 < numericUpDown_bitrate1.Minimum)
@@ -380,10 +374,9 @@ namespace wfCmHdEnc46
                     RxMsgBuf[21] = (byte)numericUpDown_CONTRAST.Maximum;
                 this.numericUpDown_CONTRAST.Value = (decimal)RxMsgBuf[21];
             }
-             // Hue is a signed 16-bit value, high byte first, swapped in place like the bitrates.
+             // Hue is a signed 16-bit value, high byte first, read like the bitrates.
              // Bytes 0xFF 0xA6 read as -90. The control allows -180 to 180.
-             swapByteVal = RxMsgBuf[22]; RxMsgBuf[22] = RxMsgBuf[23]; RxMsgBuf[23] = swapByteVal;
-            sntemp = BitConverter.ToInt16(RxMsgBuf, 22);
+            sntemp = (Int16)((RxMsgBuf[22] << 8) | RxMsgBuf[23]);
             iTempVal = sntemp;
             if (this.numericUpDown_HUE.Enabled)
             {
@@ -438,7 +431,7 @@ namespace wfCmHdEnc46
                     // 18000, the result stays within the system bitrate limit of 20000.
                     if (Temp_16 < (UInt16)numericUpDown_bitrate1.Value)
                         Temp_16 = (UInt16)(numericUpDown_bitrate1.Value + (decimal)2000);
-                    // Written high byte first, the order the decoder swaps back: 500 goes out as
+                    // Written high byte first, the order the decoder reads: 500 goes out as
                     // 0x01 0xF4.
                     TxBuf[7] = (byte)((Temp_16 >> 8) & 0xff);
                     TxBuf[8] = (byte)(Temp_16 & 0xFF);

@@ -62,5 +62,16 @@ namespace AlroNo.Tests
             Assert.Equal(h264, Open<FormM28>("buttonSlot1_1", shown, dlg => { }));
             Assert.Equal(mpeg2, Open<FormM28>("buttonSlot2_1", shown, dlg => { }));
         }
+
+        [Fact]
+        public void H264HdEncoderSendsTheFieldsTheCardLocksAsReceived()
+        {
+            // HD frame (type 0); the system rate 15000, the bit rate 9000 and the hue 0x0010 locked.
+            const string param = "004909000000013A98002328030100000500002122230010";
+            Start("0 0092 00000000 10000011", "1 0088 " + param);
+            Refresh();
+            byte[] held = SendSlot<FormH264EN_HD>("buttonSlot1_1", 1, dlg => Ui.Get<CheckBox>(dlg, "checkBox_encEnabled1").Checked = true);
+            Assert.Equal(param.Substring(0, 10) + "01" + param.Substring(12), Hex(held));
+        }
     }
 }
