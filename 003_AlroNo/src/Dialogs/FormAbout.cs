@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace AlroNo
@@ -12,6 +13,7 @@ namespace AlroNo
         {
             Label label = new Label();
             label.AutoSize = true;
+            label.MinimumSize = new Size(240, 0);   // the other dialogs' text box width: OK and Cancel fit in one row
             label.Text = productAndVersion;
             Add("", label);
         }
