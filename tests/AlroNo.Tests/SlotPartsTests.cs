@@ -65,6 +65,18 @@ namespace AlroNo.Tests
         }
 
         [Fact]
+        public void Cm3PcmciaListsAUserDefinedStreamWithADtsDescriptorAsAudio()
+        {
+            var c = new xCm3Pcmcia.xCm3PcmciaControl();
+            using (Host(c))
+            {
+                c.iniFilePath = Dir;
+                c.PostBoardData(Cm3Param, Ts.Make(new Ts.Prog(1, 0x100, "One", (0x1B, 0x101, 0), (0x06, 0x102, 0x7B))), Ts12);
+                Assert.Equal("258", Find<DataGridView>(c, "cam1Program").Rows[0].Cells[4].FormattedValue);
+            }
+        }
+
+        [Fact]
         public void Cm3PcmciaSetSendsTheEditedTunersAsASearch()
         {
             var c = new xCm3Pcmcia.xCm3PcmciaControl();

@@ -11,6 +11,18 @@ namespace DVB
     }
 
     /// <summary>
+    /// Descriptor tags that mark a user-defined stream as audio. AC-3 and DTS are EN 300 468's;
+    /// the standard has no LPCM descriptor, so LPCM takes 0xFF, the tag it forbids, and no
+    /// descriptor matches it.
+    /// </summary>
+    enum DESCRIPTOR_TAG_e
+    {
+        ST_DOLBY_AC3 = 0x6A,
+        ST_DTS = 0x7B,
+        ST_LPCM = 0xFF
+    }
+
+    /// <summary>
     /// Stream type byte values. The MPEG1, MPEG2 and MPEG4 video and audio types share display
     /// names.
     /// </summary>

@@ -468,10 +468,10 @@ namespace xCm3Pcmcia
                             break;
                         case STREAM_TYPE.USER_DEFINE_STREAM:
                             // A user-defined stream is listed as audio only when it carries an
-                            // AC-3, E-AC-3 or DRA descriptor.
+                            // AC-3, DTS or LPCM descriptor.
                             foreach (ClsParseTS.DESCRIPTOR d in boardParam.tsMapParam.tsMap[camGroup].ts.plist.program[prog].stream[stream].descriptor)
                             {
-                                if (d.tag == (byte)STREAM_DES_TAG.DESCRIBE_AC3_TAG || d.tag == (byte)STREAM_DES_TAG.DESCRIBE_EAC3_TAG || d.tag == (byte)STREAM_DES_TAG.DESCRIBE_DRA_TAG)
+                                if (d.tag == (byte)DESCRIPTOR_TAG_e.ST_DOLBY_AC3 || d.tag == (byte)DESCRIPTOR_TAG_e.ST_DTS || d.tag == (byte)DESCRIPTOR_TAG_e.ST_LPCM)
                                 {
                                     if (cell5.Value == null)
                                     {
