@@ -17,12 +17,6 @@ namespace AlroNo
         protected ClsFenbenoIni ini;
         private string section;
 
-        public FormEdit(string title)
-            : this(null, null)
-        {
-            Text = title;
-        }
-
         /// <summary>
         /// A dialog with its texts in the section of the ini at iniPath (null: the program's
         /// AlroNo.ini).

@@ -9,19 +9,8 @@ namespace AlroNo
         protected MyControl.HexEditor hexEditor = new MyControl.HexEditor();
         public byte[] newParam = null;
 
-        public FormParamDlg(string title, byte[] param)
-            : base(title)
-        {
-            AddEditor(param);
-        }
-
         public FormParamDlg(string iniPath, string section, byte[] param)
             : base(iniPath, section)
-        {
-            AddEditor(param);
-        }
-
-        private void AddEditor(byte[] param)
         {
             // The editor sizes itself to its docked frame, which Mono lays out at no size.
             hexEditor.MinimumSize = hexEditor.Size;

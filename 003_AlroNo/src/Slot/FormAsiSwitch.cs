@@ -6,7 +6,7 @@ namespace AlroNo
     public class FormAsiSwitch : FormParamDlg
     {
         public FormAsiSwitch(string iniPath, byte[] param)
-            : base("ASI Switch", param)
+            : base(iniPath, "FormAsiSwitch", param)
         {
         }
     }

@@ -6,7 +6,7 @@ namespace AlroNo
     public class FormCM3_3CHDEC01 : FormParamDlg
     {
         public FormCM3_3CHDEC01(string iniPath, byte[] param, byte[] outTS, string outName)
-            : base("CM3 3-Channel Decoder", param)
+            : base(iniPath, "FormCM3_3CHDEC01", param)
         {
         }
     }

@@ -6,7 +6,7 @@ namespace AlroNo
     public class FormSlotAVSEN : FormParamDlg
     {
         public FormSlotAVSEN(string iniPath, byte[] param)
-            : base("AVS Encoder", param)
+            : base(iniPath, "FormSlotAVSEN", param)
         {
         }
     }

@@ -6,7 +6,7 @@ namespace AlroNo
     public class FormSlotH264EnSD : FormParamDlg
     {
         public FormSlotH264EnSD(string iniPath, byte[] param)
-            : base("H.264 SD Encoder", param)
+            : base(iniPath, "FormSlotH264EnSD", param)
         {
         }
     }

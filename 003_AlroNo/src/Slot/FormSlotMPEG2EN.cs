@@ -6,7 +6,7 @@ namespace AlroNo
     public class FormSlotMPEG2EN : FormParamDlg
     {
         public FormSlotMPEG2EN(string iniPath, byte[] param)
-            : base("MPEG-2 Encoder", param)
+            : base(iniPath, "FormSlotMPEG2EN", param)
         {
         }
     }

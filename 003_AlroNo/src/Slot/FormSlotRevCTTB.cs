@@ -6,7 +6,7 @@ namespace AlroNo
     public class FormSlotRevCTTB : FormParamDlg
     {
         public FormSlotRevCTTB(string iniPath, byte[] param)
-            : base("CTTB Tuner", param)
+            : base(iniPath, "FormSlotRevCTTB", param)
         {
         }
     }

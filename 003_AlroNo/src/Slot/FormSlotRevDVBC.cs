@@ -6,7 +6,7 @@ namespace AlroNo
     public class FormSlotRevDVBC : FormParamDlg
     {
         public FormSlotRevDVBC(string iniPath, byte[] param)
-            : base("DVB-C Tuner", param)
+            : base(iniPath, "FormSlotRevDVBC", param)
         {
         }
     }

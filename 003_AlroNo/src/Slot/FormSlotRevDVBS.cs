@@ -6,7 +6,7 @@ namespace AlroNo
     public class FormSlotRevDVBS : FormParamDlg
     {
         public FormSlotRevDVBS(string iniPath, byte[] param)
-            : base("DVB-S Tuner", param)
+            : base(iniPath, "FormSlotRevDVBS", param)
         {
         }
     }
