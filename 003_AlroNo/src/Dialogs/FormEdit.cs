@@ -25,8 +25,7 @@ namespace AlroNo
         {
             ini = new ClsFenbenoIni(iniPath ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlroNo.ini"));
             this.section = section;
-            if (section != null)
-                Text = Say("Title.Text");
+            Text = Say("Title.Text");
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
