@@ -257,7 +257,7 @@ namespace GarviRix
 		{
 			int index;
 			int[] array = GetIntArray(Section, Keyword);
-            if (array == null || array.Length == 0)
+            if (array == null || array.Length == 0 || (array.Length == 1 && GetStringArray(Section, Keyword)[0].Length == 0))
             {
                 index = defaultIndex;
             }
@@ -282,7 +282,7 @@ namespace GarviRix
 			int[] array = GetIntArray(Section, Keyword);
 			// An index outside the list, or an empty list, falls back to the caller's default
 			// instead of throwing.
-			if(array == null || array.Length == 0 || idx < 0 || idx >= array.Length)
+			if(array == null || array.Length == 0 || idx < 0 || idx >= array.Length || (array.Length == 1 && GetStringArray(Section, Keyword)[0].Length == 0))
 				ret = defaultValue;
             else
                 ret = array[idx];
@@ -294,7 +294,7 @@ namespace GarviRix
 		{
             string ret;
 			string[] array = GetStringArray(Section, Keyword);
-			if(array == null || array.Length == 0 || idx < 0 || idx >= array.Length)
+			if(array == null || array.Length == 0 || idx < 0 || idx >= array.Length || (array.Length == 1 && array[0].Length == 0))
 				ret = defaultName;
             else
                 ret = array[idx];
