@@ -1225,7 +1225,7 @@ namespace AlroNo
                 if (inPort[chid].Visible && inPort[chid].portType != 0x03 && inPort[chid].portType != 0)
                     break;
             }
-            if (chid >= inPort.Length)
+            if (chid >= inPortNum)
                 chid = 0xFF;
             return chid;
         }
@@ -1238,7 +1238,7 @@ namespace AlroNo
                 if (inPort[chid].Visible)
                     break;
             }
-            if (chid >= inPort.Length)
+            if (chid >= inPortNum)
                 chid = 0xFF;
             return chid;
         }
