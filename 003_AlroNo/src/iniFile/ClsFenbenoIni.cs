@@ -323,7 +323,7 @@ namespace AlroNo.iniFile
         {
             int Value;
             int[] SlotTypeValueArray = GetIntArray(Section, Keyword);
-            if (SlotTypeValueArray == null || SlotTypeValueArray.Length == 0 || idx >= SlotTypeValueArray.Length) Value = defaultValue;
+            if (SlotTypeValueArray == null || SlotTypeValueArray.Length == 0 || idx < 0 || idx >= SlotTypeValueArray.Length) Value = defaultValue;
             else Value = SlotTypeValueArray[idx];
             return Value;
         }
@@ -340,7 +340,7 @@ namespace AlroNo.iniFile
         {
             String Name;
             String[] SlotTypeNameArray = GetStringArray(Section, Keyword);
-            if (SlotTypeNameArray == null || SlotTypeNameArray.Length == 0 || idx >= SlotTypeNameArray.Length) Name = defaultName;
+            if (SlotTypeNameArray == null || SlotTypeNameArray.Length == 0 || (SlotTypeNameArray.Length == 1 && SlotTypeNameArray[0].Length == 0) || idx < 0 || idx >= SlotTypeNameArray.Length) Name = defaultName;
             else Name = SlotTypeNameArray[idx];
             return Name;
         }
