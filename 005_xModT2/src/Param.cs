@@ -208,11 +208,11 @@ namespace xModT2
             byte[] symT = new byte[] { 0x11, 0x32, 0x3c, 0x46, 0x50, 0x64 };
 
             // card set Hz，System Hz = KHz*1000
-            startFrequency *= 1000;
+            uint frequencyHz = startFrequency * 1000;
 
-            p[t++] = (byte)(startFrequency >> 16);
-            p[t++] = (byte)(startFrequency >> 8);
-            p[t++] = (byte)startFrequency;
+            p[t++] = (byte)(frequencyHz >> 16);
+            p[t++] = (byte)(frequencyHz >> 8);
+            p[t++] = (byte)frequencyHz;
             p[t++] = (byte)(symbolRate >> 8);
             p[t++] = (byte)symbolRate;
             // Indexed by bandwidth, so only values 0 to 5 are valid; 6 or 7 from the 3-bit field
