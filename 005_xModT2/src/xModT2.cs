@@ -41,6 +41,7 @@ namespace xModT2
                     return;
                 }
 
+                gbParameter.Visible = gbOutConfig.Visible = true;
                 this.RefreshUI();
             }
         }
