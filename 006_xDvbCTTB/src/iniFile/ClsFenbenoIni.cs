@@ -369,9 +369,9 @@ namespace xDvbCTTB.iniFile
         {
             int Value;
             int[] array = GetIntArray(Section, Keyword);
-            // A negative idx, such as the -1 of a combo box with nothing selected, is not caught
-            // here and throws.
-            if (array == null || array.Length == 0 || idx >= array.Length)
+            // A negative idx, such as the -1 of a combo box with nothing selected, also returns
+            // defaultValue.
+            if (array == null || array.Length == 0 || idx < 0 || idx >= array.Length)
             {
                 Value = defaultValue;
             }
@@ -394,7 +394,7 @@ namespace xDvbCTTB.iniFile
         {
             string Name;
             string[] array = GetStringArray(Section, Keyword);
-            if (array == null || array.Length == 0 || idx >= array.Length)
+            if (array == null || array.Length == 0 || idx < 0 || idx >= array.Length || (array.Length == 1 && array[0].Length == 0))
             {
                 Name = defaultName;
             }
