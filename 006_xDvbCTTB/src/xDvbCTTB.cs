@@ -196,7 +196,7 @@ namespace xDvbCTTB
             // 
             this.symbolrateVal.Location = new System.Drawing.Point(141, 129);
             this.symbolrateVal.Maximum = new decimal(new int[] {
-            65536,
+            65535,
             0,
             0,
             0});
@@ -312,7 +312,6 @@ namespace xDvbCTTB
                 symbolrateTitle.Visible = true;
                 symbolrateVal.Visible = true;
                 symbolrateTitle.Text = xIni.GetString("SlotDvbCTTB", "Symbolrate.Text");
-                // Throws if the stored value is above the control's Maximum of 65536.
                 symbolrateVal.Value = slotParam.symbolrate;
             }
             else
