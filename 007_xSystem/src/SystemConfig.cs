@@ -168,9 +168,10 @@ public class SystemConfig
     {
         long result = 0L;
         ver = 0L;
+        OleDbConnection cnn = null;
         try
         {
-            OleDbConnection cnn = new OleDbConnection(SystemConfig.OLEDB_CONNECT_STRING);
+            cnn = new OleDbConnection(SystemConfig.OLEDB_CONNECT_STRING);
             Debug.WriteLine("cnn.ConnectionTimeout= " + Conversions.ToString(cnn.ConnectionTimeout));
             Debug.WriteLine("cnn.ConnectionString= " + cnn.ConnectionString);
             cnn.Open();
@@ -208,6 +209,11 @@ public class SystemConfig
         {
             int num = (int)Interaction.MsgBox((object)("数据库服务器出错。\r\n\r\n:" + ex.StackTrace + ":" + ex.Message), MsgBoxStyle.OkOnly, (object)"备份时出错");
             result = 1L;
+        }
+        finally
+        {
+            if (cnn != null)
+                cnn.Dispose();
         }
         return result;
     }
