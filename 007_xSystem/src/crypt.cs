@@ -70,14 +70,14 @@ namespace xSystem
                 Result = 2;
                 System.Diagnostics.Debug.WriteLine(" TriDES_EncryptAtECB 001>>> " + vEX.ToString());
                 LogError(" TriDES_EncryptAtECB 001>>> " + vEX.ToString());
-                Interaction.MsgBox(" TriDES_EncryptAtECB 001>>> " + vEX.ToString() + " key:" + xTools.ByteStream2HexStr(tdesKey) + " input data:" + xTools.ByteStream2HexStr(bsIn));
+                Interaction.MsgBox(" TriDES_EncryptAtECB 001>>> " + vEX.ToString());
             }
             catch (Exception ex)
             {
                 Result = 1;
                 System.Diagnostics.Debug.WriteLine(" TriDES_EncryptAtECB 002>>> " + ex.ToString());
                 LogError(" TriDES_EncryptAtECB 002>>> " + ex.ToString());
-                Interaction.MsgBox(" TriDES_EncryptAtECB 002>>> " + ex.ToString() + " key:" + xTools.ByteStream2HexStr(tdesKey) + " input data:" + xTools.ByteStream2HexStr(bsIn));
+                Interaction.MsgBox(" TriDES_EncryptAtECB 002>>> " + ex.ToString());
             }
             return Result;
         }
@@ -123,7 +123,7 @@ namespace xSystem
             {
                 Result = 1;
                 LogError(" TriDES_DecryptAtECB 003>>> " + ex.ToString());
-                Interaction.MsgBox(" TriDES_DecryptAtECB 003>>> " + ex.ToString() + " key:" + xTools.ByteStream2HexStr(tdesKey) + " input data:" + xTools.ByteStream2HexStr(bsIn));
+                Interaction.MsgBox(" TriDES_DecryptAtECB 003>>> " + ex.ToString());
             }
             return Result;
         }
