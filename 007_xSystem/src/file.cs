@@ -48,7 +48,8 @@ namespace xSystem
                 {
                     try
                     {
-                        fso.DeleteFile(fileName, true);
+                        if (fso.FileExists(fileName))
+                            fso.DeleteFile(fileName, true);
                     }
                     catch (System.IO.FileNotFoundException ex)
                     {
