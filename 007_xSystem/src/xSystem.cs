@@ -408,7 +408,7 @@ namespace xSystem
                 if (cardFileExt != InCardFileExt.ToUpper())
                 {
                     MessageBox.Show("文件格式不正确：" + cardFile + "  。", "WFCARD_GetWfMD5FileFullName", MessageBoxButtons.OK);
-                    return ResultExtensionError.ToString();
+                    return WfMD5FileFullName;
                 }
                 fileHeadPath = fso.GetBaseName(cardFile);
                 fileHeadPath = fileHeadPath.Substring(0, fileHeadPath.Length - InCardFileExtNoDot.Length);
