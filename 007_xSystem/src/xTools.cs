@@ -604,8 +604,8 @@ namespace xSystem
         }
 
         /// <summary>
-        /// Reads up to the first zero byte. Bytes below 128 are single characters, and any other
-        /// byte starts a two-byte pair combined as high * 256 + low.
+        /// Reads up to the first zero byte. Bytes below 128 are single characters, as is a last
+        /// non-zero byte; any other byte starts a two-byte pair combined as high * 256 + low.
         /// </summary>
         public static string Unicode_BsToString(ref byte[] bs)
         {
@@ -615,7 +615,7 @@ namespace xSystem
             {
                 if ((int)bs[i] == 0)
                     break;
-                if ((int)bs[i] < 128)
+                if ((int)bs[i] < 128 || checked(i + 1) >= bs.Length || (int)bs[checked(i + 1)] == 0)
                 {
                     returnstr += Strings.Chr((int)bs[i]).ToString();
                     i = checked(i + 1);
