@@ -186,6 +186,14 @@ namespace HexEditBox
         }
         private void textBoxEdit_TextChanged(object sender, EventArgs e)
         {
+            // Deleting, cutting or pasting can break the pair-and-dash layout; the last valid text is put back.
+            if (!IsValidLayout(textBoxEdit.Text) && IsValidLayout(editString))
+            {
+                textBoxEdit.Text = editString;
+                textBoxEdit.Select(0, 1);
+                return;
+            }
+            editString = textBoxEdit.Text;
             int i = textBoxEdit.SelectionStart;
 
             // After a digit is typed, a cursor on a dash index (i % 3 == 2) is moved past it to
@@ -205,6 +213,22 @@ namespace HexEditBox
             {
                 textBoxEdit.Select(i, 1);
             }
+        }
+
+        private bool IsValidLayout(string text)
+        {
+            if (text.Length != 3 * byteNum - 1)
+            {
+                return false;
+            }
+            for (int k = 0; k < text.Length; k++)
+            {
+                if (k % 3 == 2 ? text[k] != '-' : !Uri.IsHexDigit(text[k]))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         private void textBoxEdit_MouseClick(object sender, MouseEventArgs e)
