@@ -57,7 +57,7 @@ namespace TS.Parse
 			ksc5601 = 0x12,
 			gb2312 = 0x13,
 			big5 = 0x14,
-			utf8 = 0xf,
+			utf8 = 0x15,
 			Default = 0xFF
 		}
 
