@@ -699,7 +699,7 @@ namespace TS.Parse
 					vv = (ushort)(table[k+1] & 0x0F);
 					vv <<= 8;
 					vv |= table[k+2];//整个表长度
-					if(k>0){
+					if(k>0 && k+vv+3<=table.Length){
 						Array.Resize(ref head,vv+3);
 						Array.Copy(table,k,head,0,head.Length);
 						//转为标准pmt表
