@@ -471,9 +471,7 @@ namespace PrinoTor
                 xSystem.ByteStream.PushS8(ref meminbuf, m_Property.desTag);
                 xSystem.ByteStream.PushS8(ref meminbuf, m_Property.desTagExtension);
                 xSystem.ByteStream.PushS8(ref meminbuf, m_Property.PlpId);
-                // The checked cast throws for a system id above 32767; the catch then shows a
-                // message box and outBuf keeps its earlier contents.
-                xSystem.ByteStream.PushS16LittleEndian(ref meminbuf, checked((short)m_Property.T2_system_id));
+                xSystem.ByteStream.PushS16LittleEndian(ref meminbuf, unchecked((short)m_Property.T2_system_id));
 
                 // Header-only output is tag, length, extension, PLP id and two system-id bytes, so
                 // the length byte written later is 6 - 2 = 4.
@@ -499,7 +497,7 @@ namespace PrinoTor
 
                     val = Conversions.ToByte(Operators.AddObject((object)val, Operators.LeftShiftObject((object)Interaction.IIf(m_Property.tfs_flag, (object)1, (object)0), (object)0)));
                     xSystem.ByteStream.PushS8(ref meminbuf, val);
-                    xSystem.ByteStream.PushS16LittleEndian(ref meminbuf, checked((short)m_Property.cell_id));
+                    xSystem.ByteStream.PushS16LittleEndian(ref meminbuf, unchecked((short)m_Property.cell_id));
 
                     // With tfs_flag set, a loop length byte of 4 per frequency comes first, then
                     // every frequency; more than 63 entries (64 * 4 = 256) overflow that byte.
