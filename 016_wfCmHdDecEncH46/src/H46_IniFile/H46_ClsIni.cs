@@ -267,7 +267,7 @@ namespace H46_IniFile
         {
             int ret;
             int[] values = GetIntArray(Section, Keyword);
-            if (values == null || values.Length == 0)
+            if (values == null || values.Length == 0 || (values.Length == 1 && GetStringArray(Section, Keyword)[0].Length == 0))
                 ret = defaultIndex;
             else
             {
@@ -285,8 +285,7 @@ namespace H46_IniFile
         {
             int ret;
             int[] values = GetIntArray(Section, Keyword);
-            // A negative idx is not checked and throws.
-            if (values == null || values.Length == 0 || idx >= values.Length)
+            if (values == null || values.Length == 0 || idx < 0 || idx >= values.Length || (values.Length == 1 && GetStringArray(Section, Keyword)[0].Length == 0))
                 ret = defaultValue;
             else
                 ret = values[idx];
@@ -296,7 +295,7 @@ namespace H46_IniFile
         {
             string ret;
             string[] names = GetStringArray(Section, Keyword);
-            if (names == null || names.Length == 0 || idx >= names.Length)
+            if (names == null || names.Length == 0 || idx < 0 || idx >= names.Length || (names.Length == 1 && names[0].Length == 0))
                 ret = defaultName;
             else
                 ret = names[idx];
