@@ -1533,7 +1533,7 @@ namespace DVB.TS
             Tab[Index++] = 0;
             if ((Video > 31) && (Video < 0x1fff))
             {
-                Tab[Index++] = 0x0b;
+                Tab[Index++] = 0x1b;
                 Tab[Index++] = (Byte)(0xe0 | (Video >> 8));
                 Tab[Index++] = (Byte)(Video);
                 Tab[Index++] = 0xf0;
