@@ -220,6 +220,7 @@ namespace DVB.TS.table.PMT
 					stream[point++] = (byte)((len | 0xF000) >> 8);
 					stream[point++] = (byte)len;
 					if(len > 0) es_descriptor.CopyTo(stream,point);
+					if(len > 0) esDescriptor.Descripror = es_descriptor;
 					
 					iret = true;
 				}
