@@ -1319,8 +1319,8 @@ namespace DVB.TS.table.descriptor
                     // the length byte are worked out again from the current properties.
                     if(descriptorLen>0)
                     {
-                        if ((_linkageType == 0x0 || _linkageType == 0x1)) data = new byte[5 + UriChar.Length + 2 + privateData.Length];
-                        else data = new byte[5 + UriChar.Length + privateData.Length]; 
+                        if ((_linkageType == 0x0 || _linkageType == 0x1)) data = new byte[5 + System.Text.Encoding.Default.GetBytes(UriChar).Length + 2 + privateData.Length];
+                        else data = new byte[5 + System.Text.Encoding.Default.GetBytes(UriChar).Length + privateData.Length]; 
                         int j = 0;
                         data[j++] = descriptorTag;
                         // Example: type 0, URI "abc", min poll 30 and no private data give 7F 08
@@ -1699,7 +1699,7 @@ namespace DVB.TS.table.descriptor
             public bool addService(UInt16 ServiceID)
             {
                 bool bRet = false;
-                if (serviceNum < serviceList.Length)
+                if (serviceNum < serviceList.Length && _descriptor_len + 3 <= 0xff)
                 {
                     ClsServiceDescriptor service = new ClsServiceDescriptor();
                     // The new entry's Add refuses service id 0, so nothing is stored or counted
