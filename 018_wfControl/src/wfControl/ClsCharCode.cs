@@ -74,9 +74,8 @@ namespace wfControl
                 Swapbytes[wn++] = val[rn++];
             }
 
-            // The round trip through the ANSI code page turns any character it cannot hold into
-            // '?'.
-            return Encoding.Default.GetString(Encoding.Default.GetBytes(uni.GetChars(Swapbytes)));
+            // The widened bytes are decoded straight into a string, so every character is kept.
+            return new string(uni.GetChars(Swapbytes));
         }
 
         /// <summary>
