@@ -670,13 +670,14 @@ namespace wfControl.MUX.Output
             ushort newPidIndex = (ushort)Array.IndexOf(findPIDs, temp & 0x07FFFF);
             if ((input_pid == 0x1FFF) && (pidtype == 0x02))
             {//NULL packet pid
+                NewPID = 0x20;
                 while (true)
                 {
                     newPidIndex = (ushort)Array.IndexOf(tempOutpuPIDs, NewPID);
                     if (newPidIndex < tempOutpuPIDs.Length)
                     {
-                        // The search starts at the input PID and wraps to 0x20 past 0x1FFF. A PID
-                        // below 0x20 is used only when the input PID itself is free.
+                        // The search starts at 0x20 and wraps to 0x20 past 0x1FFF, so no PID
+                        // below 0x20 is used.
                         NewPID++;
                         NewPID &= 0x1fff;
                         if (NewPID < 0x20) NewPID = 0x20;
