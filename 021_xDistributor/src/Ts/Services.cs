@@ -53,7 +53,7 @@ namespace xDistributor.Ts
             ksc5601 = 0x12,
             gb2312 = 0x13,
             big5 = 0x14,
-            utf8 = 0x0f,
+            utf8 = 0x15,
             Default = 0xff
         }
 
