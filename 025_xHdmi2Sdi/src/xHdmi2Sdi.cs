@@ -77,7 +77,7 @@ namespace xHdmi2Sdi
         {
             this.param = param;
             err = ShowAvParam();
-            if (err == ErrorCode.ERR_SUCCESS) { errNote.Hide();return; }
+            if (err == ErrorCode.ERR_SUCCESS) { errNote.Hide(); groupHdmi2Sdi1.Show(); groupHdmi2Sdi2.Show(); return; }
 
             switch (err)
             {
