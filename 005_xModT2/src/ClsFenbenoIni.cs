@@ -332,8 +332,7 @@ namespace xModT2
             // return value when inputing index, if not found return defaultValue
             int value;
             int[] iArr = GetIntArray(Section, Keyword);
-            // A negative idx passes this check and makes the indexing throw.
-            if (iArr == null || iArr.Length == 0 || idx >= iArr.Length)
+            if (iArr == null || iArr.Length == 0 || idx < 0 || idx >= iArr.Length)
             {
                 value = defaultValue;
             }
@@ -349,9 +348,7 @@ namespace xModT2
             // return name when inputing index, if not found return defaultName
             string value;
             string[] sArr = GetStringArray(Section, Keyword);
-            // A missing key still produces one empty entry, so idx 0 returns "" rather than
-            // defaultName.
-            if (sArr == null || sArr.Length == 0 || idx >= sArr.Length)
+            if (sArr == null || sArr.Length == 0 || idx < 0 || idx >= sArr.Length || (sArr.Length == 1 && sArr[0].Length == 0))
             {
                 value = defaultName;
             }
