@@ -233,7 +233,7 @@ namespace xDistributor
             if (prog.service_provider_name_charcode == 0x14 ||
                prog.service_provider_name_charcode == 0x13 ||
                prog.service_provider_name_charcode == 0x12 ||
-               prog.service_provider_name_charcode == 0x0f)
+               prog.service_provider_name_charcode == 0x15)
             {
                 b[m++] = prog.service_provider_name_charcode;
             }
@@ -246,7 +246,7 @@ namespace xDistributor
             if (prog.charCode == 0x14 ||
                 prog.charCode == 0x13 ||
                 prog.charCode == 0x12 ||
-                prog.charCode == 0x0f)
+                prog.charCode == 0x15)
             {
                 b[m++] = prog.charCode;
             }

@@ -712,7 +712,7 @@ namespace xDistributor
             if(sendProg.service_provider_name_charcode == 0x14 
                 || sendProg.service_provider_name_charcode == 0x13 
                 || sendProg.service_provider_name_charcode == 0x12 
-                || sendProg.service_provider_name_charcode == 0x0F )
+                || sendProg.service_provider_name_charcode == 0x15 )
             {
                 bytes[i++] = sendProg.service_provider_name_charcode;  
             }
@@ -727,7 +727,7 @@ namespace xDistributor
             if(sendProg.charCode == 0x14 
                 || sendProg.charCode == 0x13 
                 || sendProg.charCode == 0x12 
-                || sendProg.charCode == 0x0F )
+                || sendProg.charCode == 0x15 )
             {
                 bytes[i++] = sendProg.charCode;  
             }

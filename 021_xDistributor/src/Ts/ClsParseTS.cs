@@ -382,7 +382,7 @@ namespace xDistributor.Ts
                             if (service_provider_name_length > 0)
                             {
                                 service_provider_name_charcode = table[j];
-                                if ((service_provider_name_charcode == 0x14) || (service_provider_name_charcode == 0x13) || (service_provider_name_charcode == 0x12) || (service_provider_name_charcode == 0x0f))
+                                if ((service_provider_name_charcode == 0x14) || (service_provider_name_charcode == 0x13) || (service_provider_name_charcode == 0x12) || (service_provider_name_charcode == 0x15))
                                 {
                                     service_provider_name_length -= 1;
                                     j += 1;
@@ -396,7 +396,7 @@ namespace xDistributor.Ts
                             if (service_name_length > 0)
                             {
                                 byte service_name_charcode = table[j];
-                                if ((service_name_charcode == 0x14) || (service_name_charcode == 0x13) || (service_name_charcode == 0x12) || (service_name_charcode == 0x0f))
+                                if ((service_name_charcode == 0x14) || (service_name_charcode == 0x13) || (service_name_charcode == 0x12) || (service_name_charcode == 0x15))
                                 {
                                     service_name_length -= 1;
                                     j += 1;
