@@ -49,7 +49,9 @@ namespace AlroNo.Tests
             byte[] pat = Section(0x00, 1, new byte[] { 0x00, 0x01, 0xE1, 0x00, 0x00, 0x02, 0xE2, 0x00 });
             byte[] pmt1 = Section(0x02, 1, new byte[] { 0xE1, 0x01, 0xF0, 0x00, 0x02, 0xE1, 0x01, 0xF0, 0x00, 0x04, 0xE1, 0x02, 0xF0, 0x00 });
             byte[] pmt2 = Section(0x02, 2, new byte[] { 0xE2, 0x01, 0xF0, 0x00, 0x1B, 0xE2, 0x01, 0xF0, 0x00 });
-            byte[] ts = Concat(Packet(0x0000, pat), Packet(0x0100, pmt1), Packet(0x0200, pmt2));
+            // Program 2 is named in UTF-8, behind the 0x15 selector.
+            byte[] sdt = Section(0x42, 1, new byte[] { 0x00, 0x01, 0xFF, 0x00, 0x02, 0xFC, 0x80, 11, 0x48, 9, 0x01, 0x00, 6, 0x15, 0xC3, 0x89, 0x74, 0xC3, 0xA9 });
+            byte[] ts = Concat(Packet(0x0000, pat), Packet(0x0100, pmt1), Packet(0x0200, pmt2), Packet(0x0011, sdt));
 
             ClsParseTS parse = new ClsParseTS();
             parse.ts_buf = ts;
@@ -63,6 +65,7 @@ namespace AlroNo.Tests
             Assert.Equal(0x102, parse.plist.program[0].stream[1].pid);
             Assert.Equal(2, parse.plist.program[1].sid);
             Assert.Equal(0x1B, parse.plist.program[1].stream[0].type);
+            Assert.Equal("Été", parse.plist.program[1].name);
         }
 
         [Fact]
@@ -106,6 +109,10 @@ namespace AlroNo.Tests
                 edit.Select(3, 1);
                 Type(edit, Keys.A, 'a');
                 Type(edit, Keys.D9, '9');
+                Assert.Equal(new byte[] { 0x12, 0xA9 }, box.Bytes);
+                // Delete takes out the digit under the cursor; the layout is put back.
+                edit.Select(1, 1);
+                Type(edit, Keys.Delete, '\0');
                 Assert.Equal(new byte[] { 0x12, 0xA9 }, box.Bytes);
             }
         }

@@ -39,6 +39,9 @@ namespace AlroNo.Tests
             Find<ComboBox>(card, "workmodeVal").SelectedIndex = 0;
             Assert.Equal("QAM64", Find<ComboBox>(card, "modOrBwVal").Text);
             Assert.Equal(new byte[] { 0x02, 0x1A, 0xDB, 0x07, 0x3B, 0x90 }, card.param);
+            NumericUpDown symbolRate = Find<NumericUpDown>(card, "symbolrateVal");
+            symbolRate.Value = symbolRate.Maximum;
+            Assert.Equal(new byte[] { 0x02, 0xFF, 0xFF, 0x07, 0x3B, 0x90 }, card.param);
         }
 
         static void CheckLicenceMessages(ISlotLicense card, byte uid, byte certify, byte query)
