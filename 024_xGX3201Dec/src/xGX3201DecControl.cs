@@ -112,7 +112,7 @@ namespace xGX3201Dec
             {
                 try
                 {
-                    this.rp();
+                    this.DisposeComponents();
                 }
                 finally
                 {
@@ -134,7 +134,7 @@ namespace xGX3201Dec
         private byte[] CombineDecoderCmd(byte decoderCh)
         {
             byte[] buffer = new byte[0x40];
-            ushort num = 0;
+            ushort chBase = 0;
             ListView[] viewArray = new ListView[] { this.ch1Pglist, this.ch2Pglist };
             // A channel with no program selected (no message yet, or no programs) has no command.
             if (0 == viewArray[decoderCh].SelectedItems.Count)
@@ -146,7 +146,7 @@ namespace xGX3201Dec
                 byte[] numArray = this.param;
                 // Channel 2's block offset in the stored message, computed the same way as in
                 // DisplayParam.
-                num = (ushort) (((((uint) numArray[1]) << 8) + numArray[2]) + 3);
+                chBase = (ushort) (((((uint) numArray[1]) << 8) + numArray[2]) + 3);
             }
             if (this.bErrorMsg)
             {
@@ -159,9 +159,9 @@ namespace xGX3201Dec
             // The program byte is the list position, not the displayed program number.
             byte index = (byte) viewArray[decoderCh].Items.IndexOf(viewArray[decoderCh].SelectedItems[0]);
             buffer[6] = index;
-            RadioButton[][] buttonArray2 = new RadioButton[][] { new RadioButton[] { this.ch1TrackMono, this.ch1TrackLeft, this.ch1TrackRight, this.ch1TrackStereo }, new RadioButton[] { this.ch2TrackMono, this.ch2TrackLeft, this.ch2TrackRight, this.ch2TrackStereo } };
+            RadioButton[][] trackButtons = new RadioButton[][] { new RadioButton[] { this.ch1TrackMono, this.ch1TrackLeft, this.ch1TrackRight, this.ch1TrackStereo }, new RadioButton[] { this.ch2TrackMono, this.ch2TrackLeft, this.ch2TrackRight, this.ch2TrackStereo } };
             uint i = 0;
-            while (!buttonArray2[decoderCh][i].Checked)
+            while (!trackButtons[decoderCh][i].Checked)
             {
                 i++;
                 if (i >= 4)
@@ -171,9 +171,9 @@ namespace xGX3201Dec
             }
             byte track = (byte) i;
             buffer[7] = track;
-            CheckBox[] boxArray = new CheckBox[] { this.ch1TrackGctrl, this.ch2TrackGctrl };
+            CheckBox[] trackGctrlBoxes = new CheckBox[] { this.ch1TrackGctrl, this.ch2TrackGctrl };
             byte trackGctrl;
-            if (boxArray[decoderCh].Checked)
+            if (trackGctrlBoxes[decoderCh].Checked)
             {
                 trackGctrl = 1;
             }
@@ -186,9 +186,9 @@ namespace xGX3201Dec
             // Reads the control's text, so a value outside 0-255 makes Convert.ToByte throw.
             byte volume = Convert.ToByte(nUDArray[decoderCh].Text);
             buffer[9] = volume;
-            CheckBox[] boxArray2 = new CheckBox[] { this.ch1VolumeGctrl, this.ch2VolumeGctrl };
+            CheckBox[] volumeGctrlBoxes = new CheckBox[] { this.ch1VolumeGctrl, this.ch2VolumeGctrl };
             byte volumeGctrl;
-            if (boxArray2[decoderCh].Checked)
+            if (volumeGctrlBoxes[decoderCh].Checked)
             {
                 volumeGctrl = 1;
             }
@@ -197,25 +197,25 @@ namespace xGX3201Dec
                 volumeGctrl = 0;
             }
             buffer[10] = volumeGctrl;
-            RadioButton[][] buttonArray3 = new RadioButton[][] { new RadioButton[] { this.ch1Video576I, this.ch1Video576P, this.ch1Video720P50HZ, this.ch1Video1080I50HZ, this.ch1Video1080P50HZ }, new RadioButton[] { this.ch2Video576I, this.ch2Video576P, this.ch2Video720P50HZ, this.ch2Video1080I50HZ, this.ch2Video1080P50HZ } };
+            RadioButton[][] fmtButtons = new RadioButton[][] { new RadioButton[] { this.ch1Video576I, this.ch1Video576P, this.ch1Video720P50HZ, this.ch1Video1080I50HZ, this.ch1Video1080P50HZ }, new RadioButton[] { this.ch2Video576I, this.ch2Video576P, this.ch2Video720P50HZ, this.ch2Video1080I50HZ, this.ch2Video1080P50HZ } };
             byte fmt;
-            if (buttonArray3[decoderCh][0].Checked)
+            if (fmtButtons[decoderCh][0].Checked)
             {
                 fmt = 0x19;
             }
-            else if (buttonArray3[decoderCh][1].Checked)
+            else if (fmtButtons[decoderCh][1].Checked)
             {
                 fmt = 0x1b;
             }
-            else if (buttonArray3[decoderCh][2].Checked)
+            else if (fmtButtons[decoderCh][2].Checked)
             {
                 fmt = 0x1c;
             }
-            else if (buttonArray3[decoderCh][3].Checked)
+            else if (fmtButtons[decoderCh][3].Checked)
             {
                 fmt = 30;
             }
-            else if (buttonArray3[decoderCh][4].Checked)
+            else if (fmtButtons[decoderCh][4].Checked)
             {
                 fmt = 0x20;
             }
@@ -224,9 +224,9 @@ namespace xGX3201Dec
                 fmt = 0x1c;
             }
             buffer[11] = fmt;
-            RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1VideoPanScan, this.ch1VideoLetterBox }, new RadioButton[] { this.ch2VideoPanScan, this.ch2VideoLetterBox } };
+            RadioButton[][] aspectButtons = new RadioButton[][] { new RadioButton[] { this.ch1VideoPanScan, this.ch1VideoLetterBox }, new RadioButton[] { this.ch2VideoPanScan, this.ch2VideoLetterBox } };
             byte aspect;
-            if (buttonArray[decoderCh][0].Checked)
+            if (aspectButtons[decoderCh][0].Checked)
             {
                 aspect = 1;
             }
@@ -235,9 +235,9 @@ namespace xGX3201Dec
                 aspect = 2;
             }
             buffer[12] = aspect;
-            RadioButton[][] buttonArray4 = new RadioButton[][] { new RadioButton[] { this.ch1Ratio4X3, this.ch1Ratio16X9 }, new RadioButton[] { this.ch2Ratio4X3, this.ch2Ratio16X9 } };
+            RadioButton[][] ratioButtons = new RadioButton[][] { new RadioButton[] { this.ch1Ratio4X3, this.ch1Ratio16X9 }, new RadioButton[] { this.ch2Ratio4X3, this.ch2Ratio16X9 } };
             byte ratio;
-            if (buttonArray4[decoderCh][0].Checked)
+            if (ratioButtons[decoderCh][0].Checked)
             {
                 ratio = 0;
             }
@@ -253,28 +253,28 @@ namespace xGX3201Dec
             // These writes mirror the command into the stored message at the offsets DisplayTrack
             // and DisplayVolume read. Without them, a repeated read would keep the old per-program
             // values.
-            this.param[num + 14] = index;
-            this.param[num + 7] = trackGctrl;
+            this.param[chBase + 14] = index;
+            this.param[chBase + 7] = trackGctrl;
             if (1 == trackGctrl)
             {
-                this.param[num + 8] = track;
+                this.param[chBase + 8] = track;
             }
             else
             {
-                this.param[((index + 1) * 0x11) + num] = track;
+                this.param[((index + 1) * 0x11) + chBase] = track;
             }
-            this.param[num + 9] = volumeGctrl;
+            this.param[chBase + 9] = volumeGctrl;
             if (1 == volumeGctrl)
             {
-                this.param[num + 10] = volume;
+                this.param[chBase + 10] = volume;
             }
             else
             {
-                this.param[(num + (index * 0x11)) + 0x12] = volume;
+                this.param[(chBase + (index * 0x11)) + 0x12] = volume;
             }
-            this.param[num + 11] = fmt;
-            this.param[num + 12] = aspect;
-            this.param[num + 13] = ratio;
+            this.param[chBase + 11] = fmt;
+            this.param[chBase + 12] = aspect;
+            this.param[chBase + 13] = ratio;
             return buffer;
         }
 
@@ -286,86 +286,86 @@ namespace xGX3201Dec
         private byte[] CombineMsg()
         {
             int length = 0;
-            byte[] sourceArray = new byte[0xc0];
-            sourceArray[0] = 0;
+            byte[] msg = new byte[0xc0];
+            msg[0] = 0;
             if (this.update.Checked)
             {
-                sourceArray[0] = 0xf2;
-                sourceArray[1] = 0;
-                sourceArray[2] = 1;
+                msg[0] = 0xf2;
+                msg[1] = 0;
+                msg[2] = 1;
                 if (this.updateCh1.Checked)
                 {
-                    sourceArray[3] = 2;
+                    msg[3] = 2;
                     length = 4;
                 }
                 else
                 {
-                    sourceArray[3] = 3;
+                    msg[3] = 3;
                     length = 4;
                 }
             }
             else
             {
-                byte index = 0;
+                byte decoderCh = 0;
                 do
                 {
-                    byte[] buffer2 = this.CombineDecoderCmd(index);
+                    byte[] decoderCmd = this.CombineDecoderCmd(decoderCh);
                     // A null command, after a failed parse, is skipped, so the message still
                     // carries the bit-rate block.
-                    if (buffer2 != null)
+                    if (decoderCmd != null)
                     {
-                        Array.ConstrainedCopy(buffer2, 0, sourceArray, length, buffer2.Length);
-                        length += buffer2.Length;
+                        Array.ConstrainedCopy(decoderCmd, 0, msg, length, decoderCmd.Length);
+                        length += decoderCmd.Length;
                     }
-                    index = (byte) (index + 1);
+                    decoderCh = (byte) (decoderCh + 1);
                 }
-                while (index < 2);
-                sourceArray[length] = 0xf3;
+                while (decoderCh < 2);
+                msg[length] = 0xf3;
                 length++;
-                sourceArray[length] = 0;
+                msg[length] = 0;
                 length++;
-                sourceArray[length] = 1;
+                msg[length] = 1;
                 length++;
                 if (this.ts40Mb.Checked)
                 {
-                    sourceArray[length] = 2;
+                    msg[length] = 2;
                     length++;
                 }
                 else if (this.ts50Mb.Checked)
                 {
-                    sourceArray[length] = 3;
+                    msg[length] = 3;
                     length++;
                 }
                 else if (this.ts81Mb.Checked)
                 {
-                    sourceArray[length] = 1;
+                    msg[length] = 1;
                     length++;
                 }
                 else if (this.ts108Mb.Checked)
                 {
-                    sourceArray[length] = 5;
+                    msg[length] = 5;
                     length++;
                 }
                 else if (this.ts120Mb.Checked)
                 {
-                    sourceArray[length] = 4;
+                    msg[length] = 4;
                     length++;
                 }
                 else if (this.tsGnd.Checked)
                 {
-                    sourceArray[length] = 6;
+                    msg[length] = 6;
                     length++;
                 }
                 else
                 {
                     // Reached when no other bit-rate button is checked, so an unset group sends
                     // the VCC code 7.
-                    sourceArray[length] = 7;
+                    msg[length] = 7;
                     length++;
                 }
             }
-            Array.Resize<byte>(ref sourceArray, length);
-            return sourceArray;
+            Array.Resize<byte>(ref msg, length);
+            return msg;
         }
 
         private void DisableAllDecoder()
@@ -456,7 +456,7 @@ namespace xGX3201Dec
         /// </summary>
         private void DisplayProgram(byte decoderCh, byte curPg, byte pgCnt)
         {
-            ushort num3 = 0x10;
+            ushort entry = 0x10;
             ListView view = this.ch1Pglist;
             if (1 == decoderCh)
             {
@@ -473,26 +473,26 @@ namespace xGX3201Dec
                     byte[] param = this.param;
                     // Channel 2's entries start 16 bytes into its block: (length + 3) + 16 =
                     // length + 19.
-                    num3 = (ushort) ((((uint) ((((uint) param[1]) << 8) + param[2])) + 0x12) + 1);
+                    entry = (ushort) ((((uint) ((((uint) param[1]) << 8) + param[2])) + 0x12) + 1);
                 }
                 byte[] sourceArray = new byte[14];
                 for (byte i = 0; i < pgCnt; i = (byte) (i + 1))
                 {
                     // The byte wraps, so a stored 255 is shown as 0.
-                    byte num8 = (byte) (this.param[num3] + 1);
+                    byte pgNo = (byte) (this.param[entry] + 1);
                     ListViewItem item = new ListViewItem();
                     item.Name = "program_number";
-                    byte num5 = num8;
-                    item.Text = num5.ToString();
-                    Array.ConstrainedCopy(this.param, num3 + 3, sourceArray, 0, 14);
-                    ListViewItem.ListViewSubItem item9 = new ListViewItem.ListViewSubItem
+                    byte pgNoText = pgNo;
+                    item.Text = pgNoText.ToString();
+                    Array.ConstrainedCopy(this.param, entry + 3, sourceArray, 0, 14);
+                    ListViewItem.ListViewSubItem nameItem = new ListViewItem.ListViewSubItem
                     {
                         Name = "program_name",
                         Text = new string(Encoding.GetEncoding(0x3a8).GetChars(sourceArray))
                     };
-                    item.SubItems.Add(item9);
+                    item.SubItems.Add(nameItem);
                     view.Items.Add(item);
-                    num3 = (ushort) (num3 + 0x11);
+                    entry = (ushort) (entry + 0x11);
                 }
                 view.Items[curPg].Selected = true;
             }
@@ -574,62 +574,62 @@ namespace xGX3201Dec
         private void DisplayTrack(byte decoderCh, [MarshalAs(UnmanagedType.U1)] bool enable)
         {
             byte[] param;
-            ushort index;
-            RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1TrackMono, this.ch1TrackLeft, this.ch1TrackRight, this.ch1TrackStereo }, new RadioButton[] { this.ch2TrackMono, this.ch2TrackLeft, this.ch2TrackRight, this.ch2TrackStereo } };
-            CheckBox[] boxArray = new CheckBox[] { this.ch1TrackGctrl, this.ch2TrackGctrl };
-            GroupBox[] boxArray2 = new GroupBox[2];
-            boxArray2[0] = this.groupCh1Track;
-            boxArray2[1] = this.groupCh2Track;
+            ushort chBase;
+            RadioButton[][] trackButtons = new RadioButton[][] { new RadioButton[] { this.ch1TrackMono, this.ch1TrackLeft, this.ch1TrackRight, this.ch1TrackStereo }, new RadioButton[] { this.ch2TrackMono, this.ch2TrackLeft, this.ch2TrackRight, this.ch2TrackStereo } };
+            CheckBox[] trackGctrlBoxes = new CheckBox[] { this.ch1TrackGctrl, this.ch2TrackGctrl };
+            GroupBox[] trackGroups = new GroupBox[2];
+            trackGroups[0] = this.groupCh1Track;
+            trackGroups[1] = this.groupCh2Track;
             if (enable.Equals(false))
             {
-                boxArray2[decoderCh].Enabled = false;
+                trackGroups[decoderCh].Enabled = false;
             }
             else
             {
-                index = 0;
+                chBase = 0;
                 if (1 == decoderCh)
                 {
                     param = this.param;
-                    index = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
+                    chBase = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
                 }
                 param = this.param;
-                byte num2 = param[index + 8];
-                byte num3 = param[index + 7];
-                if (num3.Equals((byte) 1))
+                byte track = param[chBase + 8];
+                byte trackGctrl = param[chBase + 7];
+                if (trackGctrl.Equals((byte) 1))
                 {
-                    boxArray[decoderCh].Checked = true;
+                    trackGctrlBoxes[decoderCh].Checked = true;
                 }
                 else
                 {
                     param = this.param;
-                    num2 = param[index + ((param[index + 14] + 1) * 0x11)];
-                    boxArray[decoderCh].Checked = false;
+                    track = param[chBase + ((param[chBase + 14] + 1) * 0x11)];
+                    trackGctrlBoxes[decoderCh].Checked = false;
                 }
-                buttonArray[decoderCh][num2].Checked = true;
+                trackButtons[decoderCh][track].Checked = true;
             }
         }
 
         private void DisplayVideo(byte decoderCh, [MarshalAs(UnmanagedType.U1)] bool enable)
         {
-            GroupBox[] boxArray = new GroupBox[2];
-            boxArray[0] = this.groupCh1Video;
-            boxArray[1] = this.groupCh2Video;
+            GroupBox[] videoGroups = new GroupBox[2];
+            videoGroups[0] = this.groupCh1Video;
+            videoGroups[1] = this.groupCh2Video;
             if (enable.Equals(false))
             {
-                boxArray[decoderCh].Enabled = false;
+                videoGroups[decoderCh].Enabled = false;
             }
             else
             {
-                ushort index = 0;
+                ushort chBase = 0;
                 if (1 == decoderCh)
                 {
                     byte[] param = this.param;
-                    index = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
+                    chBase = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
                 }
                 byte[] numArray = this.param;
-                byte fmt = numArray[index + 11];
-                byte aspect = numArray[index + 12];
-                byte ratio = numArray[index + 13];
+                byte fmt = numArray[chBase + 11];
+                byte aspect = numArray[chBase + 12];
+                byte ratio = numArray[chBase + 13];
                 this.GetTvfmtRB(decoderCh, fmt).Checked = true;
                 this.GetVideoAspectRB(decoderCh, aspect).Checked = true;
                 this.GetScreenRatioRB(decoderCh, ratio).Checked = true;
@@ -643,42 +643,42 @@ namespace xGX3201Dec
         private void DisplayVolume(byte decoderCh, [MarshalAs(UnmanagedType.U1)] bool enable)
         {
             byte[] param;
-            ushort index;
-            CheckBox[] boxArray = new CheckBox[] { this.ch1VolumeGctrl, this.ch2VolumeGctrl };
+            ushort chBase;
+            CheckBox[] volumeGctrlBoxes = new CheckBox[] { this.ch1VolumeGctrl, this.ch2VolumeGctrl };
             NumericUpDown[] nUDArray = new NumericUpDown[] { this.ch1VolumeVal, this.ch2VolumeVal };
-            GroupBox[] boxArray2 = new GroupBox[2];
-            boxArray2[0] = this.groupCh1Volume;
-            boxArray2[1] = this.groupCh2Volume;
+            GroupBox[] volumeGroups = new GroupBox[2];
+            volumeGroups[0] = this.groupCh1Volume;
+            volumeGroups[1] = this.groupCh2Volume;
             if (enable.Equals(false))
             {
-                boxArray2[decoderCh].Enabled = false;
+                volumeGroups[decoderCh].Enabled = false;
             }
             else
             {
-                index = 0;
+                chBase = 0;
                 if (1 == decoderCh)
                 {
                     param = this.param;
-                    index = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
+                    chBase = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
                 }
                 param = this.param;
-                byte num2 = param[index + 10];
-                byte num3 = param[index + 9];
-                if (num3.Equals((byte) 1))
+                byte volume = param[chBase + 10];
+                byte volumeGctrl = param[chBase + 9];
+                if (volumeGctrl.Equals((byte) 1))
                 {
-                    boxArray[decoderCh].Checked = true;
+                    volumeGctrlBoxes[decoderCh].Checked = true;
                 }
                 else
                 {
                     param = this.param;
-                    byte num4 = param[index + 14];
-                    num2 = param[(index + (num4 * 0x11)) + 0x12];
-                    boxArray[decoderCh].Checked = false;
+                    byte curPg = param[chBase + 14];
+                    volume = param[(chBase + (curPg * 0x11)) + 0x12];
+                    volumeGctrlBoxes[decoderCh].Checked = false;
                 }
                 try
                 {
-                    decimal num5 = new decimal(Convert.ToInt32(num2));
-                    nUDArray[decoderCh].Value = num5;
+                    decimal value = new decimal(Convert.ToInt32(volume));
+                    nUDArray[decoderCh].Value = value;
                 }
                 catch (ArgumentOutOfRangeException)
                 {
@@ -1651,7 +1651,7 @@ namespace xGX3201Dec
             }
         }
 
-        private void rp()
+        private void DisposeComponents()
         {
             if (this.components != null)
             {
