@@ -143,10 +143,9 @@ namespace xGX3201Dec
             }
             if (1 == decoderCh)
             {
-                byte[] numArray = this.param;
                 // Channel 2's block offset in the stored message, computed the same way as in
                 // DisplayParam.
-                chBase = (ushort) (((((uint) numArray[1]) << 8) + numArray[2]) + 3);
+                chBase = (ushort) (((((uint) this.param[1]) << 8) + this.param[2]) + 3);
             }
             if (this.bErrorMsg)
             {
@@ -424,9 +423,8 @@ namespace xGX3201Dec
             ushort chBase = 0;
             for (byte i = 0; i < 2; i = (byte) (i + 1))
             {
-                byte[] param = this.param;
-                byte pgCnt = param[chBase + 15];
-                this.DisplayProgram(i, param[chBase + 14], pgCnt);
+                byte pgCnt = this.param[chBase + 15];
+                this.DisplayProgram(i, this.param[chBase + 14], pgCnt);
                 // A channel with no programs gets its track, volume and video groups disabled,
                 // because there is no current program to read.
                 if (0 == pgCnt)
@@ -441,10 +439,9 @@ namespace xGX3201Dec
                     this.DisplayVolume(i, true);
                     this.DisplayVideo(i, true);
                 }
-                param = this.param;
                 // Skips to the next block. Example: length bytes 0x00 0x30 give 48 + 3 = 51, so
                 // the second block starts at offset 51.
-                chBase = (ushort) (chBase + (((((uint) param[chBase + 1]) << 8) + param[chBase + 2]) + 3));
+                chBase = (ushort) (chBase + (((((uint) this.param[chBase + 1]) << 8) + this.param[chBase + 2]) + 3));
             }
             this.DisplaySystemParam(chBase);
         }
@@ -470,10 +467,9 @@ namespace xGX3201Dec
             {
                 if (1 == decoderCh)
                 {
-                    byte[] param = this.param;
                     // Channel 2's entries start 16 bytes into its block: (length + 3) + 16 =
                     // length + 19.
-                    entry = (ushort) ((((uint) ((((uint) param[1]) << 8) + param[2])) + 0x12) + 1);
+                    entry = (ushort) ((((uint) ((((uint) this.param[1]) << 8) + this.param[2])) + 0x12) + 1);
                 }
                 byte[] sourceArray = new byte[14];
                 for (byte i = 0; i < pgCnt; i = (byte) (i + 1))
@@ -482,8 +478,7 @@ namespace xGX3201Dec
                     byte pgNo = (byte) (this.param[entry] + 1);
                     ListViewItem item = new ListViewItem();
                     item.Name = "program_number";
-                    byte pgNoText = pgNo;
-                    item.Text = pgNoText.ToString();
+                    item.Text = pgNo.ToString();
                     Array.ConstrainedCopy(this.param, entry + 3, sourceArray, 0, 14);
                     ListViewItem.ListViewSubItem nameItem = new ListViewItem.ListViewSubItem
                     {
@@ -504,8 +499,7 @@ namespace xGX3201Dec
         /// </summary>
         private void DisplaySystemParam(ushort chBase)
         {
-            byte[] param = this.param;
-            if (0xff != param[chBase])
+            if (0xff != this.param[chBase])
             {
                 this.groupTsClk.Enabled = false;
                 this.groupUpdate.Enabled = false;
@@ -515,7 +509,7 @@ namespace xGX3201Dec
             {
                 // Bit-rate codes: 2=40, 3=50, 4=120, 5=108, 6=GND, 7=VCC Mbps. Any other code,
                 // including 1, selects 81Mbps. CombineMsg writes 1 for 81Mbps.
-                switch (param[chBase + 4])
+                switch (this.param[chBase + 4])
                 {
                     case 2:
                         this.ts40Mb.Checked = true;
@@ -551,11 +545,10 @@ namespace xGX3201Dec
                 this.updateCh1.Checked = true;
                 this.updateCh1.Enabled = false;
                 this.updateCh2.Enabled = false;
-                byte[] numArray = this.param;
-                byte boardVersion = numArray[chBase + 5];
-                ushort fpgaVersion = (ushort) ((((uint) numArray[chBase + 6]) << 8) | numArray[chBase + 7]);
-                byte dec1stVersion = numArray[chBase + 8];
-                byte dec2ndVersion = numArray[chBase + 9];
+                byte boardVersion = this.param[chBase + 5];
+                ushort fpgaVersion = (ushort) ((((uint) this.param[chBase + 6]) << 8) | this.param[chBase + 7]);
+                byte dec1stVersion = this.param[chBase + 8];
+                byte dec2ndVersion = this.param[chBase + 9];
                 // Board and decoder versions pack the major number in the top 2 bits and the minor
                 // in the low 6 bits. Example: 0x45 gives v1.05.
                 this.boardVerTxt.Text = string.Format("v{0,0:D}.{1,0:D2}", boardVersion >> 6, boardVersion & 0x3f);
@@ -573,7 +566,6 @@ namespace xGX3201Dec
         /// </summary>
         private void DisplayTrack(byte decoderCh, [MarshalAs(UnmanagedType.U1)] bool enable)
         {
-            byte[] param;
             ushort chBase;
             RadioButton[][] trackButtons = new RadioButton[][] { new RadioButton[] { this.ch1TrackMono, this.ch1TrackLeft, this.ch1TrackRight, this.ch1TrackStereo }, new RadioButton[] { this.ch2TrackMono, this.ch2TrackLeft, this.ch2TrackRight, this.ch2TrackStereo } };
             CheckBox[] trackGctrlBoxes = new CheckBox[] { this.ch1TrackGctrl, this.ch2TrackGctrl };
@@ -589,20 +581,17 @@ namespace xGX3201Dec
                 chBase = 0;
                 if (1 == decoderCh)
                 {
-                    param = this.param;
-                    chBase = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
+                    chBase = (ushort) (((((uint) this.param[1]) << 8) + this.param[2]) + 3);
                 }
-                param = this.param;
-                byte track = param[chBase + 8];
-                byte trackGctrl = param[chBase + 7];
+                byte track = this.param[chBase + 8];
+                byte trackGctrl = this.param[chBase + 7];
                 if (trackGctrl.Equals((byte) 1))
                 {
                     trackGctrlBoxes[decoderCh].Checked = true;
                 }
                 else
                 {
-                    param = this.param;
-                    track = param[chBase + ((param[chBase + 14] + 1) * 0x11)];
+                    track = this.param[chBase + ((this.param[chBase + 14] + 1) * 0x11)];
                     trackGctrlBoxes[decoderCh].Checked = false;
                 }
                 trackButtons[decoderCh][track].Checked = true;
@@ -623,13 +612,11 @@ namespace xGX3201Dec
                 ushort chBase = 0;
                 if (1 == decoderCh)
                 {
-                    byte[] param = this.param;
-                    chBase = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
+                    chBase = (ushort) (((((uint) this.param[1]) << 8) + this.param[2]) + 3);
                 }
-                byte[] numArray = this.param;
-                byte fmt = numArray[chBase + 11];
-                byte aspect = numArray[chBase + 12];
-                byte ratio = numArray[chBase + 13];
+                byte fmt = this.param[chBase + 11];
+                byte aspect = this.param[chBase + 12];
+                byte ratio = this.param[chBase + 13];
                 this.GetTvfmtRB(decoderCh, fmt).Checked = true;
                 this.GetVideoAspectRB(decoderCh, aspect).Checked = true;
                 this.GetScreenRatioRB(decoderCh, ratio).Checked = true;
@@ -642,7 +629,6 @@ namespace xGX3201Dec
         /// </summary>
         private void DisplayVolume(byte decoderCh, [MarshalAs(UnmanagedType.U1)] bool enable)
         {
-            byte[] param;
             ushort chBase;
             CheckBox[] volumeGctrlBoxes = new CheckBox[] { this.ch1VolumeGctrl, this.ch2VolumeGctrl };
             NumericUpDown[] nUDArray = new NumericUpDown[] { this.ch1VolumeVal, this.ch2VolumeVal };
@@ -658,27 +644,23 @@ namespace xGX3201Dec
                 chBase = 0;
                 if (1 == decoderCh)
                 {
-                    param = this.param;
-                    chBase = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
+                    chBase = (ushort) (((((uint) this.param[1]) << 8) + this.param[2]) + 3);
                 }
-                param = this.param;
-                byte volume = param[chBase + 10];
-                byte volumeGctrl = param[chBase + 9];
+                byte volume = this.param[chBase + 10];
+                byte volumeGctrl = this.param[chBase + 9];
                 if (volumeGctrl.Equals((byte) 1))
                 {
                     volumeGctrlBoxes[decoderCh].Checked = true;
                 }
                 else
                 {
-                    param = this.param;
-                    byte curPg = param[chBase + 14];
-                    volume = param[(chBase + (curPg * 0x11)) + 0x12];
+                    byte curPg = this.param[chBase + 14];
+                    volume = this.param[(chBase + (curPg * 0x11)) + 0x12];
                     volumeGctrlBoxes[decoderCh].Checked = false;
                 }
                 try
                 {
-                    decimal value = new decimal(Convert.ToInt32(volume));
-                    nUDArray[decoderCh].Value = value;
+                    nUDArray[decoderCh].Value = new decimal(Convert.ToInt32(volume));
                 }
                 catch (ArgumentOutOfRangeException)
                 {
@@ -697,13 +679,11 @@ namespace xGX3201Dec
         private RadioButton GetScreenRatioRB(byte decoderCh, byte ratio)
         {
             RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1Ratio4X3, this.ch1Ratio16X9 }, new RadioButton[] { this.ch2Ratio4X3, this.ch2Ratio16X9 } };
-            byte num = ratio;
-            if (num.Equals((byte) 0))
+            if (ratio.Equals((byte) 0))
             {
                 return buttonArray[decoderCh][0];
             }
-            num = ratio;
-            if (num.Equals((byte) 1))
+            if (ratio.Equals((byte) 1))
             {
                 return buttonArray[decoderCh][1];
             }
@@ -717,28 +697,23 @@ namespace xGX3201Dec
         private RadioButton GetTvfmtRB(byte decoderCh, byte fmt)
         {
             RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1Video576I, this.ch1Video576P, this.ch1Video720P50HZ, this.ch1Video1080I50HZ, this.ch1Video1080P50HZ }, new RadioButton[] { this.ch2Video576I, this.ch2Video576P, this.ch2Video720P50HZ, this.ch2Video1080I50HZ, this.ch2Video1080P50HZ } };
-            byte num = fmt;
-            if (num.Equals((byte) 0x19))
+            if (fmt.Equals((byte) 0x19))
             {
                 return buttonArray[decoderCh][0];
             }
-            num = fmt;
-            if (num.Equals((byte) 0x1b))
+            if (fmt.Equals((byte) 0x1b))
             {
                 return buttonArray[decoderCh][1];
             }
-            num = fmt;
-            if (num.Equals((byte) 0x1c))
+            if (fmt.Equals((byte) 0x1c))
             {
                 return buttonArray[decoderCh][2];
             }
-            num = fmt;
-            if (num.Equals((byte) 30))
+            if (fmt.Equals((byte) 30))
             {
                 return buttonArray[decoderCh][3];
             }
-            num = fmt;
-            if (num.Equals((byte) 0x20))
+            if (fmt.Equals((byte) 0x20))
             {
                 return buttonArray[decoderCh][4];
             }
@@ -751,13 +726,11 @@ namespace xGX3201Dec
         private RadioButton GetVideoAspectRB(byte decoderCh, byte aspect)
         {
             RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1VideoPanScan, this.ch1VideoLetterBox }, new RadioButton[] { this.ch2VideoPanScan, this.ch2VideoLetterBox } };
-            byte num = aspect;
-            if (num.Equals((byte) 1))
+            if (aspect.Equals((byte) 1))
             {
                 return buttonArray[decoderCh][0];
             }
-            num = aspect;
-            if (num.Equals((byte) 2))
+            if (aspect.Equals((byte) 2))
             {
                 return buttonArray[decoderCh][1];
             }
@@ -971,8 +944,7 @@ namespace xGX3201Dec
             this.ch1VolumeVal.Size = new Size(0x4d, 0x15);
             this.ch1VolumeVal.TabIndex = 1;
             this.ch1VolumeVal.TextAlign = HorizontalAlignment.Right;
-            int[] bits = new int[] { 50, 0, 0, 0 };
-            this.ch1VolumeVal.Value = new decimal(bits);
+            this.ch1VolumeVal.Value = new decimal(new int[] { 50, 0, 0, 0 });
             this.ch1Volume.Location = new Point(20, 20);
             this.ch1Volume.Name = "ch1Volume";
             this.ch1Volume.Size = new Size(0x40, 20);
@@ -1234,8 +1206,7 @@ namespace xGX3201Dec
             this.ch2VolumeVal.Size = new Size(0x4d, 0x15);
             this.ch2VolumeVal.TabIndex = 1;
             this.ch2VolumeVal.TextAlign = HorizontalAlignment.Right;
-            int[] numArray2 = new int[] { 50, 0, 0, 0 };
-            this.ch2VolumeVal.Value = new decimal(numArray2);
+            this.ch2VolumeVal.Value = new decimal(new int[] { 50, 0, 0, 0 });
             this.ch2Volume.Location = new Point(20, 20);
             this.ch2Volume.Name = "ch2Volume";
             this.ch2Volume.Size = new Size(0x40, 20);
@@ -1631,22 +1602,19 @@ namespace xGX3201Dec
                 {
                     this.bErrorMsg = true;
                     this.DisableAllDecoder();
-                    string text1 = new xGX3201DecException.MsgCommonException(0x3ed).Message;
-                    MessageBox.Show(text1, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(new xGX3201DecException.MsgCommonException(0x3ed).Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 catch (ArgumentException)
                 {
                     this.bErrorMsg = true;
                     this.DisableAllDecoder();
-                    string text2 = new xGX3201DecException.MsgCommonException(0x3ed).Message;
-                    MessageBox.Show(text2, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(new xGX3201DecException.MsgCommonException(0x3ed).Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 catch (xGX3201DecException.MsgCommonException exception)
                 {
                     this.bErrorMsg = true;
                     this.DisableAllDecoder();
-                    string text3 = exception.Message;
-                    MessageBox.Show(text3, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(exception.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
