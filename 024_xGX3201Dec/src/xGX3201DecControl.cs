@@ -145,7 +145,7 @@ namespace xGX3201Dec
             {
                 // Channel 2's block offset in the stored message, computed the same way as in
                 // DisplayParam.
-                chBase = (ushort) (((((uint) this.param[1]) << 8) + this.param[2]) + 3);
+                chBase = (ushort) ((this.param[1] << 8) + this.param[2] + 3);
             }
             if (this.bErrorMsg)
             {
@@ -441,7 +441,7 @@ namespace xGX3201Dec
                 }
                 // Skips to the next block. Example: length bytes 0x00 0x30 give 48 + 3 = 51, so
                 // the second block starts at offset 51.
-                chBase = (ushort) (chBase + (((((uint) this.param[chBase + 1]) << 8) + this.param[chBase + 2]) + 3));
+                chBase = (ushort) (chBase + (this.param[chBase + 1] << 8) + this.param[chBase + 2] + 3);
             }
             this.DisplaySystemParam(chBase);
         }
@@ -469,7 +469,7 @@ namespace xGX3201Dec
                 {
                     // Channel 2's entries start 16 bytes into its block: (length + 3) + 16 =
                     // length + 19.
-                    entry = (ushort) ((((uint) ((((uint) this.param[1]) << 8) + this.param[2])) + 0x12) + 1);
+                    entry = (ushort) ((this.param[1] << 8) + this.param[2] + 0x12 + 1);
                 }
                 byte[] sourceArray = new byte[14];
                 for (byte i = 0; i < pgCnt; i = (byte) (i + 1))
@@ -546,7 +546,7 @@ namespace xGX3201Dec
                 this.updateCh1.Enabled = false;
                 this.updateCh2.Enabled = false;
                 byte boardVersion = this.param[chBase + 5];
-                ushort fpgaVersion = (ushort) ((((uint) this.param[chBase + 6]) << 8) | this.param[chBase + 7]);
+                ushort fpgaVersion = (ushort) ((this.param[chBase + 6] << 8) | this.param[chBase + 7]);
                 byte dec1stVersion = this.param[chBase + 8];
                 byte dec2ndVersion = this.param[chBase + 9];
                 // Board and decoder versions pack the major number in the top 2 bits and the minor
@@ -581,7 +581,7 @@ namespace xGX3201Dec
                 chBase = 0;
                 if (1 == decoderCh)
                 {
-                    chBase = (ushort) (((((uint) this.param[1]) << 8) + this.param[2]) + 3);
+                    chBase = (ushort) ((this.param[1] << 8) + this.param[2] + 3);
                 }
                 byte track = this.param[chBase + 8];
                 byte trackGctrl = this.param[chBase + 7];
@@ -612,7 +612,7 @@ namespace xGX3201Dec
                 ushort chBase = 0;
                 if (1 == decoderCh)
                 {
-                    chBase = (ushort) (((((uint) this.param[1]) << 8) + this.param[2]) + 3);
+                    chBase = (ushort) ((this.param[1] << 8) + this.param[2] + 3);
                 }
                 byte fmt = this.param[chBase + 11];
                 byte aspect = this.param[chBase + 12];
@@ -644,7 +644,7 @@ namespace xGX3201Dec
                 chBase = 0;
                 if (1 == decoderCh)
                 {
-                    chBase = (ushort) (((((uint) this.param[1]) << 8) + this.param[2]) + 3);
+                    chBase = (ushort) ((this.param[1] << 8) + this.param[2] + 3);
                 }
                 byte volume = this.param[chBase + 10];
                 byte volumeGctrl = this.param[chBase + 9];
