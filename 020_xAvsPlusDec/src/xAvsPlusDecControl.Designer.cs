@@ -1260,36 +1260,36 @@ namespace xAvsPlusDec
 
                             foreach (TS.Parse.ClsParseTS.DESCRIPTOR descriptor in tsBuf[tsNum].plist.program[i].stream[j].descriptor)
                             {
-                                if (descriptor.tag == 0x6a || descriptor.tag == 0x7A)
+                                if (descriptor.tag == DESCRIBE_AC3_TAG || descriptor.tag == DESCRIBE_EAC3_TAG)
                                 {//AC3 or EAC3(Advance Audio Coding 3)
                                     TreeNode sub;
                                     if (sysFile == null)
                                     {
-                                        sub = new TreeNode(GetStreamType(0x81) + @":" + tsBuf[tsNum].plist.program[i].stream[j].pid);
+                                        sub = new TreeNode(GetStreamType(DECODER_AC3_TYPE) + @":" + tsBuf[tsNum].plist.program[i].stream[j].pid);
                                     }
                                     else
                                     {
                                         sub = new TreeNode(
                                             sysFile.GetDictionaryString("PID", "StreamType",
-                                                                        string.Format("0x{0,2:X2}", 0x81),
+                                                                        string.Format("0x{0,2:X2}", DECODER_AC3_TYPE),
                                                                         unkownStr) + @":" +
                                             tsBuf[tsNum].plist.program[i].stream[j].pid);
                                     }
                                     sub0.Nodes.Add(sub);
                                     break;
                                 }
-                                if (descriptor.tag == 0xA0)
+                                if (descriptor.tag == DESCRIBE_DRA_TAG)
                                 {//DRA
                                     TreeNode sub;
                                     if (sysFile == null)
                                     {
-                                        sub = new TreeNode(GetStreamType(0x82) + @":" + tsBuf[tsNum].plist.program[i].stream[j].pid);
+                                        sub = new TreeNode(GetStreamType(DECODER_DRA_TYPE) + @":" + tsBuf[tsNum].plist.program[i].stream[j].pid);
                                     }
                                     else
                                     {
                                         sub = new TreeNode(
                                             sysFile.GetDictionaryString("PID", "StreamType",
-                                                                        string.Format("0x{0,2:X2}", 0x82),
+                                                                        string.Format("0x{0,2:X2}", DECODER_DRA_TYPE),
                                                                         unkownStr) + @":" +
                                             tsBuf[tsNum].plist.program[i].stream[j].pid);
                                     }
@@ -1390,11 +1390,11 @@ namespace xAvsPlusDec
             {
                 foreach (TS.Parse.ClsParseTS.DESCRIPTOR descriptor in prog.stream[i].descriptor)
                 {
-                    if (descriptor.tag == 0x6a || descriptor.tag == 0x7A)
+                    if (descriptor.tag == DESCRIBE_AC3_TAG || descriptor.tag == DESCRIBE_EAC3_TAG)
                     {//AC3 or EAC3(Advance Audio Coding 3)
                         return (byte)STREAM_TYPE.AUDIO_AC3;
                     }
-                    if (descriptor.tag == 0xA0)
+                    if (descriptor.tag == DESCRIBE_DRA_TAG)
                     {//DRA
                         return (byte)STREAM_TYPE.AUDIO_DRA;
                     }
