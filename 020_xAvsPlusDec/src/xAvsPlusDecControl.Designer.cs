@@ -792,7 +792,7 @@ namespace xAvsPlusDec
                 sysFile = null;
                 return;
             }
-            this.sysFile = new xSystemFile((String)System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(),file));
+            this.sysFile = new xSystemFile(System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(),file));
 
             //Program List
             this.groupPglist.Text = sysFile.GetString("UI", "ProgramList");
