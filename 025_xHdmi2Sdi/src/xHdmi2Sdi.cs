@@ -155,38 +155,38 @@ namespace xHdmi2Sdi
             }
 
             // 第2字节是Channel_1的视频格式、第3字节是Channel_1的音频采样率
-            byte vidfmt1 = param[index++];
-            byte audfmt1 = param[index++];
+            byte vidfmt = param[index++];
+            byte audfmt = param[index++];
 
             // Out-of-range bytes fall back to Auto (0) instead of failing. For example, video 11
             // or above and audio 8 or above both show as Auto.
-            if (vidfmt1 > (byte)VIDEO_FMT_e.VID_FMT_1080P_60HZ)
+            if (vidfmt > (byte)VIDEO_FMT_e.VID_FMT_1080P_60HZ)
             {
-                vidfmt1 = (byte)VIDEO_FMT_e.VID_FMT_AUTO;
+                vidfmt = (byte)VIDEO_FMT_e.VID_FMT_AUTO;
             }
-            if (audfmt1 > (byte)AUDIO_SF_e.AUDIO_SF_192K)
+            if (audfmt > (byte)AUDIO_SF_e.AUDIO_SF_192K)
             {
-                audfmt1 = (byte)AUDIO_SF_e.AUDIO_SF_AUTO;
+                audfmt = (byte)AUDIO_SF_e.AUDIO_SF_AUTO;
             }
 
-            Hdmi2Sdi1VidFmtVal.SelectedIndex = vidfmt1;
-            Hdmi2Sdi1AudSfVal.SelectedIndex = audfmt1;
+            Hdmi2Sdi1VidFmtVal.SelectedIndex = vidfmt;
+            Hdmi2Sdi1AudSfVal.SelectedIndex = audfmt;
 
 
             // 第4字节是Channel_2的视频格式、第5字节是Channel_2的音频采样率
-            vidfmt1 = param[index++];
-            audfmt1 = param[index++];
-            if (vidfmt1 > (byte)VIDEO_FMT_e.VID_FMT_1080P_60HZ)
+            vidfmt = param[index++];
+            audfmt = param[index++];
+            if (vidfmt > (byte)VIDEO_FMT_e.VID_FMT_1080P_60HZ)
             {
-                vidfmt1 = (byte)VIDEO_FMT_e.VID_FMT_AUTO;
+                vidfmt = (byte)VIDEO_FMT_e.VID_FMT_AUTO;
             }
-            if (audfmt1 > (byte)AUDIO_SF_e.AUDIO_SF_192K)
+            if (audfmt > (byte)AUDIO_SF_e.AUDIO_SF_192K)
             {
-                audfmt1 = (byte)AUDIO_SF_e.AUDIO_SF_AUTO;
+                audfmt = (byte)AUDIO_SF_e.AUDIO_SF_AUTO;
             }
 
-            Hdmi2Sdi2VidFmtVal.SelectedIndex = vidfmt1;
-            Hdmi2Sdi2AudSfVal.SelectedIndex = audfmt1;
+            Hdmi2Sdi2VidFmtVal.SelectedIndex = vidfmt;
+            Hdmi2Sdi2AudSfVal.SelectedIndex = audfmt;
 
             return ErrorCode.ERR_SUCCESS;
         }
