@@ -347,20 +347,20 @@ namespace xDNCI_1F
             param[idx++] = tsSrc.tag;
             param[idx++] = (byte)(tsSrc.len >> 8);
             param[idx++] = (byte)tsSrc.len;
-            param[idx++] = (byte)tsSrc.port;
+            param[idx++] = tsSrc.port;
             //tuner
             param[idx++] = tuner.tag;
             param[idx++] = (byte)(tuner.len >> 8);
             param[idx++] = (byte)tuner.len;
-            param[idx++] = (byte)tuner.type;
+            param[idx++] = tuner.type;
             param[idx++] = (byte)(tuner.freq >> 24);
             param[idx++] = (byte)(tuner.freq >> 16);
             param[idx++] = (byte)(tuner.freq >> 8);
             param[idx++] = (byte)tuner.freq;
             switch ((DNCI_TUNER_e)tuner.type)
             {
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DVBS:
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_ABSS:
+                case DNCI_TUNER_e.DNCI_TUNER_DVBS:
+                case DNCI_TUNER_e.DNCI_TUNER_ABSS:
                     param[idx++] = (byte)(tuner.dvbsAbss.symbolRate >> 24);
                     param[idx++] = (byte)(tuner.dvbsAbss.symbolRate >> 16);
                     param[idx++] = (byte)(tuner.dvbsAbss.symbolRate >> 8);
@@ -372,7 +372,7 @@ namespace xDNCI_1F
                     param[idx++] = (byte)(tuner.dvbsAbss.lnbFreq >> 8);
                     param[idx++] = (byte)(tuner.dvbsAbss.lnbFreq);
                     break;
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DVBC:
+                case DNCI_TUNER_e.DNCI_TUNER_DVBC:
                     param[idx++] = (byte)(tuner.dvbc.symbolRate >> 24);
                     param[idx++] = (byte)(tuner.dvbc.symbolRate >> 16);
                     param[idx++] = (byte)(tuner.dvbc.symbolRate >> 8);
@@ -382,16 +382,16 @@ namespace xDNCI_1F
                     param[idx++] = (byte)(tuner.dvbc.modulation >> 8);
                     param[idx++] = (byte)(tuner.dvbc.modulation);
                     break;
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DVBT:
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DTMB:
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DVBT2:
+                case DNCI_TUNER_e.DNCI_TUNER_DVBT:
+                case DNCI_TUNER_e.DNCI_TUNER_DTMB:
+                case DNCI_TUNER_e.DNCI_TUNER_DVBT2:
                     param[idx++] = (byte)(tuner.dvbtt2Dtmb.bandWidth >> 24);
                     param[idx++] = (byte)(tuner.dvbtt2Dtmb.bandWidth >> 16);
                     param[idx++] = (byte)(tuner.dvbtt2Dtmb.bandWidth >> 8);
                     param[idx++] = (byte)(tuner.dvbtt2Dtmb.bandWidth);
                     idx += 4;
                     break;
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUENR_DVBCTT2:
+                case DNCI_TUNER_e.DNCI_TUENR_DVBCTT2:
                     param[idx++] = tuner.workMode;
                     // Reserved byte, left at zero, matching the byte the parser skips.
                     idx++;
@@ -431,10 +431,10 @@ namespace xDNCI_1F
                 param[idx++] = output.aType;
                 param[idx++] = (byte)(output.pcrPid >> 8);
                 param[idx++] = (byte)(output.pcrPid);
-                param[idx++] = (byte)output.volume;
-                param[idx++] = (byte)output.track;
-                param[idx++] = (byte)output.vidFmt;
-                param[idx++] = (byte)output.audSf;
+                param[idx++] = output.volume;
+                param[idx++] = output.track;
+                param[idx++] = output.vidFmt;
+                param[idx++] = output.audSf;
             }
             //cam
             param[idx++] = cam.tag;
