@@ -19,111 +19,55 @@ namespace wfCmHdDecEncH46 {
         /// the caller sees the altered bytes, not the reply as received.
         /// </summary>
         private void Initialize_DecEncH46(byte[] RxMsgBuf) {
-            CheckBox cb1 = checkBox_encEnabled1;
-            CheckBox cb2 = checkBox_encEnabled2;
             // These controls are enabled for both variants. Later, each field is applied only when
             // its control is enabled, so these settings decide which reply bytes reach the screen.
-            checkBox_encEnabled3.Enabled = checkBox_encEnabled2.Enabled = cb1.Enabled = true;
+            checkBox_encEnabled3.Enabled = checkBox_encEnabled2.Enabled = checkBox_encEnabled1.Enabled = true;
 
-            ComboBoxEx cmb1 = comboBoxEx_CBR1;
-            ComboBoxEx cmb2 = comboBoxEx_CBR2;
-            ComboBoxEx cmb3 = comboBoxEx_CBR3;
-            cmb3.Enabled = cmb2.Enabled = cmb1.Enabled = true;
+            comboBoxEx_CBR3.Enabled = comboBoxEx_CBR2.Enabled = comboBoxEx_CBR1.Enabled = true;
 
-            NumericUpDown n1 = numericUpDown_bitrate1;
-            NumericUpDown n2 = numericUpDown_bitrate2;
-            NumericUpDown n3 = numericUpDown_bitrate3;
-            n3.Enabled = n2.Enabled = n1.Enabled = true;
+            numericUpDown_bitrate3.Enabled = numericUpDown_bitrate2.Enabled = numericUpDown_bitrate1.Enabled = true;
 
-            ComboBoxEx cmb4 = comboBoxEx_videopixel1;
-            ComboBoxEx cmb5 = comboBoxEx_videopixel2;
-            ComboBoxEx cmb6 = comboBoxEx_videopixel3;
-            cmb6.Enabled = cmb5.Enabled = cmb4.Enabled = true;
+            comboBoxEx_videopixel3.Enabled = comboBoxEx_videopixel2.Enabled = comboBoxEx_videopixel1.Enabled = true;
 
-            ComboBoxEx cmb7 = comboBoxEx_gop1;
-            ComboBoxEx cmb8 = comboBoxEx_gop2;
-            ComboBoxEx cmb9 = comboBoxEx_gop3;
-            cmb9.Enabled = cmb8.Enabled = cmb7.Enabled = true;
+            comboBoxEx_gop3.Enabled = comboBoxEx_gop2.Enabled = comboBoxEx_gop1.Enabled = true;
 
-            ComboBoxEx cmb10 = comboBoxEx_encmode1;
-            ComboBoxEx cmb11 = comboBoxEx_encmode2;
-            ComboBoxEx cmb12 = comboBoxEx_encmode3;
-            cmb12.Enabled = cmb11.Enabled = cmb10.Enabled = true;
+            comboBoxEx_encmode3.Enabled = comboBoxEx_encmode2.Enabled = comboBoxEx_encmode1.Enabled = true;
 
-            ComboBoxEx cmb13 = comboBoxEx_audioRate1;
-            ComboBoxEx cmb14 = comboBoxEx_audioRate2;
-            ComboBoxEx cmb15 = comboBoxEx_audioRate3;
-            cmb15.Enabled = cmb14.Enabled = cmb13.Enabled = true;
+            comboBoxEx_audioRate3.Enabled = comboBoxEx_audioRate2.Enabled = comboBoxEx_audioRate1.Enabled = true;
 
-            ComboBoxEx cmb16 = comboBoxEx_sample1;
-            ComboBoxEx cmb17 = comboBoxEx_sample2;
-            ComboBoxEx cmb18 = comboBoxEx_sample3;
-            cmb18.Enabled = cmb17.Enabled = cmb16.Enabled = true;
+            comboBoxEx_sample3.Enabled = comboBoxEx_sample2.Enabled = comboBoxEx_sample1.Enabled = true;
 
-            ComboBoxEx cmb19 = comboBox_video_source_1;
-            ComboBoxEx cmb20 = comboBox_video_source_2;
-            ComboBoxEx cmb21 = comboBox_video_source_3;
-            cmb21.Enabled = cmb20.Enabled = cmb19.Enabled = true;
+            comboBox_video_source_3.Enabled = comboBox_video_source_2.Enabled = comboBox_video_source_1.Enabled = true;
 
-            ComboBoxEx cmb22 = comboBoxEx_name_1;
-            ComboBoxEx cmb23 = comboBoxEx_name_2;
-            ComboBoxEx cmb24 = comboBoxEx_name_3;
-            cmb24.Enabled = cmb23.Enabled = cmb22.Enabled = true;
+            comboBoxEx_name_3.Enabled = comboBoxEx_name_2.Enabled = comboBoxEx_name_1.Enabled = true;
 
-            ComboBoxEx cmb25 = comboBoxEx_audSf1;
-            ComboBoxEx cmb26 = comboBoxEx_audSf2;
-            ComboBoxEx cmb27 = comboBoxEx_audSf3;
-            cmb27.Enabled = cmb26.Enabled = cmb25.Enabled = true;
+            comboBoxEx_audSf3.Enabled = comboBoxEx_audSf2.Enabled = comboBoxEx_audSf1.Enabled = true;
 
-            ComboBoxEx cmb28 = comboBoxEx_track1;
-            ComboBoxEx cmb29 = comboBoxEx_track2;
-            ComboBoxEx cmb30 = comboBoxEx_track3;
-            cmb30.Enabled = cmb29.Enabled = cmb28.Enabled = true;
+            comboBoxEx_track3.Enabled = comboBoxEx_track2.Enabled = comboBoxEx_track1.Enabled = true;
 
-            NumericUpDown n4 = numericUpDown_volume1;
-            NumericUpDown n5 = numericUpDown_volume2;
-            NumericUpDown n6 = numericUpDown_volume3;
-            n6.Enabled = n5.Enabled = n4.Enabled = true;
+            numericUpDown_volume3.Enabled = numericUpDown_volume2.Enabled = numericUpDown_volume1.Enabled = true;
 
-            ComboBoxEx cmb31 = comboBoxEx_pixel1;
-            ComboBoxEx cmb32 = comboBoxEx_pixel2;
-            ComboBoxEx cmb33 = comboBoxEx_pixel3;
-            cmb33.Enabled = cmb32.Enabled = cmb31.Enabled = true;
+            comboBoxEx_pixel3.Enabled = comboBoxEx_pixel2.Enabled = comboBoxEx_pixel1.Enabled = true;
 
-            ComboBoxEx cmb34 = comboBoxEx_h2641;
-            ComboBoxEx cmb35 = comboBoxEx_h2642;
-            ComboBoxEx cmb36 = comboBoxEx_h2643;
-            cmb36.Enabled = cmb35.Enabled = cmb34.Enabled = true;
+            comboBoxEx_h2643.Enabled = comboBoxEx_h2642.Enabled = comboBoxEx_h2641.Enabled = true;
 
             // Variant 0 enables GOP size, PCR/VPID and mode, and disables encode level and system
             // bitrate. Any other value does the opposite. This choice also picks which set of ini
             // keys fills the option lists.
             if (RxMsgBuf[1] == 0)//引进来  3#逻辑部分
             {
-                NumericUpDown n7 = numericUpDown_gopsize1;
-                NumericUpDown n8 = numericUpDown_gopsize2;
-                NumericUpDown n9 = numericUpDown_gopsize3;
-                n9.Enabled = n8.Enabled = n7.Enabled = true;
+                numericUpDown_gopsize3.Enabled = numericUpDown_gopsize2.Enabled = numericUpDown_gopsize1.Enabled = true;
 
                 CheckBox c7 = checkBox_pcrvpid1;
                 CheckBox c8 = checkBox_pcrvpid2;
                 CheckBox c9 = checkBox_pcrvpid3;
                 c9.Enabled = c8.Enabled = c7.Enabled = true;
 
-                ComboBoxEx cmb37 = comboBoxEx_mode1;
-                ComboBoxEx cmb38 = comboBoxEx_mode2;
-                ComboBoxEx cmb39 = comboBoxEx_mode3;
-                cmb39.Enabled = cmb38.Enabled = cmb37.Enabled = true;
+                comboBoxEx_mode3.Enabled = comboBoxEx_mode2.Enabled = comboBoxEx_mode1.Enabled = true;
 
-                ComboBoxEx cmb40 = comboBoxEx_EncLevel1;
-                ComboBoxEx cmb41 = comboBoxEx_EncLevel2;
-                ComboBoxEx cmb42 = comboBoxEx_EncLevel3;
-                cmb42.Enabled = cmb41.Enabled = cmb40.Enabled = false;
+                comboBoxEx_EncLevel3.Enabled = comboBoxEx_EncLevel2.Enabled = comboBoxEx_EncLevel1.Enabled = false;
 
-                NumericUpDown n10 = numericUpDown_sysbitrate1;
-                NumericUpDown n11 = numericUpDown_sysbitrate2;
-                NumericUpDown n12 = numericUpDown_sysbitrate3;
-                n12.Enabled = n11.Enabled = n10.Enabled = false;
+                numericUpDown_sysbitrate3.Enabled = numericUpDown_sysbitrate2.Enabled = numericUpDown_sysbitrate1.Enabled = false;
 
 
                 // Without an ini file the method returns here. The enable states above stay
@@ -206,30 +150,18 @@ namespace wfCmHdDecEncH46 {
             {
                 // This is the mirror of the variant-0 branch: the controls enabled there are
                 // disabled here, and encode level and system bitrate are enabled instead.
-                NumericUpDown n7 = numericUpDown_gopsize1;
-                NumericUpDown n8 = numericUpDown_gopsize2;
-                NumericUpDown n9 = numericUpDown_gopsize3;
-                n9.Enabled = n8.Enabled = n7.Enabled = false;
+                numericUpDown_gopsize3.Enabled = numericUpDown_gopsize2.Enabled = numericUpDown_gopsize1.Enabled = false;
 
                 CheckBox c7 = checkBox_pcrvpid1;
                 CheckBox c8 = checkBox_pcrvpid2;
                 CheckBox c9 = checkBox_pcrvpid3;
                 c9.Enabled = c8.Enabled = c7.Enabled = false;
 
-                ComboBoxEx cmb37 = comboBoxEx_mode1;
-                ComboBoxEx cmb38 = comboBoxEx_mode2;
-                ComboBoxEx cmb39 = comboBoxEx_mode3;
-                cmb39.Enabled = cmb38.Enabled = cmb37.Enabled = false;
+                comboBoxEx_mode3.Enabled = comboBoxEx_mode2.Enabled = comboBoxEx_mode1.Enabled = false;
 
-                ComboBoxEx cmb40 = comboBoxEx_EncLevel1;
-                ComboBoxEx cmb41 = comboBoxEx_EncLevel2;
-                ComboBoxEx cmb42 = comboBoxEx_EncLevel3;
-                cmb42.Enabled = cmb41.Enabled = cmb40.Enabled = true;
+                comboBoxEx_EncLevel3.Enabled = comboBoxEx_EncLevel2.Enabled = comboBoxEx_EncLevel1.Enabled = true;
 
-                NumericUpDown n10 = numericUpDown_sysbitrate1;
-                NumericUpDown n11 = numericUpDown_sysbitrate2;
-                NumericUpDown n12 = numericUpDown_sysbitrate3;
-                n12.Enabled = n11.Enabled = n10.Enabled = true;
+                numericUpDown_sysbitrate3.Enabled = numericUpDown_sysbitrate2.Enabled = numericUpDown_sysbitrate1.Enabled = true;
 
                 if (myInifile != null) {
                     H46_IniFile.H46_ClsIni iniFile = new H46_IniFile.H46_ClsIni(myInifile);
