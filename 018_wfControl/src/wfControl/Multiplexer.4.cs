@@ -63,7 +63,7 @@ namespace wfControl {
           fs.Position = 0;
           Byte[] buffer;
           // At most 100 MiB (104857600 bytes) is loaded. A longer file is cut at that size.
-          int MAX_buffer = (int)(104857600); //100M
+          int MAX_buffer = 104857600; //100M
           if (fs.Length < MAX_buffer) buffer = new byte[fs.Length];
           else buffer = new byte[MAX_buffer];
           fs.Read(buffer, 0, buffer.Length);
@@ -106,7 +106,7 @@ namespace wfControl {
           fs.Position = 0;
           Byte[] buffer;
           // Output streams are capped at 38 MiB (39845888 bytes), below the 100 MiB input cap.
-          int MAX_buffer = (int)(38*1024*1024);
+          int MAX_buffer = 38*1024*1024;
           if (fs.Length < MAX_buffer) buffer = new byte[fs.Length];
           else buffer = new byte[MAX_buffer];
           fs.Read(buffer, 0, buffer.Length);
