@@ -85,15 +85,15 @@ namespace wfControl
         public static byte[] string_to_utf16(string str)
         {
             UTF32Encoding uni = new UTF32Encoding(true, true);
-            byte[] far = uni.GetBytes(str);
+            byte[] utf32 = uni.GetBytes(str);
 
-            byte[] Swapbytes = new byte[far.Length/2];
+            byte[] Swapbytes = new byte[utf32.Length/2];
             int wn = 0;
-            for (int rn = 0; rn < far.Length; )
+            for (int rn = 0; rn < utf32.Length; )
             {
                 rn += 2;
-                Swapbytes[wn++] = far[rn++];
-                Swapbytes[wn++] = far[rn++];
+                Swapbytes[wn++] = utf32[rn++];
+                Swapbytes[wn++] = utf32[rn++];
             }
 
             return Swapbytes;
