@@ -113,10 +113,10 @@ namespace wfCmHdDecEncH46
                         int c = (this.comboBox_video_source_3.SelectedItem != null) ? this.comboBox_video_source_3.SelectedIndex : 0;
 
                         // ts_name1, ts_name2 and ts_name share this body. Each stores its own
-                        // name, then rebuilds all three source lists. Entry 0 shows str1, entry 1
-                        // shows str2 and entry 2 shows str. The ini texts in opt only bound the
+                        // name, then rebuilds all three source lists. Entry 0 shows tsName1, entry 1
+                        // shows tsName2 and entry 2 shows tsName. The ini texts in opt only bound the
                         // count and are not shown. Entries past index 2 get no text.
-                        str1 = value;
+                        tsName1 = value;
                         H46_IniFile.H46_ClsIni H46_ini = new H46_IniFile.H46_ClsIni(myInifile);
                         string[] opt = H46_ini.GetStringArray("3chTc01HDdecEnc", "dech46.source.opt");
                         int[] val = H46_ini.GetIntArray("3chTc01HDdecEnc", "dech46.source.val");
@@ -129,9 +129,9 @@ namespace wfCmHdDecEncH46
                         for (int i = 0; i < opt.Length && i < val.Length; i++)
                         {
                             DevComponents.Editors.ComboItem cmbitem = new DevComponents.Editors.ComboItem();
-                            if (i == 0) cmbitem.Text = str1;
-                            if (i == 1) cmbitem.Text = str2;
-                            if (i == 2) cmbitem.Text = str;
+                            if (i == 0) cmbitem.Text = tsName1;
+                            if (i == 1) cmbitem.Text = tsName2;
+                            if (i == 2) cmbitem.Text = tsName;
                             // Tag carries the ini value for the entry. The same item instance is
                             // added to all three combos.
                             cmbitem.Tag = val[i];
@@ -191,7 +191,7 @@ namespace wfCmHdDecEncH46
                         int b = (this.comboBox_video_source_2.SelectedItem != null) ? this.comboBox_video_source_2.SelectedIndex : 0;
                         int c = (this.comboBox_video_source_3.SelectedItem != null) ? this.comboBox_video_source_3.SelectedIndex : 0;
 
-                        str2 = value;
+                        tsName2 = value;
                         H46_IniFile.H46_ClsIni H46_ini = new H46_IniFile.H46_ClsIni(myInifile);
                         string[] opt = H46_ini.GetStringArray("3chTc01HDdecEnc", "dech46.source.opt");
                         int[] val = H46_ini.GetIntArray("3chTc01HDdecEnc", "dech46.source.val");
@@ -202,9 +202,9 @@ namespace wfCmHdDecEncH46
                         for (int i = 0; i < opt.Length && i < val.Length; i++)
                         {
                             DevComponents.Editors.ComboItem cmbitem = new DevComponents.Editors.ComboItem();
-                            if (i == 0) cmbitem.Text = str1;
-                            if (i == 1) cmbitem.Text = str2;
-                            if (i == 2) cmbitem.Text = str;
+                            if (i == 0) cmbitem.Text = tsName1;
+                            if (i == 1) cmbitem.Text = tsName2;
+                            if (i == 2) cmbitem.Text = tsName;
                             cmbitem.Tag = val[i];
                             this.comboBox_video_source_1.Items.Add(cmbitem);
                             this.comboBox_video_source_2.Items.Add(cmbitem);
@@ -256,7 +256,7 @@ namespace wfCmHdDecEncH46
                         int b = (this.comboBox_video_source_2.SelectedItem != null) ? this.comboBox_video_source_2.SelectedIndex : 0;
                         int c = (this.comboBox_video_source_3.SelectedItem != null) ? this.comboBox_video_source_3.SelectedIndex : 0;
 
-                        str = value;
+                        tsName = value;
                         H46_IniFile.H46_ClsIni H46_ini = new H46_IniFile.H46_ClsIni(myInifile);
                         string[] opt = H46_ini.GetStringArray("3chTc01HDdecEnc", "dech46.source.opt");
                         int[] val = H46_ini.GetIntArray("3chTc01HDdecEnc", "dech46.source.val");
@@ -267,9 +267,9 @@ namespace wfCmHdDecEncH46
                         for (int i = 0; i < opt.Length && i < val.Length; i++)
                         {
                             DevComponents.Editors.ComboItem cmbitem = new DevComponents.Editors.ComboItem();
-                            if (i == 0) cmbitem.Text = str1;
-                            if (i == 1) cmbitem.Text = str2;
-                            if (i == 2) cmbitem.Text = str;
+                            if (i == 0) cmbitem.Text = tsName1;
+                            if (i == 1) cmbitem.Text = tsName2;
+                            if (i == 2) cmbitem.Text = tsName;
                             cmbitem.Tag = val[i];
                             this.comboBox_video_source_1.Items.Add(cmbitem);
                             this.comboBox_video_source_2.Items.Add(cmbitem);

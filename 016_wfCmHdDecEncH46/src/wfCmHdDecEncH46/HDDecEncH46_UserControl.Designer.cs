@@ -156,9 +156,9 @@ namespace wfCmHdDecEncH46
         private byte[] DecEncH46_ts_rxbuf;
         private byte[] DecEncH46_ts_rxbuf1;
         private byte[] DecEncH46_ts_rxbuf2;
-        private string str;
-        private string str1;
-        private string str2;
+        private string tsName;
+        private string tsName1;
+        private string tsName2;
         private string _ipAddress;
 
         /// <summary> 
