@@ -157,7 +157,7 @@ namespace xDistributor.Ts
             try
             {
                 //Table id.
-                if (table[i++] != 0x00)
+                if (table[i++] != (byte)SI_TABLE_ID.PAT)
                 {
                     return list;
                 }
@@ -246,7 +246,7 @@ namespace xDistributor.Ts
             {
                 ushort infolength = 0;
                 //Table id
-                if (table[i++] != 0x02)
+                if (table[i++] != (byte)SI_TABLE_ID.PMT)
                 {
                     return false;
                 }
@@ -324,7 +324,7 @@ namespace xDistributor.Ts
             {
                 for (; sec <= last_sec; sec++)
                 {
-                    byte[] tempbuf = GetTSFromBuf(ts, ts_mode, (ushort)SI_PID.SDT, 0x42, sec, 0);
+                    byte[] tempbuf = GetTSFromBuf(ts, ts_mode, (ushort)SI_PID.SDT, (byte)SI_TABLE_ID.SDT, sec, 0);
                     byte[] table = TStoTable(tempbuf, tempbuf.Length);
                     last_sec = table[7];
                     ParseSdtTable(table);
@@ -344,7 +344,7 @@ namespace xDistributor.Ts
             try
             {
                 //Table id.
-                if (table[i++] != 0x42)
+                if (table[i++] != (byte)SI_TABLE_ID.SDT)
                 {
                     return;
                 }
