@@ -1210,19 +1210,19 @@ namespace xAvsPlusDec
             string stringType;
             switch (type)
             {
-                case 0x01: stringType = "MPEG1视频"; break;
-                case 0x02: stringType = "MPEG2视频"; break;
-                case 0x03: stringType = "MPEG1音频"; break;
-                case 0x04: stringType = "MPEG2音频"; break;
-                case 0x0F: stringType = "AAC音频"; break;
-                case 0x10: stringType = "MPEG4视频"; break;
-                case 0x11: stringType = "MPEG4音频"; break;
-                case 0x1B: stringType = "H264视频"; break;
-                case 0x42:
-                case 0x43: stringType = "AVS视频"; break;
-                case 0x81: stringType = "AC3音频"; break;
-                case 0x82: stringType = "DRA音频"; break;
-                case 0xEA: stringType = "VC-1"; break;
+                case (byte)STREAM_TYPE.VIDEO_MPEG1: stringType = "MPEG1视频"; break;
+                case (byte)STREAM_TYPE.VIDEO_MPEG2: stringType = "MPEG2视频"; break;
+                case (byte)STREAM_TYPE.AUDIO_MPEG1: stringType = "MPEG1音频"; break;
+                case (byte)STREAM_TYPE.AUDIO_MPEG2: stringType = "MPEG2音频"; break;
+                case (byte)STREAM_TYPE.AUDIO_AAC: stringType = "AAC音频"; break;
+                case (byte)STREAM_TYPE.VIDEO_MPEG4: stringType = "MPEG4视频"; break;
+                case (byte)STREAM_TYPE.AUDIO_MPEG4: stringType = "MPEG4音频"; break;
+                case (byte)STREAM_TYPE.VIDEO_H264: stringType = "H264视频"; break;
+                case (byte)STREAM_TYPE.VIDEO_AVS:
+                case (byte)STREAM_TYPE.VIDEO_AVSPLUS: stringType = "AVS视频"; break;
+                case (byte)STREAM_TYPE.AUDIO_AC3: stringType = "AC3音频"; break;
+                case (byte)STREAM_TYPE.AUDIO_DRA: stringType = "DRA音频"; break;
+                case (byte)STREAM_TYPE.VIDEO_VC1: stringType = "VC-1"; break;
                 default: stringType = "未知类型"; break;
             }
             return stringType;
