@@ -792,7 +792,7 @@ namespace xAvsPlusDec
                 sysFile = null;
                 return;
             }
-            this.sysFile = new xSystemFile((String)System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(),file));
+            this.sysFile = new xSystemFile(System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(),file));
 
             //Program List
             this.groupPglist.Text = sysFile.GetString("UI", "ProgramList");
@@ -1210,19 +1210,19 @@ namespace xAvsPlusDec
             string stringType;
             switch (type)
             {
-                case 0x01: stringType = "MPEG1视频"; break;
-                case 0x02: stringType = "MPEG2视频"; break;
-                case 0x03: stringType = "MPEG1音频"; break;
-                case 0x04: stringType = "MPEG2音频"; break;
-                case 0x0F: stringType = "AAC音频"; break;
-                case 0x10: stringType = "MPEG4视频"; break;
-                case 0x11: stringType = "MPEG4音频"; break;
-                case 0x1B: stringType = "H264视频"; break;
-                case 0x42:
-                case 0x43: stringType = "AVS视频"; break;
-                case 0x81: stringType = "AC3音频"; break;
-                case 0x82: stringType = "DRA音频"; break;
-                case 0xEA: stringType = "VC-1"; break;
+                case (byte)STREAM_TYPE.VIDEO_MPEG1: stringType = "MPEG1视频"; break;
+                case (byte)STREAM_TYPE.VIDEO_MPEG2: stringType = "MPEG2视频"; break;
+                case (byte)STREAM_TYPE.AUDIO_MPEG1: stringType = "MPEG1音频"; break;
+                case (byte)STREAM_TYPE.AUDIO_MPEG2: stringType = "MPEG2音频"; break;
+                case (byte)STREAM_TYPE.AUDIO_AAC: stringType = "AAC音频"; break;
+                case (byte)STREAM_TYPE.VIDEO_MPEG4: stringType = "MPEG4视频"; break;
+                case (byte)STREAM_TYPE.AUDIO_MPEG4: stringType = "MPEG4音频"; break;
+                case (byte)STREAM_TYPE.VIDEO_H264: stringType = "H264视频"; break;
+                case (byte)STREAM_TYPE.VIDEO_AVS:
+                case (byte)STREAM_TYPE.VIDEO_AVSPLUS: stringType = "AVS视频"; break;
+                case (byte)STREAM_TYPE.AUDIO_AC3: stringType = "AC3音频"; break;
+                case (byte)STREAM_TYPE.AUDIO_DRA: stringType = "DRA音频"; break;
+                case (byte)STREAM_TYPE.VIDEO_VC1: stringType = "VC-1"; break;
                 default: stringType = "未知类型"; break;
             }
             return stringType;
@@ -1260,36 +1260,36 @@ namespace xAvsPlusDec
 
                             foreach (TS.Parse.ClsParseTS.DESCRIPTOR descriptor in tsBuf[tsNum].plist.program[i].stream[j].descriptor)
                             {
-                                if (descriptor.tag == 0x6a || descriptor.tag == 0x7A)
+                                if (descriptor.tag == DESCRIBE_AC3_TAG || descriptor.tag == DESCRIBE_EAC3_TAG)
                                 {//AC3 or EAC3(Advance Audio Coding 3)
                                     TreeNode sub;
                                     if (sysFile == null)
                                     {
-                                        sub = new TreeNode(GetStreamType(0x81) + @":" + tsBuf[tsNum].plist.program[i].stream[j].pid);
+                                        sub = new TreeNode(GetStreamType(DECODER_AC3_TYPE) + @":" + tsBuf[tsNum].plist.program[i].stream[j].pid);
                                     }
                                     else
                                     {
                                         sub = new TreeNode(
                                             sysFile.GetDictionaryString("PID", "StreamType",
-                                                                        string.Format("0x{0,2:X2}", 0x81),
+                                                                        string.Format("0x{0,2:X2}", DECODER_AC3_TYPE),
                                                                         unkownStr) + @":" +
                                             tsBuf[tsNum].plist.program[i].stream[j].pid);
                                     }
                                     sub0.Nodes.Add(sub);
                                     break;
                                 }
-                                if (descriptor.tag == 0xA0)
+                                if (descriptor.tag == DESCRIBE_DRA_TAG)
                                 {//DRA
                                     TreeNode sub;
                                     if (sysFile == null)
                                     {
-                                        sub = new TreeNode(GetStreamType(0x82) + @":" + tsBuf[tsNum].plist.program[i].stream[j].pid);
+                                        sub = new TreeNode(GetStreamType(DECODER_DRA_TYPE) + @":" + tsBuf[tsNum].plist.program[i].stream[j].pid);
                                     }
                                     else
                                     {
                                         sub = new TreeNode(
                                             sysFile.GetDictionaryString("PID", "StreamType",
-                                                                        string.Format("0x{0,2:X2}", 0x82),
+                                                                        string.Format("0x{0,2:X2}", DECODER_DRA_TYPE),
                                                                         unkownStr) + @":" +
                                             tsBuf[tsNum].plist.program[i].stream[j].pid);
                                     }
@@ -1390,11 +1390,11 @@ namespace xAvsPlusDec
             {
                 foreach (TS.Parse.ClsParseTS.DESCRIPTOR descriptor in prog.stream[i].descriptor)
                 {
-                    if (descriptor.tag == 0x6a || descriptor.tag == 0x7A)
+                    if (descriptor.tag == DESCRIBE_AC3_TAG || descriptor.tag == DESCRIBE_EAC3_TAG)
                     {//AC3 or EAC3(Advance Audio Coding 3)
                         return (byte)STREAM_TYPE.AUDIO_AC3;
                     }
-                    if (descriptor.tag == 0xA0)
+                    if (descriptor.tag == DESCRIBE_DRA_TAG)
                     {//DRA
                         return (byte)STREAM_TYPE.AUDIO_DRA;
                     }
