@@ -112,7 +112,7 @@ namespace xGX3201Dec
             {
                 try
                 {
-                    this.rp();
+                    this.DisposeComponents();
                 }
                 finally
                 {
@@ -134,7 +134,7 @@ namespace xGX3201Dec
         private byte[] CombineDecoderCmd(byte decoderCh)
         {
             byte[] buffer = new byte[0x40];
-            ushort num = 0;
+            ushort blockOffset = 0;
             ListView[] viewArray = new ListView[] { this.ch1Pglist, this.ch2Pglist };
             // A channel with no program selected (no message yet, or no programs) has no command.
             if (0 == viewArray[decoderCh].SelectedItems.Count)
@@ -146,7 +146,7 @@ namespace xGX3201Dec
                 byte[] numArray = this.param;
                 // Channel 2's block offset in the stored message, computed the same way as in
                 // DisplayParam.
-                num = (ushort) (((((uint) numArray[1]) << 8) + numArray[2]) + 3);
+                blockOffset = (ushort) (((((uint) numArray[1]) << 8) + numArray[2]) + 3);
             }
             if (this.bErrorMsg)
             {
@@ -253,28 +253,28 @@ namespace xGX3201Dec
             // These writes mirror the command into the stored message at the offsets DisplayTrack
             // and DisplayVolume read. Without them, a repeated read would keep the old per-program
             // values.
-            this.param[num + 14] = index;
-            this.param[num + 7] = trackGctrl;
+            this.param[blockOffset + 14] = index;
+            this.param[blockOffset + 7] = trackGctrl;
             if (1 == trackGctrl)
             {
-                this.param[num + 8] = track;
+                this.param[blockOffset + 8] = track;
             }
             else
             {
-                this.param[((index + 1) * 0x11) + num] = track;
+                this.param[((index + 1) * 0x11) + blockOffset] = track;
             }
-            this.param[num + 9] = volumeGctrl;
+            this.param[blockOffset + 9] = volumeGctrl;
             if (1 == volumeGctrl)
             {
-                this.param[num + 10] = volume;
+                this.param[blockOffset + 10] = volume;
             }
             else
             {
-                this.param[(num + (index * 0x11)) + 0x12] = volume;
+                this.param[(blockOffset + (index * 0x11)) + 0x12] = volume;
             }
-            this.param[num + 11] = fmt;
-            this.param[num + 12] = aspect;
-            this.param[num + 13] = ratio;
+            this.param[blockOffset + 11] = fmt;
+            this.param[blockOffset + 12] = aspect;
+            this.param[blockOffset + 13] = ratio;
             return buffer;
         }
 
@@ -456,7 +456,7 @@ namespace xGX3201Dec
         /// </summary>
         private void DisplayProgram(byte decoderCh, byte curPg, byte pgCnt)
         {
-            ushort num3 = 0x10;
+            ushort entryOffset = 0x10;
             ListView view = this.ch1Pglist;
             if (1 == decoderCh)
             {
@@ -473,26 +473,26 @@ namespace xGX3201Dec
                     byte[] param = this.param;
                     // Channel 2's entries start 16 bytes into its block: (length + 3) + 16 =
                     // length + 19.
-                    num3 = (ushort) ((((uint) ((((uint) param[1]) << 8) + param[2])) + 0x12) + 1);
+                    entryOffset = (ushort) ((((uint) ((((uint) param[1]) << 8) + param[2])) + 0x12) + 1);
                 }
                 byte[] sourceArray = new byte[14];
                 for (byte i = 0; i < pgCnt; i = (byte) (i + 1))
                 {
                     // The byte wraps, so a stored 255 is shown as 0.
-                    byte num8 = (byte) (this.param[num3] + 1);
+                    byte programNumber = (byte) (this.param[entryOffset] + 1);
                     ListViewItem item = new ListViewItem();
                     item.Name = "program_number";
-                    byte num5 = num8;
+                    byte num5 = programNumber;
                     item.Text = num5.ToString();
-                    Array.ConstrainedCopy(this.param, num3 + 3, sourceArray, 0, 14);
-                    ListViewItem.ListViewSubItem item9 = new ListViewItem.ListViewSubItem
+                    Array.ConstrainedCopy(this.param, entryOffset + 3, sourceArray, 0, 14);
+                    ListViewItem.ListViewSubItem nameItem = new ListViewItem.ListViewSubItem
                     {
                         Name = "program_name",
                         Text = new string(Encoding.GetEncoding(0x3a8).GetChars(sourceArray))
                     };
-                    item.SubItems.Add(item9);
+                    item.SubItems.Add(nameItem);
                     view.Items.Add(item);
-                    num3 = (ushort) (num3 + 0x11);
+                    entryOffset = (ushort) (entryOffset + 0x11);
                 }
                 view.Items[curPg].Selected = true;
             }
@@ -593,19 +593,19 @@ namespace xGX3201Dec
                     index = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
                 }
                 param = this.param;
-                byte num2 = param[index + 8];
-                byte num3 = param[index + 7];
-                if (num3.Equals((byte) 1))
+                byte track = param[index + 8];
+                byte trackGctrl = param[index + 7];
+                if (trackGctrl.Equals((byte) 1))
                 {
                     boxArray[decoderCh].Checked = true;
                 }
                 else
                 {
                     param = this.param;
-                    num2 = param[index + ((param[index + 14] + 1) * 0x11)];
+                    track = param[index + ((param[index + 14] + 1) * 0x11)];
                     boxArray[decoderCh].Checked = false;
                 }
-                buttonArray[decoderCh][num2].Checked = true;
+                buttonArray[decoderCh][track].Checked = true;
             }
         }
 
@@ -662,22 +662,22 @@ namespace xGX3201Dec
                     index = (ushort) (((((uint) param[1]) << 8) + param[2]) + 3);
                 }
                 param = this.param;
-                byte num2 = param[index + 10];
-                byte num3 = param[index + 9];
-                if (num3.Equals((byte) 1))
+                byte volume = param[index + 10];
+                byte volumeGctrl = param[index + 9];
+                if (volumeGctrl.Equals((byte) 1))
                 {
                     boxArray[decoderCh].Checked = true;
                 }
                 else
                 {
                     param = this.param;
-                    byte num4 = param[index + 14];
-                    num2 = param[(index + (num4 * 0x11)) + 0x12];
+                    byte curPg = param[index + 14];
+                    volume = param[(index + (curPg * 0x11)) + 0x12];
                     boxArray[decoderCh].Checked = false;
                 }
                 try
                 {
-                    decimal num5 = new decimal(Convert.ToInt32(num2));
+                    decimal num5 = new decimal(Convert.ToInt32(volume));
                     nUDArray[decoderCh].Value = num5;
                 }
                 catch (ArgumentOutOfRangeException)
@@ -1651,7 +1651,7 @@ namespace xGX3201Dec
             }
         }
 
-        private void rp()
+        private void DisposeComponents()
         {
             if (this.components != null)
             {
