@@ -482,8 +482,7 @@ namespace xGX3201Dec
                     byte programNumber = (byte) (this.param[entryOffset] + 1);
                     ListViewItem item = new ListViewItem();
                     item.Name = "program_number";
-                    byte num5 = programNumber;
-                    item.Text = num5.ToString();
+                    item.Text = programNumber.ToString();
                     Array.ConstrainedCopy(this.param, entryOffset + 3, sourceArray, 0, 14);
                     ListViewItem.ListViewSubItem nameItem = new ListViewItem.ListViewSubItem
                     {
@@ -677,8 +676,7 @@ namespace xGX3201Dec
                 }
                 try
                 {
-                    decimal num5 = new decimal(Convert.ToInt32(volume));
-                    nUDArray[decoderCh].Value = num5;
+                    nUDArray[decoderCh].Value = new decimal(Convert.ToInt32(volume));
                 }
                 catch (ArgumentOutOfRangeException)
                 {
@@ -697,13 +695,11 @@ namespace xGX3201Dec
         private RadioButton GetScreenRatioRB(byte decoderCh, byte ratio)
         {
             RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1Ratio4X3, this.ch1Ratio16X9 }, new RadioButton[] { this.ch2Ratio4X3, this.ch2Ratio16X9 } };
-            byte num = ratio;
-            if (num.Equals((byte) 0))
+            if (ratio.Equals((byte) 0))
             {
                 return buttonArray[decoderCh][0];
             }
-            num = ratio;
-            if (num.Equals((byte) 1))
+            if (ratio.Equals((byte) 1))
             {
                 return buttonArray[decoderCh][1];
             }
@@ -717,28 +713,23 @@ namespace xGX3201Dec
         private RadioButton GetTvfmtRB(byte decoderCh, byte fmt)
         {
             RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1Video576I, this.ch1Video576P, this.ch1Video720P50HZ, this.ch1Video1080I50HZ, this.ch1Video1080P50HZ }, new RadioButton[] { this.ch2Video576I, this.ch2Video576P, this.ch2Video720P50HZ, this.ch2Video1080I50HZ, this.ch2Video1080P50HZ } };
-            byte num = fmt;
-            if (num.Equals((byte) 0x19))
+            if (fmt.Equals((byte) 0x19))
             {
                 return buttonArray[decoderCh][0];
             }
-            num = fmt;
-            if (num.Equals((byte) 0x1b))
+            if (fmt.Equals((byte) 0x1b))
             {
                 return buttonArray[decoderCh][1];
             }
-            num = fmt;
-            if (num.Equals((byte) 0x1c))
+            if (fmt.Equals((byte) 0x1c))
             {
                 return buttonArray[decoderCh][2];
             }
-            num = fmt;
-            if (num.Equals((byte) 30))
+            if (fmt.Equals((byte) 30))
             {
                 return buttonArray[decoderCh][3];
             }
-            num = fmt;
-            if (num.Equals((byte) 0x20))
+            if (fmt.Equals((byte) 0x20))
             {
                 return buttonArray[decoderCh][4];
             }
@@ -751,13 +742,11 @@ namespace xGX3201Dec
         private RadioButton GetVideoAspectRB(byte decoderCh, byte aspect)
         {
             RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1VideoPanScan, this.ch1VideoLetterBox }, new RadioButton[] { this.ch2VideoPanScan, this.ch2VideoLetterBox } };
-            byte num = aspect;
-            if (num.Equals((byte) 1))
+            if (aspect.Equals((byte) 1))
             {
                 return buttonArray[decoderCh][0];
             }
-            num = aspect;
-            if (num.Equals((byte) 2))
+            if (aspect.Equals((byte) 2))
             {
                 return buttonArray[decoderCh][1];
             }
@@ -1631,22 +1620,19 @@ namespace xGX3201Dec
                 {
                     this.bErrorMsg = true;
                     this.DisableAllDecoder();
-                    string text1 = new xGX3201DecException.MsgCommonException(0x3ed).Message;
-                    MessageBox.Show(text1, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(new xGX3201DecException.MsgCommonException(0x3ed).Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 catch (ArgumentException)
                 {
                     this.bErrorMsg = true;
                     this.DisableAllDecoder();
-                    string text2 = new xGX3201DecException.MsgCommonException(0x3ed).Message;
-                    MessageBox.Show(text2, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(new xGX3201DecException.MsgCommonException(0x3ed).Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 catch (xGX3201DecException.MsgCommonException exception)
                 {
                     this.bErrorMsg = true;
                     this.DisableAllDecoder();
-                    string text3 = exception.Message;
-                    MessageBox.Show(text3, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(exception.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
