@@ -30,7 +30,7 @@ namespace lanteVel.lanteVelEvent
         public void Dispose()
         {
             this.Dispose(true);
-            GC.SuppressFinalize((object) this);
+            GC.SuppressFinalize(this);
         }
     }
 }
