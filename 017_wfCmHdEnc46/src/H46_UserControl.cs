@@ -278,7 +278,7 @@ namespace wfCmHdEnc46
                 }
 #endregion
 
-            UInt16 Temp_16; Int16 sntemp;
+            UInt16 Temp_16;
             Int16 iTempVal;
             #region 反推控件元素
             // Any nonzero byte 5 counts as enabled. RelocateParameters writes it back as 0 or 1,
@@ -376,8 +376,7 @@ namespace wfCmHdEnc46
             }
              // Hue is a signed 16-bit value, high byte first, read like the bitrates.
              // Bytes 0xFF 0xA6 read as -90. The control allows -180 to 180.
-            sntemp = (Int16)((RxMsgBuf[22] << 8) | RxMsgBuf[23]);
-            iTempVal = sntemp;
+            iTempVal = (Int16)((RxMsgBuf[22] << 8) | RxMsgBuf[23]);
             if (this.numericUpDown_HUE.Enabled)
             {
                 if ((decimal)iTempVal < numericUpDown_HUE.Minimum)
