@@ -663,11 +663,11 @@ namespace xPcmcia
                     message[i++] = (byte)((_symbolBandwidth & 0x0000ff00) >> 8);
                     message[i++] = (byte)(_symbolBandwidth & 0x000000ff);
 
-                    uint modulateF22K_lnbFrequency_ = ((uint)this.modulateF22KVal.SelectedIndex << 28);
-                    message[i++] = (byte)((modulateF22K_lnbFrequency_ & 0xff000000) >> 24);
-                    message[i++] = (byte)((modulateF22K_lnbFrequency_ & 0x00ff0000) >> 16);
-                    message[i++] = (byte)((modulateF22K_lnbFrequency_ & 0x0000ff00) >> 8);
-                    message[i++] = (byte)(modulateF22K_lnbFrequency_ & 0x000000ff);
+                    uint modulation = ((uint)this.modulateF22KVal.SelectedIndex << 28);
+                    message[i++] = (byte)((modulation & 0xff000000) >> 24);
+                    message[i++] = (byte)((modulation & 0x00ff0000) >> 16);
+                    message[i++] = (byte)((modulation & 0x0000ff00) >> 8);
+                    message[i++] = (byte)(modulation & 0x000000ff);
 
                     break;
 
