@@ -377,7 +377,7 @@ namespace xPcmcia
 
                     byte modulate_f22k = (byte)((modulate_f22k_lnb_frequency & 0x80000000) >> 31);
                     // Bit 31 gives 0 or 1, so the F22K list needs at least two entries.
-                    this.modulateF22KVal.SelectedIndex = (int)modulate_f22k;
+                    this.modulateF22KVal.SelectedIndex = modulate_f22k;
 
                     // Polarity is three bits (0-7), but the list has five entries. Values 5-7 fall
                     // back to index 2.
@@ -386,7 +386,7 @@ namespace xPcmcia
                     {
                         polarity = 2;
                     }
-                    this.polarityVal.SelectedIndex = (int)polarity;
+                    this.polarityVal.SelectedIndex = polarity;
                     uint lnb_frequency = (modulate_f22k_lnb_frequency & 0x0fffffff);
                     this.lnbFrequencyVal.Value = (decimal)lnb_frequency / 1000;
                     this.tuner = tuner_type;
@@ -415,7 +415,7 @@ namespace xPcmcia
                     {
                         modulation = 5;
                     }
-                    this.modulateF22KVal.SelectedIndex = (int)modulation;
+                    this.modulateF22KVal.SelectedIndex = modulation;
                     this.lnbFrequency.Hide();
                     this.lnbFrequencyVal.Hide();
                     this.lnbFrequencyUnit.Hide();
