@@ -347,12 +347,12 @@ namespace xDNCI_1F
             param[idx++] = tsSrc.tag;
             param[idx++] = (byte)(tsSrc.len >> 8);
             param[idx++] = (byte)tsSrc.len;
-            param[idx++] = (byte)tsSrc.port;
+            param[idx++] = tsSrc.port;
             //tuner
             param[idx++] = tuner.tag;
             param[idx++] = (byte)(tuner.len >> 8);
             param[idx++] = (byte)tuner.len;
-            param[idx++] = (byte)tuner.type;
+            param[idx++] = tuner.type;
             param[idx++] = (byte)(tuner.freq >> 24);
             param[idx++] = (byte)(tuner.freq >> 16);
             param[idx++] = (byte)(tuner.freq >> 8);
@@ -431,10 +431,10 @@ namespace xDNCI_1F
                 param[idx++] = output.aType;
                 param[idx++] = (byte)(output.pcrPid >> 8);
                 param[idx++] = (byte)(output.pcrPid);
-                param[idx++] = (byte)output.volume;
-                param[idx++] = (byte)output.track;
-                param[idx++] = (byte)output.vidFmt;
-                param[idx++] = (byte)output.audSf;
+                param[idx++] = output.volume;
+                param[idx++] = output.track;
+                param[idx++] = output.vidFmt;
+                param[idx++] = output.audSf;
             }
             //cam
             param[idx++] = cam.tag;
