@@ -113,8 +113,8 @@ namespace xDNCI_1F
             output.tag = (byte)DNCI_TAG_e.DNCI_TAG_OUT_PARAM;
             cam.tag = (byte)DNCI_TAG_e.DNCI_TAG_CAM_PARAM;
             // Exactly two slots, matching DNCI_SLOT_CAM_NUM; GetParam indexes both.
-            cam.camSlot = new DNCICamSlot[2];
-            for(uint camNum = 0; camNum < 2; ++camNum)
+            cam.camSlot = new DNCICamSlot[(int)DNCI_SLOT_CAM_e.DNCI_SLOT_CAM_NUM];
+            for(uint camNum = 0; camNum < (int)DNCI_SLOT_CAM_e.DNCI_SLOT_CAM_NUM; ++camNum)
             {
                 cam.camSlot[camNum] = new DNCICamSlot();
             }
