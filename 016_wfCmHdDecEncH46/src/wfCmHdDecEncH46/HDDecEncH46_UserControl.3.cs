@@ -331,7 +331,7 @@ namespace wfCmHdDecEncH46 {
                     tmp16 = (UInt16)numericUpDown_sysbitrate1.Minimum;
                 if (tmp16 > numericUpDown_sysbitrate1.Maximum)
                     tmp16 = (UInt16)numericUpDown_sysbitrate1.Maximum;
-                numericUpDown_sysbitrate1.Value = (int)tmp16;
+                numericUpDown_sysbitrate1.Value = tmp16;
             }
             n_i = ++m_n;
             if (comboBoxEx_CBR1.Enabled)//引進來
@@ -344,7 +344,7 @@ namespace wfCmHdDecEncH46 {
                     tmp16 = (UInt16)numericUpDown_bitrate1.Minimum;
                 if (tmp16 > numericUpDown_bitrate1.Maximum)
                     tmp16 = (UInt16)numericUpDown_bitrate1.Maximum;
-                numericUpDown_bitrate1.Value = (int)tmp16;
+                numericUpDown_bitrate1.Value = tmp16;
             }
             n_i = ++m_n;
             // On variant 0 a pixel code above 1 is written back as 1, so codes 2, 3 and so on show
@@ -500,7 +500,7 @@ namespace wfCmHdDecEncH46 {
                     tmp16 = (UInt16)numericUpDown_gopsize1.Minimum;
                 if (tmp16 > numericUpDown_gopsize1.Maximum)
                     tmp16 = (UInt16)numericUpDown_gopsize1.Maximum;
-                numericUpDown_gopsize1.Value = (int)tmp16;
+                numericUpDown_gopsize1.Value = tmp16;
             }
 
             // Channel 2 starts here at offset 35 and repeats channel 1's 30-byte layout field for
@@ -519,7 +519,7 @@ namespace wfCmHdDecEncH46 {
                     tmp16 = (UInt16)numericUpDown_sysbitrate2.Minimum;
                 if (tmp16 > numericUpDown_sysbitrate2.Maximum)
                     tmp16 = (UInt16)numericUpDown_sysbitrate2.Maximum;
-                numericUpDown_sysbitrate2.Value = (int)tmp16;
+                numericUpDown_sysbitrate2.Value = tmp16;
             }
             n_i = ++m_n;
             if (comboBoxEx_CBR2.Enabled)
@@ -532,7 +532,7 @@ namespace wfCmHdDecEncH46 {
                     tmp16 = (UInt16)numericUpDown_bitrate2.Minimum;
                 if (tmp16 > numericUpDown_bitrate2.Maximum)
                     tmp16 = (UInt16)numericUpDown_bitrate2.Maximum;
-                numericUpDown_bitrate2.Value = (int)tmp16;
+                numericUpDown_bitrate2.Value = tmp16;
             }
             n_i = ++m_n;
             // The variant-0 pixel clamp is the same as for channel 1.
@@ -667,7 +667,7 @@ namespace wfCmHdDecEncH46 {
                     tmp16 = (UInt16)numericUpDown_gopsize2.Minimum;
                 if (tmp16 > numericUpDown_gopsize2.Maximum)
                     tmp16 = (UInt16)numericUpDown_gopsize2.Maximum;
-                numericUpDown_gopsize2.Value = (int)tmp16;
+                numericUpDown_gopsize2.Value = tmp16;
             }
 
             // Channel 3 starts at offset 65. Its last field, GOP size, is read from offset 94.
@@ -685,7 +685,7 @@ namespace wfCmHdDecEncH46 {
                     tmp16 = (UInt16)numericUpDown_sysbitrate3.Minimum;
                 if (tmp16 > numericUpDown_sysbitrate3.Maximum)
                     tmp16 = (UInt16)numericUpDown_sysbitrate3.Maximum;
-                numericUpDown_sysbitrate3.Value = (int)tmp16;
+                numericUpDown_sysbitrate3.Value = tmp16;
             }
             n_i = ++m_n;
             if (comboBoxEx_CBR3.Enabled)
@@ -698,7 +698,7 @@ namespace wfCmHdDecEncH46 {
                     tmp16 = (UInt16)numericUpDown_bitrate3.Minimum;
                 if (tmp16 > numericUpDown_bitrate3.Maximum)
                     tmp16 = (UInt16)numericUpDown_bitrate3.Maximum;
-                numericUpDown_bitrate3.Value = (int)tmp16;
+                numericUpDown_bitrate3.Value = tmp16;
             }
             n_i = ++m_n;
             // The variant-0 pixel clamp is the same as for channels 1 and 2.
@@ -830,7 +830,7 @@ namespace wfCmHdDecEncH46 {
                     tmp16 = (UInt16)numericUpDown_gopsize3.Minimum;
                 if (tmp16 > numericUpDown_gopsize3.Maximum)
                     tmp16 = (UInt16)numericUpDown_gopsize3.Maximum;
-                numericUpDown_gopsize3.Value = (int)tmp16;
+                numericUpDown_gopsize3.Value = tmp16;
             }
         }//Initialize_DecEncH46結束
 
