@@ -131,7 +131,7 @@ namespace wfControl
 
                     TreeNode es_node = new TreeNode();
                     es_node.Tag = es_tag;
-                    int opt_idx = Array.IndexOf(streamTypeVal, (int)es_tag.streamType);
+                    int opt_idx = Array.IndexOf(streamTypeVal, es_tag.streamType);
                     // Both arrays are bounds-checked because the ini can list more values than
                     // names. Without the check, a value with no matching name would throw.
                     if (opt_idx >= 0 && opt_idx < streamTypeVal.Length && opt_idx < streamTypeOpt.Length)
@@ -141,12 +141,12 @@ namespace wfControl
 
                     // The video list is checked before the audio list, so a type listed in both
                     // gets the video icon. Any other type gets the generic stream icon.
-                    int val_idx = Array.IndexOf(videoIndex, (int)es_tag.streamType);
+                    int val_idx = Array.IndexOf(videoIndex, es_tag.streamType);
                     if (val_idx >= 0 && val_idx < videoIndex.Length)
                         es_node.ImageIndex = input.isSearchPID(es_tag.oldPid) ? 9 : 22;
                     else
                     {
-                        val_idx = Array.IndexOf(audioIndex, (int)es_tag.streamType);
+                        val_idx = Array.IndexOf(audioIndex, es_tag.streamType);
                         if (val_idx >= 0 && val_idx < audioIndex.Length)
                             es_node.ImageIndex = input.isSearchPID(es_tag.oldPid) ? 10 : 23; 
                         else
@@ -334,17 +334,17 @@ namespace wfControl
                 TreeNode es_node = new TreeNode();
                 es_node.Tag = es_tag;
 
-                int opt_idx = Array.IndexOf(streamTypeVal, (int)es_tag.streamType);
+                int opt_idx = Array.IndexOf(streamTypeVal, es_tag.streamType);
                 if (opt_idx >= 0 && opt_idx < streamTypeVal.Length && opt_idx < streamTypeOpt.Length)
                     es_node.Text = string.Format("{0:S}({1:D}): {2:D}", streamTypeOpt[opt_idx], es_tag.streamType, es_tag.newPid);
                 else
                     es_node.Text = string.Format("{0:S}({1:D}): {2:D}", privateTxt, es_tag.streamType, es_tag.newPid);
-                int val_idx = Array.IndexOf(videoIndex, (int)es_tag.streamType);
+                int val_idx = Array.IndexOf(videoIndex, es_tag.streamType);
                 if (val_idx >= 0 && val_idx < videoIndex.Length)
                     es_node.ImageIndex = 9;
                 else
                 {
-                    val_idx = Array.IndexOf(audioIndex, (int)es_tag.streamType);
+                    val_idx = Array.IndexOf(audioIndex, es_tag.streamType);
                     if (val_idx >= 0 && val_idx < audioIndex.Length)
                         es_node.ImageIndex = 10;
                     else
@@ -642,7 +642,7 @@ namespace wfControl
                         if (pl_tag.newPid == oldPID)
                         {
                             pl_tag.newPid = newPID;
-                            int opt_idx = Array.IndexOf(streamTypeVal, (int)pl_tag.streamType);
+                            int opt_idx = Array.IndexOf(streamTypeVal, pl_tag.streamType);
                             if (opt_idx >= 0 && opt_idx < streamTypeVal.Length && opt_idx < streamTypeOpt.Length)
                                 program.Nodes[j].Text = string.Format("{0:S}({1:D}): {2:D}", streamTypeOpt[opt_idx], pl_tag.streamType, pl_tag.newPid);
                             else

@@ -63,7 +63,7 @@ namespace wfControl {
           fs.Position = 0;
           Byte[] buffer;
           // At most 100 MiB (104857600 bytes) is loaded. A longer file is cut at that size.
-          int MAX_buffer = (int)(104857600); //100M
+          int MAX_buffer = 104857600; //100M
           if (fs.Length < MAX_buffer) buffer = new byte[fs.Length];
           else buffer = new byte[MAX_buffer];
           fs.Read(buffer, 0, buffer.Length);
@@ -106,7 +106,7 @@ namespace wfControl {
           fs.Position = 0;
           Byte[] buffer;
           // Output streams are capped at 38 MiB (39845888 bytes), below the 100 MiB input cap.
-          int MAX_buffer = (int)(38*1024*1024);
+          int MAX_buffer = 38*1024*1024;
           if (fs.Length < MAX_buffer) buffer = new byte[fs.Length];
           else buffer = new byte[MAX_buffer];
           fs.Read(buffer, 0, buffer.Length);
@@ -436,21 +436,21 @@ namespace wfControl {
       }
       outChNode.Nodes[1].Text="CAT("+outChNode.Nodes[1].Nodes.Count+")";
       ///加TDT
-      ushort outPID, inPID=(ushort)0x14;
+      ushort outPID, inPID=0x14;
       bool reloadInput, reloadOutput;
       outPID=inPID;
       // TDT PID 0x14 is added by hand only when the port does not send its own TDT. The reload
       // flags from this call are not used.
-      if ((inPID == (ushort)0x14) && (mux.Outport[ch].tdtSend == false)) 
+      if ((inPID == 0x14) && (mux.Outport[ch].tdtSend == false)) 
         mux.Outport[ch].handAddPID((byte)inNodeTag.ch, inPID, 1, outPID, ScramblerPIDs, out reloadInput, out reloadOutput);
       ///剩下PIDs串流				
       for (int i=0; i<mux.Inport[inNodeTag.ch].PIDlist.Length; i++) { 
         outPID=inPID=(ushort)( mux.Inport[inNodeTag.ch].PIDlist[i] & 0X1FFF);
         // CAT, NIT and SDT PIDs are skipped when the port builds those tables itself. Setting
         // inPID to 0x1FFF makes the check below drop the PID.
-        if (inPID == (ushort)0x01 && mux.Outport[ch].catSend == true) { inPID=0X1FFF; }
-        if (inPID == (ushort)0x11  && mux.Outport[ch].sdtSend == true) { inPID=0X1FFF; }
-        if (inPID == (ushort)0x10  && mux.Outport[ch].nitSend == true) { inPID=0X1FFF; }
+        if (inPID == 0x01 && mux.Outport[ch].catSend == true) { inPID=0X1FFF; }
+        if (inPID == 0x11  && mux.Outport[ch].sdtSend == true) { inPID=0X1FFF; }
+        if (inPID == 0x10  && mux.Outport[ch].nitSend == true) { inPID=0X1FFF; }
         // oldPIDs entries pack the channel in bits 13-18 and the PID in bits 0-12. A PID already
         // taken from this input channel is skipped, so it is not added twice.
         foreach (UInt32 item in mux.Outport[ch].oldPIDs) {

@@ -140,7 +140,7 @@ namespace wfControl
             else if (tvInput.SelectedNode.ImageIndex == 18)//特殊PID
             {
                 // The out value from addPID is not read afterwards.
-                ushort errPID = (ushort)0x1fff;
+                ushort errPID = 0x1fff;
                 // PIDs 0x01, 0x10, 0x11 and 0x14 carry CAT, NIT, SDT and TDT. When the output
                 // already generates that table itself, passing the input copy through is refused.
                 if (nodeSrc.oldPid == 1 && mux.Outport[chout].catSend)
@@ -493,7 +493,7 @@ namespace wfControl
                 // The same PID range applies as for streams: from 32 up to but not including 8191.
                 if (frmAddCa.ShowDialog() == DialogResult.OK && frmAddCa.newPID >= 32 && frmAddCa.newPID < 8191)
                 {
-                    if (mux.Outport[muxTag.ch].pmt[pmtidx].programLoop.addCA((byte)frmAddCa.src, frmAddCa.casID, frmAddCa.newPID, null))
+                    if (mux.Outport[muxTag.ch].pmt[pmtidx].programLoop.addCA(frmAddCa.src, frmAddCa.casID, frmAddCa.newPID, null))
                     {
                         Multiplexer.nodeTag newCaTag = new Multiplexer.nodeTag();
                         newCaTag.ch = muxTag.ch;
@@ -522,7 +522,7 @@ namespace wfControl
                     FormAddEcmEmm frmAddCa = new FormAddEcmEmm(iniPath, mux.Outport[muxTag.ch].Compositor_pidlist, true);
                     if (frmAddCa.ShowDialog() == DialogResult.OK && frmAddCa.newPID >= 32 && frmAddCa.newPID < 8191)
                     {
-                        if (mux.Outport[muxTag.ch].pmt[pmtidx].streamList[stridx].esDescriptor.addCA((byte)frmAddCa.src, frmAddCa.casID, frmAddCa.newPID, null))
+                        if (mux.Outport[muxTag.ch].pmt[pmtidx].streamList[stridx].esDescriptor.addCA(frmAddCa.src, frmAddCa.casID, frmAddCa.newPID, null))
                         {
                             Multiplexer.nodeTag newCaTag = new Multiplexer.nodeTag();
                             newCaTag.ch = muxTag.ch;
@@ -555,7 +555,7 @@ namespace wfControl
                 FormAddEcmEmm frmAddEmm = new FormAddEcmEmm(iniPath, mux.Outport[muxTag.ch].Compositor_pidlist, false);
                 if (frmAddEmm.ShowDialog() == DialogResult.OK && frmAddEmm.newPID >= 32 && frmAddEmm.newPID < 8191)
                 {
-                    if (mux.Outport[muxTag.ch].addCA((byte)frmAddEmm.src, frmAddEmm.casID, frmAddEmm.newPID, null, null, true))
+                    if (mux.Outport[muxTag.ch].addCA(frmAddEmm.src, frmAddEmm.casID, frmAddEmm.newPID, null, null, true))
                     {
                         tvOutput.SelectedNode.Nodes.Add(GreatOutEMMNode(mux.Outport[muxTag.ch], mux.Outport[muxTag.ch].cat.casNum - 1));
                         tvOutput.SelectedNode = tvOutput.SelectedNode.Nodes[tvOutput.SelectedNode.Nodes.Count - 1];

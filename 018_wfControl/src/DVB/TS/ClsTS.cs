@@ -189,7 +189,7 @@ namespace DVB.TS
                 BufIndex += (UInt32)(TmpBuf.Length);
 
                 //搜索PAT表
-                byte[] PAT_table = TStoTable(PatTSBuf, (Int32)PatTSBuf.Length);
+                byte[] PAT_table = TStoTable(PatTSBuf, PatTSBuf.Length);
                 UInt16 TsID;
                 UInt32[] pmtlist = ParsePAT(PAT_table, out TsID);
                 foreach (UInt32 pmt in pmtlist)
@@ -244,7 +244,7 @@ namespace DVB.TS
                 if (TS_Mode) fs.Position += 16;
                 if (TmpTsBuf[0] != 0x47)
                     break;
-                PID = (ushort)(TmpTsBuf[1]);
+                PID = TmpTsBuf[1];
                 PID <<= 8;
                 PID |= TmpTsBuf[2];
                 if ((!(SectionMode)) && (PID == 0x5FFF))
@@ -351,7 +351,7 @@ namespace DVB.TS
                             ProgNumber = 0;
                         else
                         {
-                            ProgNumber = (ushort)(TmpTsBuf[dot8 + 3]);
+                            ProgNumber = TmpTsBuf[dot8 + 3];
                             ProgNumber <<= 8;
                             ProgNumber |= TmpTsBuf[dot8 + 4];
                         }
@@ -459,7 +459,7 @@ namespace DVB.TS
                         UInt16 TmpProgNum;
                         if ((TableID == 0x02) || (TableID == 0x4A))
                         {
-                            TmpProgNum = (ushort)(TmpTsBuf[dot8 + 3]);
+                            TmpProgNum = TmpTsBuf[dot8 + 3];
                             TmpProgNum <<= 8;
                             TmpProgNum |= TmpTsBuf[dot8 + 4];
                         }

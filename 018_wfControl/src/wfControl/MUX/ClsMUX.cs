@@ -82,7 +82,7 @@ namespace wfControl.MUX
         {
             Boolean exit = false;
 
-            for (int i = 0; i < (int)delPlistNum; i++)
+            for (int i = 0; i < delPlistNum; i++)
             {
                 // An inSID of 0 never sets exit, so such entries are always appended while space
                 // remains.
@@ -95,7 +95,7 @@ namespace wfControl.MUX
             }
             // When the list is full the entry is dropped without notice. A false return therefore
             // does not prove the entry was stored.
-            if (exit == false && delPlistNum < (int)delPlist.Length)
+            if (exit == false && delPlistNum < delPlist.Length)
             {
                 // chin is narrowed to a byte here, so only the low 8 bits of a larger channel
                 // number are kept.
@@ -103,7 +103,7 @@ namespace wfControl.MUX
                 delPlist[delPlistNum].inSID = inSID;
                 delPlist[delPlistNum].chout = chout;
                 delPlist[delPlistNum].outSID = outSID;
-                if (delPlistNum < (int)delPlist.Length) delPlistNum++;
+                if (delPlistNum < delPlist.Length) delPlistNum++;
 
             }
             return exit;
@@ -117,7 +117,7 @@ namespace wfControl.MUX
             ResumeProgram.status = false;
             // The scan continues after a removal, so ResumeProgram ends up describing the last
             // match found.
-            for (int i = 0; i < (int)delPlistNum; i++)
+            for (int i = 0; i < delPlistNum; i++)
             {
                 if ((delPlist[i].chin == chin) && (delPlist[i].inSID == inSID))
                 {
@@ -132,11 +132,11 @@ namespace wfControl.MUX
                     ResumeProgram.newOutSID = newOutSID;
 
                     //將欲還原的欄位從陣列中刪除
-                    for (int j = i; j < (int)delPlistNum; j++)
+                    for (int j = i; j < delPlistNum; j++)
                     {
                         // The last slot is not copied; it stays stale but falls outside
                         // delPlistNum.
-                        if ((j + 1) < (int)delPlistNum)
+                        if ((j + 1) < delPlistNum)
                         {
                             delPlist[j].chin = delPlist[j + 1].chin;
                             delPlist[j].inSID = delPlist[j + 1].inSID;
@@ -183,7 +183,7 @@ namespace wfControl.MUX
                 Boolean retval = false;
                 // Only the first outportNum ports are read, and each of them must already be
                 // assigned.
-                for (int i = 0; i < (int)outportNum; i++)
+                for (int i = 0; i < outportNum; i++)
                 {
 
                     if (Outport[i].status)
@@ -195,7 +195,7 @@ namespace wfControl.MUX
 
                 if (!retval)
                 {
-                    for (int i = 0; i < (int)inportNum; i++)
+                    for (int i = 0; i < inportNum; i++)
                     {
 
                         if (Inport[i].status)

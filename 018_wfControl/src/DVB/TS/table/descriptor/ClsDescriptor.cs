@@ -1866,7 +1866,7 @@ namespace DVB.TS.table.descriptor
                     {
                         // Types above 0x0C read back as 0, while Descriptor still writes the
                         // stored byte.
-                        if (_service_type <= 0xc) return (int)_service_type;
+                        if (_service_type <= 0xc) return _service_type;
                         else return 0;
                     }
                     set
@@ -1887,7 +1887,7 @@ namespace DVB.TS.table.descriptor
                         int j = 0;
                         data[j++] = (byte)(_service_id >> 8);
                         data[j++] = (byte)_service_id;
-                        data[j] =(byte)_service_type;
+                        data[j] =_service_type;
                         return data;
                     }
                     set
