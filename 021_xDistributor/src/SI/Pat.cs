@@ -134,7 +134,7 @@ namespace xDistributor.SI
             section[index++] = section_number;
             section[index++] = last_section_number;
 
-            Array.ConstrainedCopy(programPid, (int)startIndex, section, index, (int)length);
+            Array.ConstrainedCopy(programPid, startIndex, section, index, length);
             index += length;
 
             // Length runs from after the length field through the CRC. For example, 3 programs

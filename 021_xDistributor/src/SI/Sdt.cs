@@ -74,7 +74,7 @@ namespace xDistributor.SI
             // Reserved byte that follows original_network_id in this table's header.
             section[index++] = 0xff;
 
-            Array.ConstrainedCopy(sid_descriptors, (int)startIndex, section, index, (int)length);
+            Array.ConstrainedCopy(sid_descriptors, startIndex, section, index, length);
             index += length;
 
             // The length counts the bytes after the length field plus the 4-byte CRC. For example,
@@ -153,7 +153,7 @@ namespace xDistributor.SI
             byte[] ids = new byte[1024];
             byte[] ts = new byte[maxTsPackageNum * tsPackageSize];
 
-            for (j = 0; j < (ushort)serviceInfos.sumOfServiceInfo; j++)
+            for (j = 0; j < serviceInfos.sumOfServiceInfo; j++)
             {
                 // Each service entry has a 2-byte sid, a flags byte, a 2-byte status/length word,
                 // then its descriptors.
@@ -166,7 +166,7 @@ namespace xDistributor.SI
                 // not known yet.
                 sectionNumberIndex = index;
                 index += 2;
-                for (i = 0; i < (ushort)serviceInfos.serviceInfo[j].descriptors.sumOfDescriptor; i++)
+                for (i = 0; i < serviceInfos.serviceInfo[j].descriptors.sumOfDescriptor; i++)
                 {
                     ids[index++] = serviceInfos.serviceInfo[j].descriptors.descriptor[i].tag;
                     ids[index++] = serviceInfos.serviceInfo[j].descriptors.descriptor[i].len;

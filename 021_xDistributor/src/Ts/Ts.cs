@@ -73,7 +73,7 @@ namespace xDistributor.Ts
 
                 if (package_index.Equals(0))
                 {
-                    Ts[Ts_index++] = (byte)0x00;
+                    Ts[Ts_index++] = 0x00;
                     temp = 183;
                 }
                 else
