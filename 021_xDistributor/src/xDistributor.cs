@@ -697,7 +697,7 @@ namespace xDistributor
             Descriptor descriptor = new Descriptor();
             descriptors = new List<Descriptor>();
             descriptor = new Descriptor();
-            descriptor.tag = descriptor.tag = 0x48;
+            descriptor.tag = 0x48;
             int i = 0;
             // The service descriptor body is built here: service_type, provider-name length,
             // provider name, service-name length, service name. The buffer is fixed at 128 bytes,
