@@ -175,7 +175,7 @@ namespace xDistributor
                     TreeNode tn = new TreeNode(devTs.tsChannel[i].name);
                     tn.Tag = devTs.tsChannel[i];
                     // Image 0 marks a channel with programs, 1 a channel with none.
-                    tn.ImageIndex = tn.SelectedImageIndex = devTs.tsChannel[i].parser.plist.number > 0 ? 0 : 1;
+                    tn.ImageIndex = tn.SelectedImageIndex = devTs.tsChannel[i].parser.plist.number > 0 ? (int)ImageIndex_e.CHANNEL : (int)ImageIndex_e.CHANNEL_UNLOCK;
                     treeViewSrcPrograms.Nodes.Add(tn);
 
                     int j;
@@ -190,19 +190,19 @@ namespace xDistributor
         private void ShowProgram(ref TreeNode tnParent, ref PROG program)
         {
             TreeNode tn = new TreeNode(program.name);
-            tn.ImageIndex = tn.SelectedImageIndex = 2;
+            tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.PROGRAM;
             tnParent.Nodes.Add(tn);
 
             TreeNode tnSid = new TreeNode(program.sid.ToString());
-            tnSid.ImageIndex = tnSid.SelectedImageIndex = 4;
+            tnSid.ImageIndex = tnSid.SelectedImageIndex = (int)ImageIndex_e.SID;
             tn.Nodes.Add(tnSid);
 
             TreeNode tnPmtPid = new TreeNode(program.pmt_pid.ToString());
-            tnPmtPid.ImageIndex = tnPmtPid.SelectedImageIndex = 5;
+            tnPmtPid.ImageIndex = tnPmtPid.SelectedImageIndex = (int)ImageIndex_e.PMT;
             tn.Nodes.Add(tnPmtPid);
 
             TreeNode tnPcrPid = new TreeNode(program.pcr_pid.ToString());
-            tnPcrPid.ImageIndex = tnPcrPid.SelectedImageIndex = 6;
+            tnPcrPid.ImageIndex = tnPcrPid.SelectedImageIndex = (int)ImageIndex_e.PCR;
             tn.Nodes.Add(tnPcrPid);
 
             ShowProgramLoopInformation(ref tn, ref program.programInfo);
@@ -213,7 +213,7 @@ namespace xDistributor
         private void ShowProgramLoopInformation(ref TreeNode tnParent, ref progInfo programInfo)
         {
             TreeNode tn = new TreeNode("program Loop Information");
-            tn.ImageIndex = tn.SelectedImageIndex = 7;
+            tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.PRGORAM_LOOP;
             tnParent.Nodes.Add(tn);
 
             ShowProgramDescriptor(ref tn, programInfo.descriptor);
@@ -237,7 +237,7 @@ namespace xDistributor
                     if (PidType.Key == esItem.type)
                     {
                         tn.Text = PidType.Value + "(" + esItem.type + "):" + esItem.pid;
-                        tn.ImageIndex = tn.SelectedImageIndex = 8;
+                        tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.VIDEO;
                         pidType = PidType_e.VIDEO;
                         break;
                     }
@@ -250,7 +250,7 @@ namespace xDistributor
                         if (PidType.Key == esItem.type)
                         {
                             tn.Text = PidType.Value + "(" + esItem.type + "):" + esItem.pid;
-                            tn.ImageIndex = tn.SelectedImageIndex = 9;
+                            tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.AUDIO;
                             pidType = PidType_e.AUDIO;
                             break;
                         }
@@ -267,7 +267,7 @@ namespace xDistributor
                             if (PidType.Key == item.tag)
                             {
                                 tn.Text = PidType.Value + "(" + esItem.type + "):" + esItem.pid;
-                                tn.ImageIndex = tn.SelectedImageIndex = 9;
+                                tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.AUDIO;
                                 pidType = PidType_e.AUDIO;
                                 // break leaves only the tag loop, so later descriptors are still
                                 // checked and the last matching tag names the stream.
@@ -280,7 +280,7 @@ namespace xDistributor
                 if (pidType == PidType_e.OTHER)
                 {
                     tn.Text = esItem.type + ":" + esItem.pid;
-                    tn.ImageIndex = tn.SelectedImageIndex = 11;
+                    tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.PID;
                 }
                 //display
                 tnParent.Nodes.Add(tn);
@@ -301,7 +301,7 @@ namespace xDistributor
                 data[1] = item.len;
                 item.bytes.CopyTo(data, 2);
                 TreeNode tn = new TreeNode("Hex:" + BitConverter.ToString(data));
-                tn.ImageIndex = tn.SelectedImageIndex = 13;
+                tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.DESCRIPTOR;
                 tnParent.Nodes.Add(tn);
             }
         }
@@ -341,7 +341,7 @@ namespace xDistributor
                                 + " " + (param.protocol == 0 ? "UDP" : "RTP")
                                 + "]";
             TreeNode tnRoot = new TreeNode(progName);
-            tnRoot.ImageIndex = tnRoot.SelectedImageIndex = param.valid ? 2 : 3;
+            tnRoot.ImageIndex = tnRoot.SelectedImageIndex = param.valid ? (int)ImageIndex_e.PROGRAM : (int)ImageIndex_e.PROGRAM_UNLOCK;
             tnParent.Nodes.Add(tnRoot);
 
             // Nodes are left unchecked by default. A check here raises AfterCheck, which stores
@@ -352,22 +352,22 @@ namespace xDistributor
             }
 
             TreeNode tnSid = new TreeNode(param.pat.info.program[0].program_num.ToString());
-            tnSid.ImageIndex = tnSid.SelectedImageIndex = 4;
+            tnSid.ImageIndex = tnSid.SelectedImageIndex = (int)ImageIndex_e.SID;
             tnRoot.Nodes.Add(tnSid);
 
             ushort pmtPid = param.pmt.PmtPid;
             TreeNode tnPmtPid = new TreeNode(pmtPid.ToString());
-            tnPmtPid.ImageIndex = tnPmtPid.SelectedImageIndex = 5;
+            tnPmtPid.ImageIndex = tnPmtPid.SelectedImageIndex = (int)ImageIndex_e.PMT;
             tnRoot.Nodes.Add(tnPmtPid);
 
             TreeNode tnPcrPid = new TreeNode(param.pmt.PcrPid.ToString());
-            tnPcrPid.ImageIndex = tnPcrPid.SelectedImageIndex = 6;
+            tnPcrPid.ImageIndex = tnPcrPid.SelectedImageIndex = (int)ImageIndex_e.PCR;
             tnRoot.Nodes.Add(tnPcrPid);
 
             if (devParam.macFlag)
             {
                 TreeNode tnMac = new TreeNode(HexEdit.Convert2HexEditString(param.dstMac));
-                tnMac.ImageIndex = tnMac.SelectedImageIndex = 14;
+                tnMac.ImageIndex = tnMac.SelectedImageIndex = (int)ImageIndex_e.IP_PORT;
                 tnRoot.Nodes.Add(tnMac);
             }
 
@@ -378,7 +378,7 @@ namespace xDistributor
         private void ShowSendProgramLoopInformation(ref TreeNode tnParent, ref SendProgramParam prog)
         {
             TreeNode tn = new TreeNode("program Loop Information");
-            tn.ImageIndex = tn.SelectedImageIndex = 7;
+            tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.PRGORAM_LOOP;
             tnParent.Nodes.Add(tn);
 
             ShowSendProgramDescriptor(ref tn, prog.pmt.programLoopInfo);
@@ -399,7 +399,7 @@ namespace xDistributor
                     if (PidType.Key == esItem.stream_type)
                     {
                         tn.Text = PidType.Value + "(" + esItem.stream_type + "):" + esItem.pid;
-                        tn.ImageIndex = tn.SelectedImageIndex = 8;
+                        tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.VIDEO;
                         pidType = PidType_e.VIDEO;
                         break;
                     }
@@ -412,7 +412,7 @@ namespace xDistributor
                         if (PidType.Key == esItem.stream_type)
                         {
                             tn.Text = PidType.Value + "(" + esItem.stream_type + "):" + esItem.pid;
-                            tn.ImageIndex = tn.SelectedImageIndex = 9;
+                            tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.AUDIO;
                             pidType = PidType_e.AUDIO;
                             break;
                         }
@@ -429,7 +429,7 @@ namespace xDistributor
                             if (PidType.Key == esItem.descriptors.descriptor[j].tag)
                             {
                                 tn.Text = PidType.Value + "(" + esItem.stream_type + "):" + esItem.pid;
-                                tn.ImageIndex = tn.SelectedImageIndex = 9;
+                                tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.AUDIO;
                                 pidType = PidType_e.AUDIO;
                                 break;
                             }
@@ -440,7 +440,7 @@ namespace xDistributor
                 if (pidType == PidType_e.OTHER)
                 {
                     tn.Text = esItem.stream_type + ":" + esItem.pid;
-                    tn.ImageIndex = tn.SelectedImageIndex = 11;
+                    tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.PID;
                 }
 
                 //display
@@ -460,7 +460,7 @@ namespace xDistributor
                 data[1] = descriptors.descriptor[i].len;
                 descriptors.descriptor[i].bytes.CopyTo(data, 2);
                 TreeNode tn = new TreeNode("Hex:" + BitConverter.ToString(data));
-                tn.ImageIndex = tn.SelectedImageIndex = 13;
+                tn.ImageIndex = tn.SelectedImageIndex = (int)ImageIndex_e.DESCRIPTOR;
                 tnParent.Nodes.Add(tn);
             }
         }
