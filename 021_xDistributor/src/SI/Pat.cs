@@ -101,8 +101,8 @@ namespace xDistributor.SI
         public PatSection()
             : base()
         {
-            pid = 0x00;
-            table_id = 0x00;
+            pid = (ushort)SI_PID.PAT;
+            table_id = (byte)SI_TABLE_ID.PAT;
             section_syntax_indicator = 1;
             section_length = 0;
             transport_stream_id = 0; //2byte;

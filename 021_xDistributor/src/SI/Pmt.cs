@@ -19,7 +19,7 @@ namespace xDistributor.SI
         public PmtSection()
         {
             pid = 0;
-            table_id = 0x02; //fixed for PMT both PES and PSI
+            table_id = (byte)SI_TABLE_ID.PMT; //fixed for PMT both PES and PSI
             section_syntax_indicator = 1; //fixed for PMT both PES and PSI
             section_length = 0; //fixed for PMT both PES and PSI
             program_number = 0; // other than 0 for PMT both PES and PSI

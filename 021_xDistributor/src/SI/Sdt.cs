@@ -23,8 +23,8 @@ namespace xDistributor.SI
         public SdtSection()
             : base()
         {
-            pid = 0x11;
-            table_id = 66;
+            pid = (ushort)SI_PID.SDT;
+            table_id = (byte)SI_TABLE_ID.SDT;
             section_syntax_indicator = 1;
             section_length = 0;
             transport_stream_id = 0; //2byte;

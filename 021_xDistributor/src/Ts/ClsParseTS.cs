@@ -35,7 +35,7 @@ namespace xDistributor.Ts
             }
             for (int i = 0; i < buf.Length; i += 188)
             {
-                buf[i] = 0x47;
+                buf[i] = (byte)SI_TS_PACKET.SYNC_BYTE;
                 buf[i + 1] = 0x1f;
                 buf[i + 3] = 0x10;
             }
@@ -57,7 +57,7 @@ namespace xDistributor.Ts
                 Array.Copy(TSbuf, i, ts, 0, ts.Length);
                 i += ts.Length;
                 offset = 4/*Packet? ts header length*/;
-                if (ts[0] == 0x47)
+                if (ts[0] == (byte)SI_TS_PACKET.SYNC_BYTE)
                 {
                     if ((ts[3] & 0x20) > 0)
                     {
@@ -107,7 +107,7 @@ namespace xDistributor.Ts
                 {
                     switch (Tsindex)
                     {
-                        case 0: ts[Tsindex] = 0x47; break;
+                        case 0: ts[Tsindex] = (byte)SI_TS_PACKET.SYNC_BYTE; break;
                         case 1:
                             ts[Tsindex] = (byte)(PID >> 8);
                             if (firstpts)
@@ -324,7 +324,7 @@ namespace xDistributor.Ts
             {
                 for (; sec <= last_sec; sec++)
                 {
-                    byte[] tempbuf = GetTSFromBuf(ts, ts_mode, (ushort)SI_PID.SDT, 0x42, sec, 0);
+                    byte[] tempbuf = GetTSFromBuf(ts, ts_mode, (ushort)SI_PID.SDT, (byte)SI_TABLE_ID.SDT, sec, 0);
                     byte[] table = TStoTable(tempbuf, tempbuf.Length);
                     last_sec = table[7];
                     ParseSdtTable(table);
@@ -344,7 +344,7 @@ namespace xDistributor.Ts
             try
             {
                 //Table id.
-                if (table[i++] != 0x42)
+                if (table[i++] != (byte)SI_TABLE_ID.SDT)
                 {
                     return;
                 }

@@ -23,7 +23,7 @@ namespace xDistributor.Ts
         public TsPackage(ushort Pid)
         {
 
-            sync_byte = 0x47;
+            sync_byte = (byte)SI_TS_PACKET.SYNC_BYTE;
             transport_error_indicator = 0;
             payload_unit_start_indicator = 1;
             transport_priority = 0;
