@@ -359,8 +359,8 @@ namespace xDNCI_1F
             param[idx++] = (byte)tuner.freq;
             switch ((DNCI_TUNER_e)tuner.type)
             {
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DVBS:
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_ABSS:
+                case DNCI_TUNER_e.DNCI_TUNER_DVBS:
+                case DNCI_TUNER_e.DNCI_TUNER_ABSS:
                     param[idx++] = (byte)(tuner.dvbsAbss.symbolRate >> 24);
                     param[idx++] = (byte)(tuner.dvbsAbss.symbolRate >> 16);
                     param[idx++] = (byte)(tuner.dvbsAbss.symbolRate >> 8);
@@ -372,7 +372,7 @@ namespace xDNCI_1F
                     param[idx++] = (byte)(tuner.dvbsAbss.lnbFreq >> 8);
                     param[idx++] = (byte)(tuner.dvbsAbss.lnbFreq);
                     break;
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DVBC:
+                case DNCI_TUNER_e.DNCI_TUNER_DVBC:
                     param[idx++] = (byte)(tuner.dvbc.symbolRate >> 24);
                     param[idx++] = (byte)(tuner.dvbc.symbolRate >> 16);
                     param[idx++] = (byte)(tuner.dvbc.symbolRate >> 8);
@@ -382,16 +382,16 @@ namespace xDNCI_1F
                     param[idx++] = (byte)(tuner.dvbc.modulation >> 8);
                     param[idx++] = (byte)(tuner.dvbc.modulation);
                     break;
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DVBT:
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DTMB:
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUNER_DVBT2:
+                case DNCI_TUNER_e.DNCI_TUNER_DVBT:
+                case DNCI_TUNER_e.DNCI_TUNER_DTMB:
+                case DNCI_TUNER_e.DNCI_TUNER_DVBT2:
                     param[idx++] = (byte)(tuner.dvbtt2Dtmb.bandWidth >> 24);
                     param[idx++] = (byte)(tuner.dvbtt2Dtmb.bandWidth >> 16);
                     param[idx++] = (byte)(tuner.dvbtt2Dtmb.bandWidth >> 8);
                     param[idx++] = (byte)(tuner.dvbtt2Dtmb.bandWidth);
                     idx += 4;
                     break;
-                case (DNCI_TUNER_e)DNCI_TUNER_e.DNCI_TUENR_DVBCTT2:
+                case DNCI_TUNER_e.DNCI_TUENR_DVBCTT2:
                     param[idx++] = tuner.workMode;
                     // Reserved byte, left at zero, matching the byte the parser skips.
                     idx++;
