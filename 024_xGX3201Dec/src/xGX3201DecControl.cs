@@ -594,7 +594,7 @@ namespace xGX3201Dec
                 param = this.param;
                 byte track = param[index + 8];
                 byte trackGctrl = param[index + 7];
-                if (trackGctrl.Equals((byte) 1))
+                if (trackGctrl.Equals(1))
                 {
                     boxArray[decoderCh].Checked = true;
                 }
@@ -663,7 +663,7 @@ namespace xGX3201Dec
                 param = this.param;
                 byte volume = param[index + 10];
                 byte volumeGctrl = param[index + 9];
-                if (volumeGctrl.Equals((byte) 1))
+                if (volumeGctrl.Equals(1))
                 {
                     boxArray[decoderCh].Checked = true;
                 }
@@ -695,11 +695,11 @@ namespace xGX3201Dec
         private RadioButton GetScreenRatioRB(byte decoderCh, byte ratio)
         {
             RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1Ratio4X3, this.ch1Ratio16X9 }, new RadioButton[] { this.ch2Ratio4X3, this.ch2Ratio16X9 } };
-            if (ratio.Equals((byte) 0))
+            if (ratio.Equals(0))
             {
                 return buttonArray[decoderCh][0];
             }
-            if (ratio.Equals((byte) 1))
+            if (ratio.Equals(1))
             {
                 return buttonArray[decoderCh][1];
             }
@@ -713,23 +713,23 @@ namespace xGX3201Dec
         private RadioButton GetTvfmtRB(byte decoderCh, byte fmt)
         {
             RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1Video576I, this.ch1Video576P, this.ch1Video720P50HZ, this.ch1Video1080I50HZ, this.ch1Video1080P50HZ }, new RadioButton[] { this.ch2Video576I, this.ch2Video576P, this.ch2Video720P50HZ, this.ch2Video1080I50HZ, this.ch2Video1080P50HZ } };
-            if (fmt.Equals((byte) 0x19))
+            if (fmt.Equals(0x19))
             {
                 return buttonArray[decoderCh][0];
             }
-            if (fmt.Equals((byte) 0x1b))
+            if (fmt.Equals(0x1b))
             {
                 return buttonArray[decoderCh][1];
             }
-            if (fmt.Equals((byte) 0x1c))
+            if (fmt.Equals(0x1c))
             {
                 return buttonArray[decoderCh][2];
             }
-            if (fmt.Equals((byte) 30))
+            if (fmt.Equals(30))
             {
                 return buttonArray[decoderCh][3];
             }
-            if (fmt.Equals((byte) 0x20))
+            if (fmt.Equals(0x20))
             {
                 return buttonArray[decoderCh][4];
             }
@@ -742,11 +742,11 @@ namespace xGX3201Dec
         private RadioButton GetVideoAspectRB(byte decoderCh, byte aspect)
         {
             RadioButton[][] buttonArray = new RadioButton[][] { new RadioButton[] { this.ch1VideoPanScan, this.ch1VideoLetterBox }, new RadioButton[] { this.ch2VideoPanScan, this.ch2VideoLetterBox } };
-            if (aspect.Equals((byte) 1))
+            if (aspect.Equals(1))
             {
                 return buttonArray[decoderCh][0];
             }
-            if (aspect.Equals((byte) 2))
+            if (aspect.Equals(2))
             {
                 return buttonArray[decoderCh][1];
             }
