@@ -138,9 +138,9 @@ namespace xHdmi2Sdi
 
             // 结构体第1字节是标志位
             byte tag = param[index++];
-            if ((int)PARAM_AV_FLAG != tag)
+            if (PARAM_AV_FLAG != tag)
             {
-                if ((int)PARAM_INIT_FLAG == tag)
+                if (PARAM_INIT_FLAG == tag)
                 {
                     return ErrorCode.ERR_DEVICE_INIT_UNDONE;
                 }
@@ -206,7 +206,7 @@ namespace xHdmi2Sdi
             int index = 0;
 
             Array.Clear(param, 0, param.Length);
-            param[index++] = (byte)PARAM_AV_FLAG;
+            param[index++] = PARAM_AV_FLAG;
             // With no selection, SelectedIndex is -1 and becomes 0xFF here. Read back, 0xFF is
             // clamped to Auto.
             param[index++] = (byte)Hdmi2Sdi1VidFmtVal.SelectedIndex;
