@@ -312,7 +312,7 @@ namespace DVB.TS
             PID &= 0x1fff;
             byte Len = 188;
             if (TS_Mode) Len = 204;
-            byte dot8 = 0;
+            byte payloadPos = 0;
             fs.Position = 0;
             Boolean SECTIONMODE = false;
 
@@ -329,40 +329,40 @@ namespace DVB.TS
                     break;
                 if (TmpPid == PID)
                 {
-                    dot8 = 4;
+                    payloadPos = 4;
                     //调整指针
-                    if ((TmpTsBuf[3] & 0x20) > 0) dot8 += (byte)(TmpTsBuf[4] + 1);
-                    if (dot8 >= 182)
+                    if ((TmpTsBuf[3] & 0x20) > 0) payloadPos += (byte)(TmpTsBuf[4] + 1);
+                    if (payloadPos >= 182)
                         continue;
                     //分析第一次出现点
                     if ((TmpTsBuf[1] & 0x40) > 0)
                     {
                         if (SECTIONMODE)
                             break;
-                        dot8 += (byte)(TmpTsBuf[dot8] + 1);
-                        if (dot8 >= 182)
+                        payloadPos += (byte)(TmpTsBuf[payloadPos] + 1);
+                        if (payloadPos >= 182)
                             continue;
-                        SectionLen = (byte)(TmpTsBuf[dot8 + 1] & 0xf);
+                        SectionLen = (byte)(TmpTsBuf[payloadPos + 1] & 0xf);
                         SectionLen <<= 8;
-                        SectionLen |= TmpTsBuf[dot8 + 2];
+                        SectionLen |= TmpTsBuf[payloadPos + 2];
                         SectionLen += 3;
                         UInt16 ProgNumber;
                         if (ProgNum == 0)
                             ProgNumber = 0;
                         else
                         {
-                            ProgNumber = TmpTsBuf[dot8 + 3];
+                            ProgNumber = TmpTsBuf[payloadPos + 3];
                             ProgNumber <<= 8;
-                            ProgNumber |= TmpTsBuf[dot8 + 4];
+                            ProgNumber |= TmpTsBuf[payloadPos + 4];
                         }
-                        if ((TmpTsBuf[dot8] == TableID) && (TmpTsBuf[dot8 + 6] == SectionNum) && (ProgNum == ProgNumber))
+                        if ((TmpTsBuf[payloadPos] == TableID) && (TmpTsBuf[payloadPos + 6] == SectionNum) && (ProgNum == ProgNumber))
                             SECTIONMODE = true;
                     }
                     //已经进入表计数
                     if (SECTIONMODE)
                     {
                         TmpTsBuf.CopyTo(TSBuf, TSBufIndex);
-                        TmpTsLen = (byte)(185 - dot8);
+                        TmpTsLen = (byte)(185 - payloadPos);
                         TSBufIndex += 188;
                         if ((TSBufIndex >= TSBuf.Length) || (TmpTsLen >= SectionLen))
                             break;
@@ -428,7 +428,7 @@ namespace DVB.TS
             else
                 Len = 188;
             UInt16 TmpPid = 0;
-            byte dot8 = 0;
+            byte payloadPos = 0;
             bool SectionMode = false;
             PID &= 0x1fff;
             while (BufLen + Len <= Buf.Length)
@@ -443,40 +443,40 @@ namespace DVB.TS
                     break;
                 if (TmpPid == PID)
                 {
-                    dot8 = 4;
+                    payloadPos = 4;
                     //调整指针
-                    if ((TmpTsBuf[3] & 0x20) > 0) dot8 += (byte)(TmpTsBuf[4] + 1);
-                    if (dot8 >= 182) 
+                    if ((TmpTsBuf[3] & 0x20) > 0) payloadPos += (byte)(TmpTsBuf[4] + 1);
+                    if (payloadPos >= 182) 
                         continue;
                     //分析第一次出现点
                     if ((TmpTsBuf[1] & 0x40) == 0x40)
                     {
                         if (SectionMode)
                             break;
-                        dot8 += (byte)(TmpTsBuf[dot8] + 1);
-                        if (dot8 >= 182) 
+                        payloadPos += (byte)(TmpTsBuf[payloadPos] + 1);
+                        if (payloadPos >= 182) 
                             continue;
                         UInt16 TmpProgNum;
                         if ((TableID == 0x02) || (TableID == 0x4A))
                         {
-                            TmpProgNum = TmpTsBuf[dot8 + 3];
+                            TmpProgNum = TmpTsBuf[payloadPos + 3];
                             TmpProgNum <<= 8;
-                            TmpProgNum |= TmpTsBuf[dot8 + 4];
+                            TmpProgNum |= TmpTsBuf[payloadPos + 4];
                         }
                         else
                             TmpProgNum = 0;
-                        if ((TmpTsBuf[dot8] == TableID) && (TmpTsBuf[dot8 + 6] == SectionNum) && (ProgNum == TmpProgNum))
+                        if ((TmpTsBuf[payloadPos] == TableID) && (TmpTsBuf[payloadPos + 6] == SectionNum) && (ProgNum == TmpProgNum))
                         {
-                            TmpTsLen = (byte)(TmpTsBuf[dot8 + 1] & 0xf);
+                            TmpTsLen = (byte)(TmpTsBuf[payloadPos + 1] & 0xf);
                             TmpTsLen <<= 8;
-                            TmpTsLen |= TmpTsBuf[dot8 + 2];
+                            TmpTsLen |= TmpTsBuf[payloadPos + 2];
                             SectionMode = true;
                         }
                     }
                     //已经进入表计数
                     if (SectionMode)
                     {
-                        TmpTsLen += dot8;
+                        TmpTsLen += payloadPos;
                         if (TSBufIndex >= TSBuf.Length)
                             break; 
                         TmpTsBuf.CopyTo(TSBuf, TSBufIndex);
@@ -580,38 +580,38 @@ namespace DVB.TS
             Table[1] = 0xf0;
             Table[2] = 0x00;
             byte[] TS = NewTSbuf(1);
-            int dot8 = 0;
+            int payloadPos = 0;
             bool LoadSection = false;
             for (int i = 0; i < TSlen; )
             {
                 Array.Copy(TSbuf, i, TS, 0, TS.Length);
                 i += TS.Length;
-                dot8 = 4;
+                payloadPos = 4;
                 //处理TS 188字节格式
                 if (TS[0] == 0x47)
                 {
-                    if ((TS[3] & 0x20) > 0) dot8 += TS[4] + 1;
-                    if (dot8 >= 182)
+                    if ((TS[3] & 0x20) > 0) payloadPos += TS[4] + 1;
+                    if (payloadPos >= 182)
                         continue;
                     int j;
                     //section起始点
                     if ((TS[1] & 0x40) == 0x40)
                     {
-                        dot8 += TS[dot8] + 1;
-                        if (dot8 >= 182)
+                        payloadPos += TS[payloadPos] + 1;
+                        if (payloadPos >= 182)
                             continue;
                         TableIndex = 0;
                         LoadSection = true;
-                        j = TS.Length - dot8;
-                        Array.Copy(TS, dot8, Table, TableIndex, j);
+                        j = TS.Length - payloadPos;
+                        Array.Copy(TS, payloadPos, Table, TableIndex, j);
                         TableIndex += j;
                     }
                     else
                     {
                         if (LoadSection)
                         {
-                            j = TS.Length - dot8;
-                            Array.Copy(TS, dot8, Table, TableIndex, j);
+                            j = TS.Length - payloadPos;
+                            Array.Copy(TS, payloadPos, Table, TableIndex, j);
                             TableIndex += j;
                         }
                     }

@@ -231,18 +231,18 @@ namespace wfControl.Slot.Port
             // 2 gives 0x04146432.
             get
             {
-                UInt32 th = _type;
-                th <<= 8;
-                th |= MaxProgramNumber;
-                th <<= 8;
-                th |= MaxOutBitRate;
-                th <<= 4;
+                UInt32 packed = _type;
+                packed <<= 8;
+                packed |= MaxProgramNumber;
+                packed <<= 8;
+                packed |= MaxOutBitRate;
+                packed <<= 4;
                 // Only the low 4 bits of slot_id and slot_port are packed, so values above 15 are
                 // cut and do not round-trip.
-                th |= (byte)((_slot_id) & 0xf);
-                th <<= 4;
-                th |= (byte)(slot_port & 0xf);
-                return (th);
+                packed |= (byte)((_slot_id) & 0xf);
+                packed <<= 4;
+                packed |= (byte)(slot_port & 0xf);
+                return (packed);
             }
             set
             {
