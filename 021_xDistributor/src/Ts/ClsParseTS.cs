@@ -703,11 +703,11 @@ namespace xDistributor.Ts
             int tableoffset;
             ushort section_length;
             byte[] ts;
-            foreach (uint wordvar in list)
+            foreach (uint programEntry in list)
             {
-                if ((ushort)(wordvar >> 16) != 0)
+                if ((ushort)(programEntry >> 16) != 0)
                 {
-                    tempbuf = GetTSFromBuf(tsbuf, ts_mode, (ushort)(wordvar), (byte)SI_TABLE_ID.PMT, 0/*Section0*/, (ushort)(wordvar >> 16));
+                    tempbuf = GetTSFromBuf(tsbuf, ts_mode, (ushort)(programEntry), (byte)SI_TABLE_ID.PMT, 0/*Section0*/, (ushort)(programEntry >> 16));
                     tempbuf = TStoTable(tempbuf, tempbuf.Length);
                     tableoffset = 0;
                     while ((tempbuf.Length >= tableoffset + 16) && (tempbuf[tableoffset] == (byte)SI_TABLE_ID.PMT))
@@ -719,7 +719,7 @@ namespace xDistributor.Ts
                         {
                             Array.Resize<byte>(ref newTable, section_length + 3);
                             Array.Copy(tempbuf, tableoffset, newTable, 0, newTable.Length);
-                            ts = TableToTS(newTable, ts_mode, newTable.Length, (ushort)(wordvar));
+                            ts = TableToTS(newTable, ts_mode, newTable.Length, (ushort)(programEntry));
                             ts.CopyTo(NewTs, NewTs_Offset);
                             NewTs_Offset += ts.Length;                            
                         }
