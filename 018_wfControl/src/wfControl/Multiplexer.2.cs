@@ -653,26 +653,26 @@ namespace wfControl
                     TAG.ch = i;
                     TAG.srcCh = (byte)i;
                     TreeNode nd = new TreeNode(getChName(port[i]));
-                    nd.ImageIndex = 1;
-                    nd.SelectedImageIndex = 1;
+                    nd.ImageIndex = (int)ChICO.chunlock;
+                    nd.SelectedImageIndex = (int)ChICO.chunlock;
                     nd.Tag = TAG;
 
                     prgListNodeText = MyIni.GetString("Multiplexer", "ProgramList.Text");
                     TreeNode nd1 = new TreeNode(prgListNodeText +"(0)");
-                    nd1.ImageIndex = 2;
-                    nd1.SelectedImageIndex = 2;
+                    nd1.ImageIndex = (int)ChICO.programList;
+                    nd1.SelectedImageIndex = (int)ChICO.programList;
                     nd1.Tag = TAG;
                     nd.Nodes.Add(nd1);
 
                     TreeNode nd2 = new TreeNode("CAT(0)");
-                    nd2.ImageIndex = 14;
-                    nd2.SelectedImageIndex = 14;
+                    nd2.ImageIndex = (int)ChICO.cat;
+                    nd2.SelectedImageIndex = (int)ChICO.cat;
                     nd2.Tag = TAG;
                     nd.Nodes.Add(nd2);
 
                     TreeNode nd3 = new TreeNode("PIDs(0)");
-                    nd3.ImageIndex = 17;
-                    nd3.SelectedImageIndex = 17;
+                    nd3.ImageIndex = (int)ChICO.pids;
+                    nd3.SelectedImageIndex = (int)ChICO.pids;
                     nd3.Tag = TAG;
                     nd.Nodes.Add(nd3);
 
@@ -720,25 +720,25 @@ namespace wfControl
                 TAG.ch = port.ch_id;
                 TAG.srcCh = (byte)port.ch_id;
                      TreeNode nd = new TreeNode(getChName(port));
-                    nd.ImageIndex = 1;
-                    nd.SelectedImageIndex = 1;
+                    nd.ImageIndex = (int)ChICO.chunlock;
+                    nd.SelectedImageIndex = (int)ChICO.chunlock;
                     nd.Tag = TAG;
 
                     TreeNode nd1 = new TreeNode(MyIni.GetString("Multiplexer", "ProgramList.Text"));
-                    nd1.ImageIndex = 2;
-                    nd1.SelectedImageIndex = 2;
+                    nd1.ImageIndex = (int)ChICO.programList;
+                    nd1.SelectedImageIndex = (int)ChICO.programList;
                     nd1.Tag = TAG;
                     nd.Nodes.Add(nd1);
 
                     TreeNode nd2 = new TreeNode("CAT");
-                    nd2.ImageIndex = 14;
-                    nd2.SelectedImageIndex = 14;
+                    nd2.ImageIndex = (int)ChICO.cat;
+                    nd2.SelectedImageIndex = (int)ChICO.cat;
                     nd2.Tag = TAG;
                     nd.Nodes.Add(nd2);
 
                     TreeNode nd3 = new TreeNode("PIDs");
-                    nd3.ImageIndex = 17;
-                    nd3.SelectedImageIndex = 17;
+                    nd3.ImageIndex = (int)ChICO.pids;
+                    nd3.SelectedImageIndex = (int)ChICO.pids;
                     nd3.Tag = TAG;
                     nd.Nodes.Add(nd3);
 

@@ -56,14 +56,14 @@ namespace wfControl
                 for_tag.ch = for_tag.srcCh = inch;
                 TreeNode rootInPrg_node = new TreeNode(input.sdt.getProgramName(input.pmt[i].programNumber));
                 rootInPrg_node.Tag = for_tag;
-                rootInPrg_node.ImageIndex = 3;
-                rootInPrg_node.SelectedImageIndex = 3;
+                rootInPrg_node.ImageIndex = (int)ChICO.program;
+                rootInPrg_node.SelectedImageIndex = (int)ChICO.program;
 
                 ushort prgnum = input.pmt[i].programNumber;
                 TreeNode in_program_number = new TreeNode(prgnum.ToString());
                 in_program_number.Tag = for_tag;
-                in_program_number.ImageIndex = 5;
-                in_program_number.SelectedImageIndex = 5;
+                in_program_number.ImageIndex = (int)ChICO.sid;
+                in_program_number.SelectedImageIndex = (int)ChICO.sid;
                 rootInPrg_node.Nodes.Add(in_program_number);
 
                 //PMT PID
@@ -72,8 +72,8 @@ namespace wfControl
                 in_pmtpid_tag.newPid = in_pmtpid_tag.oldPid = input.pmt[i].PMT_PID;
                 TreeNode in_pmtpid_node = new TreeNode(in_pmtpid_tag.newPid.ToString());
                 in_pmtpid_node.Tag = in_pmtpid_tag;
-                in_pmtpid_node.ImageIndex = 6;
-                in_pmtpid_node.SelectedImageIndex = 6;
+                in_pmtpid_node.ImageIndex = (int)ChICO.pmt;
+                in_pmtpid_node.SelectedImageIndex = (int)ChICO.pmt;
                 rootInPrg_node.Nodes.Add(in_pmtpid_node);
 
                 //PCR PID
@@ -92,8 +92,8 @@ namespace wfControl
                 //Prgram Loop Information
                 TreeNode loop_node = new TreeNode("Program Loop Information");
                 loop_node.Tag = for_tag;
-                loop_node.ImageIndex = 8;
-                loop_node.SelectedImageIndex = 8;
+                loop_node.ImageIndex = (int)ChICO.programLoop;
+                loop_node.SelectedImageIndex = (int)ChICO.programLoop;
                 int j = 0;
                 for (; j < input.pmt[i].programLoop.caNum; j++)
                 {
@@ -114,8 +114,8 @@ namespace wfControl
                     loopPriv_tag.ch = loopPriv_tag.srcCh = inch;
                     TreeNode loopPriv_node = new TreeNode("HEX:" + BitConverter.ToString(input.pmt[i].programLoop.privateList[j].Descriptor));
                     loopPriv_node.Tag = loopPriv_tag;
-                    loopPriv_node.ImageIndex = 13;
-                    loopPriv_node.SelectedImageIndex = 13;
+                    loopPriv_node.ImageIndex = (int)ChICO.descriptor;
+                    loopPriv_node.SelectedImageIndex = (int)ChICO.descriptor;
                     loop_node.Nodes.Add(loopPriv_node);
                 }
                 rootInPrg_node.Nodes.Add(loop_node);
@@ -175,8 +175,8 @@ namespace wfControl
                         es_priv_tag.ch = es_priv_tag.srcCh = inch;
                         TreeNode es_private_node = new TreeNode("HEX:" + BitConverter.ToString(input.pmt[i].streamList[j].esDescriptor.privateList[k].Descriptor));
                         es_private_node.Tag = es_priv_tag;
-                        es_private_node.ImageIndex = 13;
-                        es_private_node.SelectedImageIndex = 13;
+                        es_private_node.ImageIndex = (int)ChICO.descriptor;
+                        es_private_node.SelectedImageIndex = (int)ChICO.descriptor;
 
                         es_node.Nodes.Add(es_private_node);
                     }
@@ -214,8 +214,8 @@ namespace wfControl
                     pl_tag.newPid = pl_tag.oldPid = pl[i];
                     TreeNode plNode = new TreeNode(string.Format("{0:D}{1:S}", pl[i], siNodeText(pl[i])));
                     plNode.Tag = pl_tag;
-                    plNode.ImageIndex = 18;
-                    plNode.SelectedImageIndex = 18;
+                    plNode.ImageIndex = (int)ChICO.pid;
+                    plNode.SelectedImageIndex = (int)ChICO.pid;
                     chTree.Nodes[2].Nodes.Add(plNode);
                 }
             }
@@ -228,8 +228,8 @@ namespace wfControl
                 chTree.Nodes[2].Nodes.Count > 0)
             {
                 chTree.Text = getChName(inSlotPort[inch]);
-                chTree.ImageIndex = 0;
-                chTree.SelectedImageIndex = 0;                
+                chTree.ImageIndex = (int)ChICO.ch;
+                chTree.SelectedImageIndex = (int)ChICO.ch;                
             }
         }
         /// <summary>
@@ -258,13 +258,13 @@ namespace wfControl
                 output.sdt.getProgramName(output.pmt[iprg].programNumber)));
 
             chTree.Tag = prgn_tag;
-            chTree.ImageIndex = 3;
-            chTree.SelectedImageIndex = 3;
+            chTree.ImageIndex = (int)ChICO.program;
+            chTree.SelectedImageIndex = (int)ChICO.program;
 
             TreeNode in_program_number = new TreeNode(output.pmt[iprg].programNumber.ToString());
             in_program_number.Tag = prgn_tag;
-            in_program_number.ImageIndex = 5;
-            in_program_number.SelectedImageIndex = 5;
+            in_program_number.ImageIndex = (int)ChICO.sid;
+            in_program_number.SelectedImageIndex = (int)ChICO.sid;
             chTree.Nodes.Add(in_program_number);
 
             //PMT PID
@@ -275,8 +275,8 @@ namespace wfControl
             in_pmtpid_tag.newPid = output.pmt[iprg].PMT_PID;
             TreeNode in_pmtpid_node = new TreeNode(in_pmtpid_tag.newPid.ToString());
             in_pmtpid_node.Tag = in_pmtpid_tag;
-            in_pmtpid_node.ImageIndex = 6;
-            in_pmtpid_node.SelectedImageIndex = 6;
+            in_pmtpid_node.ImageIndex = (int)ChICO.pmt;
+            in_pmtpid_node.SelectedImageIndex = (int)ChICO.pmt;
             chTree.Nodes.Add(in_pmtpid_node);
 
             //PCR PID
@@ -285,14 +285,14 @@ namespace wfControl
             in_pcrpid_tag.newPid = output.pmt[iprg].PCR_PID;
             TreeNode in_pcrpid_node = new TreeNode(in_pcrpid_tag.newPid.ToString());
             in_pcrpid_node.Tag = in_pcrpid_tag;
-            in_pcrpid_node.ImageIndex = 7;
-            in_pcrpid_node.SelectedImageIndex = 7;
+            in_pcrpid_node.ImageIndex = (int)ChICO.pcr;
+            in_pcrpid_node.SelectedImageIndex = (int)ChICO.pcr;
             chTree.Nodes.Add(in_pcrpid_node);
             //PMT descriptor
             TreeNode pmt_loop_node = new TreeNode("Program Loop Information");
             pmt_loop_node.Tag = prgn_tag;
-            pmt_loop_node.ImageIndex = 8;
-            pmt_loop_node.SelectedImageIndex = 8;
+            pmt_loop_node.ImageIndex = (int)ChICO.programLoop;
+            pmt_loop_node.SelectedImageIndex = (int)ChICO.programLoop;
 
             int j = 0;
             for (; j < output.pmt[iprg].programLoop.caNum; j++)
@@ -304,8 +304,8 @@ namespace wfControl
                 ca_tag.casID = output.pmt[iprg].programLoop.CA[j].CA_system_id;
                 TreeNode ca_node = new TreeNode(string.Format("CA-ID=0x{0:X4}({0:D}), ECM-PID={1:D}", ca_tag.casID, ca_tag.newPid));                
                 ca_node.Tag = ca_tag;
-                ca_node.ImageIndex = 12;
-                ca_node.SelectedImageIndex = 12;
+                ca_node.ImageIndex = (int)ChICO.ecm;
+                ca_node.SelectedImageIndex = (int)ChICO.ecm;
                 pmt_loop_node.Nodes.Add(ca_node);
             }
             j = 0;
@@ -316,8 +316,8 @@ namespace wfControl
                 loopPriv_tag.srcCh = output.pmt[iprg].source_ch;
                 TreeNode loopPriv_node = new TreeNode("HEX:" + BitConverter.ToString(output.pmt[iprg].programLoop.privateList[j].Descriptor));
                 loopPriv_node.Tag = loopPriv_tag;
-                loopPriv_node.ImageIndex = 13;
-                loopPriv_node.SelectedImageIndex = 13;
+                loopPriv_node.ImageIndex = (int)ChICO.descriptor;
+                loopPriv_node.SelectedImageIndex = (int)ChICO.descriptor;
                 pmt_loop_node.Nodes.Add(loopPriv_node);
             }
             chTree.Nodes.Add(pmt_loop_node);
@@ -341,14 +341,14 @@ namespace wfControl
                     es_node.Text = string.Format("{0:S}({1:D}): {2:D}", privateTxt, es_tag.streamType, es_tag.newPid);
                 int val_idx = Array.IndexOf(videoIndex, es_tag.streamType);
                 if (val_idx >= 0 && val_idx < videoIndex.Length)
-                    es_node.ImageIndex = 9;
+                    es_node.ImageIndex = (int)ChICO.videoStream;
                 else
                 {
                     val_idx = Array.IndexOf(audioIndex, es_tag.streamType);
                     if (val_idx >= 0 && val_idx < audioIndex.Length)
-                        es_node.ImageIndex = 10;
+                        es_node.ImageIndex = (int)ChICO.audioStream;
                     else
-                        es_node.ImageIndex = 11;
+                        es_node.ImageIndex = (int)ChICO.privteStream;
                 }
                 es_node.SelectedImageIndex = es_node.ImageIndex;
 
@@ -363,8 +363,8 @@ namespace wfControl
                     // label does not include the channel.
                     ca_tag.srcCh = output.pmt[iprg].streamList[j].esDescriptor.CA[k].SrcCH;
                     ca_node.Tag = ca_tag;
-                    ca_node.ImageIndex = 12;
-                    ca_node.SelectedImageIndex = 12;
+                    ca_node.ImageIndex = (int)ChICO.ecm;
+                    ca_node.SelectedImageIndex = (int)ChICO.ecm;
 
                     es_node.Nodes.Add(ca_node);
                 }
@@ -375,8 +375,8 @@ namespace wfControl
                     es_priv_tag.srcCh = output.pmt[iprg].source_ch;
                     TreeNode es_private_node = new TreeNode("HEX:" + BitConverter.ToString(output.pmt[iprg].streamList[j].esDescriptor.privateList[k].Descriptor));
                     es_private_node.Tag = es_priv_tag;
-                    es_private_node.ImageIndex = 13;
-                    es_private_node.SelectedImageIndex = 13;
+                    es_private_node.ImageIndex = (int)ChICO.descriptor;
+                    es_private_node.SelectedImageIndex = (int)ChICO.descriptor;
 
                     es_node.Nodes.Add(es_private_node);
                 }
@@ -402,8 +402,8 @@ namespace wfControl
                 "{0:D}: CA-ID=0x{1:X4}({1:D}), EMM-PID={2:D}",
                 ca_tag.srcCh + 1, ca_tag.casID, ca_tag.newPid));
             emmNode.Tag = ca_tag;
-            emmNode.ImageIndex = 15;
-            emmNode.SelectedImageIndex = 15;
+            emmNode.ImageIndex = (int)ChICO.emm;
+            emmNode.SelectedImageIndex = (int)ChICO.emm;
 
             return emmNode;
         }
@@ -493,8 +493,8 @@ namespace wfControl
                         pl_tag.newPid,
                         siNodeText(pl_tag.newPid)));
                     plNode.Tag = pl_tag;
-                    plNode.ImageIndex = 18;
-                    plNode.SelectedImageIndex = 18;
+                    plNode.ImageIndex = (int)ChICO.pid;
+                    plNode.SelectedImageIndex = (int)ChICO.pid;
                     chTree.Nodes[2].Nodes.Add(plNode);
                 }
             }
@@ -505,8 +505,8 @@ namespace wfControl
                 chTree.Nodes[2].Nodes.Count > 0)
             {
                 chTree.Text = getChName(outSlotPort[chout]);
-                chTree.ImageIndex = 0;
-                chTree.SelectedImageIndex = 0;
+                chTree.ImageIndex = (int)ChICO.ch;
+                chTree.SelectedImageIndex = (int)ChICO.ch;
             }            
         }        
         /// <summary>
@@ -628,7 +628,7 @@ namespace wfControl
                             // CA nodes are told apart from private-descriptor nodes (icon 13) only
                             // by icon 12. Changing the icons in the builders would stop ECM PIDs
                             // from being renamed.
-                            if (program.Nodes[j].Nodes[k].ImageIndex == 12 && pl_tag.newPid == oldPID)
+                            if (program.Nodes[j].Nodes[k].ImageIndex == (int)ChICO.ecm && pl_tag.newPid == oldPID)
                             {
                                 pl_tag.newPid = newPID;
                                 program.Nodes[j].Nodes[k].Text = string.Format("CA-ID=0x{0:X4}({0:D}), ECM-PID={1:D}", pl_tag.casID, pl_tag.newPid);
@@ -652,7 +652,7 @@ namespace wfControl
                         for (int k = 0; k < program.Nodes[j].Nodes.Count; k++)
                         {
                             pl_tag = (nodeTag)program.Nodes[j].Nodes[k].Tag;
-                            if (program.Nodes[j].Nodes[k].ImageIndex == 12 && pl_tag.newPid == oldPID)
+                            if (program.Nodes[j].Nodes[k].ImageIndex == (int)ChICO.ecm && pl_tag.newPid == oldPID)
                             {
                                 pl_tag.newPid = newPID;
                                 program.Nodes[j].Nodes[k].Text = string.Format("CA-ID=0x{0:X4}({0:D}), ECM-PID={1:D}", pl_tag.casID, pl_tag.newPid);

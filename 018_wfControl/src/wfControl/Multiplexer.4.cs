@@ -31,12 +31,12 @@ namespace wfControl {
         tag.newPid = (UInt16)(st & 0X1FFFUL);
         // Entries of stream type 2 are never listed under the PIDs node.
         if (tag.streamType == 2) continue;
-        int ImageIndex = 18;
+        int ImageIndex = (int)ChICO.pid;
         // Image 19 marks an entry whose source channel is out of range, has no input port, or
         // whose old PID is not in that port's PIDlist. When IndexOf returns -1, the cast to UInt16
         // gives 65535, which is at least the list length, so the entry counts as missing.
         if ((tag.srcCh >= mux.inportNum) || (tag.srcCh >= mux.inportNum) || (mux.Inport[tag.srcCh] == null) || (UInt16)(Array.IndexOf(mux.Inport[tag.srcCh].PIDlist, tag.oldPid)) >= (mux.Inport[tag.srcCh].PIDlist.Length)) {
-          ImageIndex = 19;
+          ImageIndex = (int)ChICO.pid_unlock;
         }
         // An old or new PID of 0x1FFF is skipped and gets no node.
         if ((tag.oldPid == 0x1FFF) || (tag.newPid == 0x1FFF)) continue;
@@ -140,15 +140,15 @@ namespace wfControl {
       if (tvInput.SelectedNode != null) {
         buttonAllInToOut1.Enabled = true;
         nodeTag tag = (nodeTag)tvInput.SelectedNode.Tag;
-        if ((tvInput.SelectedNode.ImageIndex == 0 || tvInput.SelectedNode.ImageIndex == 1)) 
+        if ((tvInput.SelectedNode.ImageIndex == (int)ChICO.ch || tvInput.SelectedNode.ImageIndex == (int)ChICO.chunlock)) 
           ChinImportTSToolStripMenuItem.Enabled = true;
         else ChinImportTSToolStripMenuItem.Enabled = false;
-        if (tvInput.SelectedNode.ImageIndex == 0) ChinExPortTSToolStripMenuItem.Enabled = true;
+        if (tvInput.SelectedNode.ImageIndex == (int)ChICO.ch) ChinExPortTSToolStripMenuItem.Enabled = true;
         else ChinExPortTSToolStripMenuItem.Enabled = false;
         // Images 3, 15 and 16 can be copied to an output. A PID node (image 18) can be copied only
         // when its old PID lies strictly between 0 and 0x1FFF.
-        if ((tvInput.SelectedNode.ImageIndex == 3) || (tvInput.SelectedNode.ImageIndex == 15) || (tvInput.SelectedNode.ImageIndex == 16) 
-            || ((tvInput.SelectedNode.ImageIndex == 18) && (tag.oldPid > 0) && (tag.oldPid < 0x1FFF))) cond = true;
+        if ((tvInput.SelectedNode.ImageIndex == (int)ChICO.program) || (tvInput.SelectedNode.ImageIndex == (int)ChICO.emm) || (tvInput.SelectedNode.ImageIndex == (int)ChICO.emm_unlock) 
+            || ((tvInput.SelectedNode.ImageIndex == (int)ChICO.pid) && (tag.oldPid > 0) && (tag.oldPid < 0x1FFF))) cond = true;
       }
       else {
         buttonAllInToOut1.Enabled = false;
@@ -218,8 +218,8 @@ namespace wfControl {
         int idx;
         // A program node is one whose first child has image 5, or a child of such a node. idx is
         // then the program node's index, which is used as the pmt index.
-        if ((tvOutput.SelectedNode.Nodes.Count>0 && tvOutput.SelectedNode.Nodes[0].ImageIndex==5)||(tvOutput.SelectedNode.Parent!=null && tvOutput.SelectedNode.Parent.Nodes[0].ImageIndex==5)) {
-          if (tvOutput.SelectedNode.Nodes.Count>0 && tvOutput.SelectedNode.Nodes[0].ImageIndex==5) idx=tvOutput.SelectedNode.Index;
+        if ((tvOutput.SelectedNode.Nodes.Count>0 && tvOutput.SelectedNode.Nodes[0].ImageIndex==(int)ChICO.sid)||(tvOutput.SelectedNode.Parent!=null && tvOutput.SelectedNode.Parent.Nodes[0].ImageIndex==(int)ChICO.sid)) {
+          if (tvOutput.SelectedNode.Nodes.Count>0 && tvOutput.SelectedNode.Nodes[0].ImageIndex==(int)ChICO.sid) idx=tvOutput.SelectedNode.Index;
           else idx=tvOutput.SelectedNode.Parent.Index; 
           grpProgramConfigure.Enabled=true;
           numericUpDownPMTVer.Value=mux.Outport[tag.ch].pmt[idx].PMT_Ver;
@@ -234,13 +234,13 @@ namespace wfControl {
         else {
           grpProgramConfigure.Enabled=false;
         }
-        if (tvOutput.SelectedNode.ImageIndex == 9 || tvOutput.SelectedNode.ImageIndex == 10 || tvOutput.SelectedNode.ImageIndex == 11
-           ||tvOutput.SelectedNode.ImageIndex == 15 ||tvOutput.SelectedNode.ImageIndex == 16) {
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.videoStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.audioStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.privteStream
+           ||tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm ||tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm_unlock) {
           groupBoxStreamPID.Visible = true;
           numericUpDownStreamPID.Min_Value  = 32;
           numericUpDownStreamPID.Value = tag.newPid;
         }
-        else if (tvOutput.SelectedNode.ImageIndex == 18 || tvOutput.SelectedNode.ImageIndex == 19) {
+        else if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid || tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid_unlock) {
           groupBoxStreamPID.Visible = true;
           // The lowest PID allowed is 32 for stream PIDs of that port and 1 for any other raw PID.
           if (mux.Outport[tag.ch].is_stream_pid(tag.newPid)) numericUpDownStreamPID.Min_Value  = 32;
@@ -250,36 +250,36 @@ namespace wfControl {
         else {
           groupBoxStreamPID.Visible = false;
         }
-        if ((tvOutput.SelectedNode.ImageIndex==3 || tvOutput.SelectedNode.ImageIndex==4) && tvOutput.SelectedNode.Index > 0) 
+        if ((tvOutput.SelectedNode.ImageIndex==(int)ChICO.program || tvOutput.SelectedNode.ImageIndex==(int)ChICO.programUnlock) && tvOutput.SelectedNode.Index > 0) 
           buttonUP.Enabled=true; 
-        else if((tvOutput.SelectedNode.ImageIndex == 9 || tvOutput.SelectedNode.ImageIndex == 10 || tvOutput.SelectedNode.ImageIndex == 11)
+        else if((tvOutput.SelectedNode.ImageIndex == (int)ChICO.videoStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.audioStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.privteStream)
             && tvOutput.SelectedNode.Index>tag.strmOffsetIdx) 
           buttonUP.Enabled=true;
         else 
           buttonUP.Enabled=false;
-        if ((tvOutput.SelectedNode.ImageIndex==3 || tvOutput.SelectedNode.ImageIndex==4) && (tvOutput.SelectedNode.Index + 1) < tvOutput.SelectedNode.Parent.Nodes.Count)
+        if ((tvOutput.SelectedNode.ImageIndex==(int)ChICO.program || tvOutput.SelectedNode.ImageIndex==(int)ChICO.programUnlock) && (tvOutput.SelectedNode.Index + 1) < tvOutput.SelectedNode.Parent.Nodes.Count)
           buttonDown.Enabled=true;
-        else if((tvOutput.SelectedNode.ImageIndex == 9 || tvOutput.SelectedNode.ImageIndex == 10 || tvOutput.SelectedNode.ImageIndex == 11)
+        else if((tvOutput.SelectedNode.ImageIndex == (int)ChICO.videoStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.audioStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.privteStream)
                  && (tvOutput.SelectedNode.Index + 1) < tvOutput.SelectedNode.Parent.Nodes.Count)
           buttonDown.Enabled=true;
         else 
           buttonDown.Enabled=false;
         ///串流刪除功能
-        if (tvOutput.SelectedNode.ImageIndex == 3 || tvOutput.SelectedNode.ImageIndex == 4 || tvOutput.SelectedNode.ImageIndex == 15 
-            || tvOutput.SelectedNode.ImageIndex == 16 || tvOutput.SelectedNode.ImageIndex == 18 || tvOutput.SelectedNode.ImageIndex == 19)  {
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.program || tvOutput.SelectedNode.ImageIndex == (int)ChICO.programUnlock || tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm 
+            || tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm_unlock || tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid || tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid_unlock)  {
           buttonToInput.Enabled=true;//刪除為<=
         }
         else {
           buttonToInput.Enabled=false;
         }
         ///匯入匯出 
-        if ((tvOutput.SelectedNode.ImageIndex == 0 || tvOutput.SelectedNode.ImageIndex == 1)) {
+        if ((tvOutput.SelectedNode.ImageIndex == (int)ChICO.ch || tvOutput.SelectedNode.ImageIndex == (int)ChICO.chunlock)) {
           choutImportTSToolStripMenuItem.Enabled = true;
         }
         else {
           choutImportTSToolStripMenuItem.Enabled = false;
         }
-        if (tvOutput.SelectedNode.ImageIndex == 0) {
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.ch) {
           choutExportTSToolStripMenuItem.Enabled = true;
           editNITToolStripMenuItem.Enabled = true;
           editSDTToolStripMenuItem.Enabled = true;
@@ -292,34 +292,34 @@ namespace wfControl {
           editBATToolStripMenuItem.Enabled = false;
         }
         ///節目編修
-        if (tvOutput.SelectedNode.ImageIndex == 13) editToolStripMenuItem.Enabled = true;
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.descriptor) editToolStripMenuItem.Enabled = true;
         else  editToolStripMenuItem.Enabled = false;
         ///節目模式確認
-        if (tvOutput.SelectedNode.ImageIndex == 2) greatProgramToolStripMenuItem.Enabled = true;
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.programList) greatProgramToolStripMenuItem.Enabled = true;
         else  greatProgramToolStripMenuItem.Enabled = false;
         ///增加描述子
-        if (tvOutput.SelectedNode.ImageIndex == 8 || tvOutput.SelectedNode.ImageIndex == 9 || tvOutput.SelectedNode.ImageIndex == 10 || tvOutput.SelectedNode.ImageIndex == 11) {
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.programLoop || tvOutput.SelectedNode.ImageIndex == (int)ChICO.videoStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.audioStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.privteStream) {
           addDescriptorToolStripMenuItem.Enabled = true;
         } 
         else {
           addDescriptorToolStripMenuItem.Enabled = false;
         }
         ///增加串流
-        if (tvOutput.SelectedNode.ImageIndex == 3 || tvOutput.SelectedNode.ImageIndex == 4) addStreamToolStripMenuItem.Enabled = true;
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.program || tvOutput.SelectedNode.ImageIndex == (int)ChICO.programUnlock) addStreamToolStripMenuItem.Enabled = true;
         else  addStreamToolStripMenuItem.Enabled = false;
         ///增加EMM-PID
-        if (tvOutput.SelectedNode.ImageIndex == 14) addEMMToolStripMenuItem.Enabled = true;
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.cat) addEMMToolStripMenuItem.Enabled = true;
         else  addEMMToolStripMenuItem.Enabled = false;
         ///增增ECM-PID
-        if (tvOutput.SelectedNode.ImageIndex == 8 || tvOutput.SelectedNode.ImageIndex == 9 || tvOutput.SelectedNode.ImageIndex == 10 || tvOutput.SelectedNode.ImageIndex == 11) {
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.programLoop || tvOutput.SelectedNode.ImageIndex == (int)ChICO.videoStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.audioStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.privteStream) {
           addECMToolStripMenuItem.Enabled = true;
         } else {
           addECMToolStripMenuItem.Enabled = false;
         }         
         ///刪除
-        if (tvOutput.SelectedNode.ImageIndex == 3 || tvOutput.SelectedNode.ImageIndex == 4 || tvOutput.SelectedNode.ImageIndex == 7 || tvOutput.SelectedNode.ImageIndex == 12 || tvOutput.SelectedNode.ImageIndex == 13 ||
-            tvOutput.SelectedNode.ImageIndex == 9 || tvOutput.SelectedNode.ImageIndex == 10 || tvOutput.SelectedNode.ImageIndex == 11||
-            tvOutput.SelectedNode.ImageIndex == 15 || tvOutput.SelectedNode.ImageIndex == 16 || tvOutput.SelectedNode.ImageIndex == 18 || tvOutput.SelectedNode.ImageIndex == 19) {
+        if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.program || tvOutput.SelectedNode.ImageIndex == (int)ChICO.programUnlock || tvOutput.SelectedNode.ImageIndex == (int)ChICO.pcr || tvOutput.SelectedNode.ImageIndex == (int)ChICO.ecm || tvOutput.SelectedNode.ImageIndex == (int)ChICO.descriptor ||
+            tvOutput.SelectedNode.ImageIndex == (int)ChICO.videoStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.audioStream || tvOutput.SelectedNode.ImageIndex == (int)ChICO.privteStream||
+            tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm || tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm_unlock || tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid || tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid_unlock) {
           deleteToolStripMenuItem.Enabled = true;
         }
         else {
@@ -340,7 +340,7 @@ namespace wfControl {
       if (tvOutput.SelectedNode == null) return;
       nodeTag tag = (nodeTag)tvOutput.SelectedNode.Tag;
       int idx = tvOutput.SelectedNode.Index;
-      if (tvOutput.SelectedNode.ImageIndex == 3 || tvOutput.SelectedNode.ImageIndex == 4)  {//節目
+      if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.program || tvOutput.SelectedNode.ImageIndex == (int)ChICO.programUnlock)  {//節目
         // The source and output program numbers are read before delProgram, because afterwards
         // pmt[idx] no longer refers to this program. They are needed by saveDelOutProgram.
         ushort sid = mux.Outport[tag.ch].pmt[idx].SourceProgramNumber;
@@ -356,13 +356,13 @@ namespace wfControl {
           if (scrmEditorPtr!=null) scrmEditorPtr.updataUI=true;         
         }
       }  
-      else if ((tvOutput.SelectedNode.ImageIndex == 15 || tvOutput.SelectedNode.ImageIndex == 16) && mux.Outport[tag.ch].delCA(idx)) {//CA
+      else if ((tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm || tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm_unlock) && mux.Outport[tag.ch].delCA(idx)) {//CA
         TreeNode list = tvOutput.SelectedNode.Parent;
         tvOutput.SelectedNode.Remove();
         list.Text = "CAT("+(list.Nodes.Count)+")";
         UpdateOutPIDsNodes(tag.ch);
       }
-      else if ((tvOutput.SelectedNode.ImageIndex == 18 || tvOutput.SelectedNode.ImageIndex == 19) && mux.Outport[tag.ch].delPID(tag.newPid)) {//串流
+      else if ((tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid || tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid_unlock) && mux.Outport[tag.ch].delPID(tag.newPid)) {//串流
         TreeNode list = tvOutput.SelectedNode.Parent;
         tvOutput.SelectedNode.Remove();
         list.Text = "PIDs("+(list.Nodes.Count)+")";
@@ -371,7 +371,7 @@ namespace wfControl {
       if (mux.Outport[tag.ch].status==false) {
         TreeNode parent = GetMuxChNode(tvOutput, tag.ch);
         if (parent!=null) {
-          parent.SelectedImageIndex = parent.ImageIndex = 1; //CH尚未連接節目 
+          parent.SelectedImageIndex = parent.ImageIndex = (int)ChICO.chunlock; //CH尚未連接節目 
         }
       }  
     }
@@ -469,7 +469,7 @@ namespace wfControl {
         UpdateOutPIDsNodes(ch);
         nodeTag outNodeTag=(nodeTag)outChNode.Tag;
         if (mux.Outport[outNodeTag.ch].status==true) {
-          outChNode.SelectedImageIndex = outChNode.ImageIndex = 0;
+          outChNode.SelectedImageIndex = outChNode.ImageIndex = (int)ChICO.ch;
         }		
         GetMuxChNode(tvOutput, outNodeTag.ch).Text=getChName(outSlotPort[outNodeTag.ch]); //setText to CH
       }

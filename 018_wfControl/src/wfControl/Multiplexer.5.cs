@@ -50,7 +50,7 @@ namespace wfControl
             // The input node's position among its siblings doubles as its index into the input PMT
             // or CA array, so tree order must match array order.
             int tmpIndex = tvInput.SelectedNode.Index;
-            if (tvInput.SelectedNode.ImageIndex == 3)//基本流
+            if (tvInput.SelectedNode.ImageIndex == (int)ChICO.program)//基本流
             {
 
                 // The program count is captured before adding, so the code can tell afterwards
@@ -102,7 +102,7 @@ namespace wfControl
                         ini.GetString("msgBox", "Warning.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            else if (tvInput.SelectedNode.ImageIndex == 15 || tvInput.SelectedNode.ImageIndex == 16)//CA
+            else if (tvInput.SelectedNode.ImageIndex == (int)ChICO.emm || tvInput.SelectedNode.ImageIndex == (int)ChICO.emm_unlock)//CA
             {
                 // The CA count is captured before adding, so a first CA entry can take over the
                 // input CAT version.
@@ -137,7 +137,7 @@ namespace wfControl
                         ini.GetString("msgBox", "Warning.Text"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            else if (tvInput.SelectedNode.ImageIndex == 18)//特殊PID
+            else if (tvInput.SelectedNode.ImageIndex == (int)ChICO.pid)//特殊PID
             {
                 // The out value from addPID is not read afterwards.
                 ushort errPID = 0x1fff;
@@ -182,7 +182,7 @@ namespace wfControl
                 // Image 0 marks an enabled output. This step never resets the icon to the disabled
                 // one.
                 if (mux.Outport[tmpTag.ch].status)//是否启用输出ts
-                    outNode.SelectedImageIndex = outNode.ImageIndex = 0;
+                    outNode.SelectedImageIndex = outNode.ImageIndex = (int)ChICO.ch;
                 GetMuxChNode(tvOutput, tmpTag.ch).Text = getChName(outSlotPort[tmpTag.ch]);
             }
         }
@@ -201,7 +201,7 @@ namespace wfControl
                 mux.saveDelAllOutProgram((byte)tmpTag.ch);
                 mux.Outport[tmpTag.ch].Clear();//清除输出ts数据
                 // Image 1 marks the channel as having no active output.
-                GetMuxChNode(tvOutput, tmpTag.ch).SelectedImageIndex = GetMuxChNode(tvOutput, tmpTag.ch).ImageIndex = 1;
+                GetMuxChNode(tvOutput, tmpTag.ch).SelectedImageIndex = GetMuxChNode(tvOutput, tmpTag.ch).ImageIndex = (int)ChICO.chunlock;
                 GetMuxChNode(tvOutput, tmpTag.ch).Nodes[0].Nodes.Clear();
                 GetMuxChNode(tvOutput, tmpTag.ch).Nodes[1].Nodes.Clear();
                 GetMuxChNode(tvOutput, tmpTag.ch).Nodes[2].Nodes.Clear();
@@ -234,19 +234,19 @@ namespace wfControl
             // index 3 is privateList[1].
             foreach (TreeNode nd in tvOutput.SelectedNode.Parent.Nodes)
             {
-                if (nd.ImageIndex == 12) deidx--;
+                if (nd.ImageIndex == (int)ChICO.ecm) deidx--;
             }
 
             byte[] tmpdess;
             // A negative index, or any other parent type, leaves the dialog with nothing
             // preloaded.
-            if (deidx >= 0 && tvOutput.SelectedNode.Parent.ImageIndex == 8)
+            if (deidx >= 0 && tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.programLoop)
             {
                 tmpdess = mux.Outport[muxTag.ch].pmt[pmtidx].programLoop.privateList[deidx].Descriptor;
             }
-            else if (stridx >= 0 && deidx >= 0 && tvOutput.SelectedNode.Parent.ImageIndex == 9 ||
-                tvOutput.SelectedNode.Parent.ImageIndex == 10 ||
-                tvOutput.SelectedNode.Parent.ImageIndex == 11)
+            else if (stridx >= 0 && deidx >= 0 && tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.videoStream ||
+                tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.audioStream ||
+                tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.privteStream)
             {
                 tmpdess = mux.Outport[muxTag.ch].pmt[pmtidx].streamList[stridx].esDescriptor.privateList[deidx].Descriptor;
             }
@@ -263,16 +263,16 @@ namespace wfControl
 
                 // The same index checks are repeated here because the dialog result is applied
                 // only to the slot it was loaded from.
-                if (deidx >= 0 && tvOutput.SelectedNode.Parent.ImageIndex == 8)
+                if (deidx >= 0 && tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.programLoop)
                 {
                     mux.Outport[muxTag.ch].pmt[pmtidx].programLoop.privateList[deidx].Descriptor = frmdes.buf;
                     // The node label is rebuilt from the stored bytes in the same hex form used
                     // when the node was created.
                     tvOutput.SelectedNode.Text = "HEX:" + BitConverter.ToString(mux.Outport[muxTag.ch].pmt[pmtidx].programLoop.privateList[deidx].Descriptor);
                 }
-                else if (stridx >= 0 && deidx >= 0 && tvOutput.SelectedNode.Parent.ImageIndex == 9 ||
-                    tvOutput.SelectedNode.Parent.ImageIndex == 10 ||
-                    tvOutput.SelectedNode.Parent.ImageIndex == 11)
+                else if (stridx >= 0 && deidx >= 0 && tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.videoStream ||
+                    tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.audioStream ||
+                    tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.privteStream)
                 {
                     mux.Outport[muxTag.ch].pmt[pmtidx].streamList[stridx].esDescriptor.privateList[deidx].Descriptor = frmdes.buf;
                     tvOutput.SelectedNode.Text = "HEX:" + BitConverter.ToString(mux.Outport[muxTag.ch].pmt[pmtidx].streamList[stridx].esDescriptor.privateList[deidx].Descriptor);
@@ -289,7 +289,7 @@ namespace wfControl
             if (tvOutput.SelectedNode == null)
                 return;
             Multiplexer.nodeTag muxTag = (Multiplexer.nodeTag)(tvOutput.SelectedNode.Tag);
-            if (tvOutput.SelectedNode.ImageIndex == 8)
+            if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.programLoop)
             {
                 // The program loop's parent is the program node, so its index is the PMT index.
                 int pmtidx = tvOutput.SelectedNode.Parent.Index;
@@ -314,8 +314,8 @@ namespace wfControl
                             TreeNode newDesNode = new TreeNode(
                                 "HEX:" + BitConverter.ToString(mux.Outport[muxTag.ch].pmt[pmtidx].programLoop.privateList[desidx].Descriptor));
                             newDesNode.Tag = tnodeTector;
-                            newDesNode.ImageIndex = 13;
-                            newDesNode.SelectedImageIndex = 13;
+                            newDesNode.ImageIndex = (int)ChICO.descriptor;
+                            newDesNode.SelectedImageIndex = (int)ChICO.descriptor;
                             // Descriptors are appended after any CA nodes, keeping the CA-first
                             // order that the index arithmetic relies on.
                             tvOutput.SelectedNode.Nodes.Add(newDesNode);
@@ -324,9 +324,9 @@ namespace wfControl
                     }
                 }
             }
-            else if (tvOutput.SelectedNode.ImageIndex == 9 ||
-                tvOutput.SelectedNode.ImageIndex == 10 ||
-                tvOutput.SelectedNode.ImageIndex == 11)
+            else if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.videoStream ||
+                tvOutput.SelectedNode.ImageIndex == (int)ChICO.audioStream ||
+                tvOutput.SelectedNode.ImageIndex == (int)ChICO.privteStream)
             {
                 int pmtidx = tvOutput.SelectedNode.Parent.Index;
                 // The stream's tree position minus the offset gives its streamList index. A
@@ -351,8 +351,8 @@ namespace wfControl
                                 TreeNode newDesNode = new TreeNode(
                                     "HEX:" + BitConverter.ToString(mux.Outport[muxTag.ch].pmt[pmtidx].streamList[stridx].esDescriptor.privateList[desidx].Descriptor));
                                 newDesNode.Tag = tnodeTector;
-                                newDesNode.ImageIndex = 13;
-                                newDesNode.SelectedImageIndex = 13;
+                                newDesNode.ImageIndex = (int)ChICO.descriptor;
+                                newDesNode.SelectedImageIndex = (int)ChICO.descriptor;
                                 tvOutput.SelectedNode.Nodes.Add(newDesNode);
                                 tvOutput.SelectedNode = newDesNode;
                             }
@@ -395,7 +395,7 @@ namespace wfControl
         {
             if (tvOutput.SelectedNode == null)
                 return;
-            if (tvOutput.SelectedNode.ImageIndex == 3 || tvOutput.SelectedNode.ImageIndex == 4)
+            if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.program || tvOutput.SelectedNode.ImageIndex == (int)ChICO.programUnlock)
             {
                 FormAddPmtStream frmAddStream = new FormAddPmtStream(iniPath, mux.Outport[((Multiplexer.nodeTag)(tvOutput.SelectedNode.Tag)).ch].Compositor_pidlist);
                 // PIDs below 32 and PID 8191 are rejected, so reserved and null PIDs are never
@@ -453,21 +453,21 @@ namespace wfControl
                         tidx = Array.IndexOf(pmtstrm_video_t, newStmTag.streamType);
                         if (tidx >= 0 && tidx < pmtstrm_video_t.Length)
                         {
-                            newStmNode.ImageIndex = 9;
-                            newStmNode.SelectedImageIndex = 9;
+                            newStmNode.ImageIndex = (int)ChICO.videoStream;
+                            newStmNode.SelectedImageIndex = (int)ChICO.videoStream;
                         }
                         else
                         {
                             tidx = Array.IndexOf(pmtstrm_audio_t, newStmTag.streamType);
                             if (tidx >= 0 && tidx < pmtstrm_audio_t.Length)
                             {
-                                newStmNode.ImageIndex = 10;
-                                newStmNode.SelectedImageIndex = 10;
+                                newStmNode.ImageIndex = (int)ChICO.audioStream;
+                                newStmNode.SelectedImageIndex = (int)ChICO.audioStream;
                             }
                             else
                             {
-                                newStmNode.ImageIndex = 11;
-                                newStmNode.SelectedImageIndex = 11;
+                                newStmNode.ImageIndex = (int)ChICO.privteStream;
+                                newStmNode.SelectedImageIndex = (int)ChICO.privteStream;
                             }
                         }
 
@@ -486,7 +486,7 @@ namespace wfControl
             if (tvOutput.SelectedNode == null)
                 return;
             Multiplexer.nodeTag muxTag = (Multiplexer.nodeTag)(tvOutput.SelectedNode.Tag);
-            if (tvOutput.SelectedNode.ImageIndex == 8)//节目循环
+            if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.programLoop)//节目循环
             {
                 int pmtidx = tvOutput.SelectedNode.Parent.Index;
                 FormAddEcmEmm frmAddCa = new FormAddEcmEmm(iniPath, mux.Outport[muxTag.ch].Compositor_pidlist, true);
@@ -502,8 +502,8 @@ namespace wfControl
                         newCaTag.casID = frmAddCa.casID;
                         TreeNode newCaNode = new TreeNode(string.Format("CA-ID=0x{0:X4}({0:D}), ECM-PID={1:D}", newCaTag.casID, newCaTag.newPid));
                         newCaNode.Tag = newCaTag;
-                        newCaNode.ImageIndex = 12;
-                        newCaNode.SelectedImageIndex = 12;
+                        newCaNode.ImageIndex = (int)ChICO.ecm;
+                        newCaNode.SelectedImageIndex = (int)ChICO.ecm;
                         // The node is inserted at caNum - 1 rather than appended, so CA nodes stay
                         // ahead of descriptor nodes and line up one-to-one with the CA list.
                         tvOutput.SelectedNode.Nodes.Insert(mux.Outport[muxTag.ch].pmt[pmtidx].programLoop.caNum - 1, newCaNode);
@@ -511,9 +511,9 @@ namespace wfControl
                     }
                 }
             }
-            else if (tvOutput.SelectedNode.ImageIndex == 9 ||
-                tvOutput.SelectedNode.ImageIndex == 10 ||
-                tvOutput.SelectedNode.ImageIndex == 11)
+            else if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.videoStream ||
+                tvOutput.SelectedNode.ImageIndex == (int)ChICO.audioStream ||
+                tvOutput.SelectedNode.ImageIndex == (int)ChICO.privteStream)
             {
                 int pmtidx = tvOutput.SelectedNode.Parent.Index;
                 int stridx = tvOutput.SelectedNode.Index - muxTag.strmOffsetIdx;
@@ -531,8 +531,8 @@ namespace wfControl
                             newCaTag.casID = frmAddCa.casID;
                             TreeNode newCaNode = new TreeNode(string.Format("CA-ID=0x{0:X4}({0:D}), ECM-PID={1:D}", newCaTag.casID, newCaTag.newPid));
                             newCaNode.Tag = newCaTag;
-                            newCaNode.ImageIndex = 12;
-                            newCaNode.SelectedImageIndex = 12;
+                            newCaNode.ImageIndex = (int)ChICO.ecm;
+                            newCaNode.SelectedImageIndex = (int)ChICO.ecm;
                             tvOutput.SelectedNode.Nodes.Insert(mux.Outport[muxTag.ch].pmt[pmtidx].streamList[stridx].esDescriptor.caNum - 1, newCaNode);
                             tvOutput.SelectedNode = newCaNode;
                         }
@@ -549,7 +549,7 @@ namespace wfControl
         {
             if (tvOutput.SelectedNode == null)
                 return;
-            if (tvOutput.SelectedNode.ImageIndex == 14)
+            if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.cat)
             {
                 Multiplexer.nodeTag muxTag = (Multiplexer.nodeTag)(tvOutput.SelectedNode.Tag);
                 FormAddEcmEmm frmAddEmm = new FormAddEcmEmm(iniPath, mux.Outport[muxTag.ch].Compositor_pidlist, false);
@@ -575,7 +575,7 @@ namespace wfControl
                 return;
             Multiplexer.nodeTag muxTag = (Multiplexer.nodeTag)(tvOutput.SelectedNode.Tag);
             int idx = tvOutput.SelectedNode.Index;
-            if (tvOutput.SelectedNode.ImageIndex == 3 || tvOutput.SelectedNode.ImageIndex == 4)
+            if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.program || tvOutput.SelectedNode.ImageIndex == (int)ChICO.programUnlock)
             {
                 // Both program numbers are read before delProgram removes the PMT entry that holds
                 // them.
@@ -594,7 +594,7 @@ namespace wfControl
                         scrmEditorPtr.updataUI = true;
                 }
             }
-            else if (tvOutput.SelectedNode.ImageIndex == 15 || tvOutput.SelectedNode.ImageIndex == 16)
+            else if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm || tvOutput.SelectedNode.ImageIndex == (int)ChICO.emm_unlock)
             {
                 // For a CAT entry, the node index equals the CA index.
                 if (mux.Outport[muxTag.ch].delCA(idx))
@@ -604,7 +604,7 @@ namespace wfControl
                     UpdateOutPIDsNodes(muxTag.ch);
                 }
             }
-            else if (tvOutput.SelectedNode.ImageIndex == 18 || tvOutput.SelectedNode.ImageIndex == 19)
+            else if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid || tvOutput.SelectedNode.ImageIndex == (int)ChICO.pid_unlock)
             {
                 // Special PIDs are removed by PID value, not by position.
                 if (mux.Outport[muxTag.ch].delPID(muxTag.newPid))
@@ -613,7 +613,7 @@ namespace wfControl
                     GetMuxChNode(tvOutput, muxTag.ch).Nodes[2].Text = "PIDs(" + GetMuxChNode(tvOutput, muxTag.ch).Nodes[2].Nodes.Count + ")";
                 }
             }
-            else if (tvOutput.SelectedNode.ImageIndex == 7)
+            else if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.pcr)
             {
                 // The PCR node is reset in place rather than removed. The old PID is dropped from
                 // the output PID list only when nothing else in the output still uses it.
@@ -632,9 +632,9 @@ namespace wfControl
                     UpdateOutPIDsNodes(muxTag.ch);
                 }
             }
-            else if (tvOutput.SelectedNode.ImageIndex == 9 ||
-                tvOutput.SelectedNode.ImageIndex == 10 ||
-                tvOutput.SelectedNode.ImageIndex == 11)
+            else if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.videoStream ||
+                tvOutput.SelectedNode.ImageIndex == (int)ChICO.audioStream ||
+                tvOutput.SelectedNode.ImageIndex == (int)ChICO.privteStream)
             {
                 int pmtidx = tvOutput.SelectedNode.Parent.Index;
                 int stridx = tvOutput.SelectedNode.Index - muxTag.strmOffsetIdx;
@@ -646,14 +646,14 @@ namespace wfControl
                     tvOutput.SelectedNode.Remove();
                 }
             }
-            else if (tvOutput.SelectedNode.Parent.ImageIndex == 9 ||
-                tvOutput.SelectedNode.Parent.ImageIndex == 10 ||
-                tvOutput.SelectedNode.Parent.ImageIndex == 11)
+            else if (tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.videoStream ||
+                tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.audioStream ||
+                tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.privteStream)
             {
                 int pmtidx = tvOutput.SelectedNode.Parent.Parent.Index;
                 int stridx = tvOutput.SelectedNode.Parent.Index - muxTag.strmOffsetIdx;
                 int deidx = tvOutput.SelectedNode.Index;
-                if (stridx >= 0 && tvOutput.SelectedNode.ImageIndex == 12)
+                if (stridx >= 0 && tvOutput.SelectedNode.ImageIndex == (int)ChICO.ecm)
                 {
                     if (mux.Outport[muxTag.ch].delStreamECM(pmtidx, stridx, deidx))
                     {
@@ -661,13 +661,13 @@ namespace wfControl
                         tvOutput.SelectedNode.Remove();
                     }
                 }
-                else if (stridx >= 0 && tvOutput.SelectedNode.ImageIndex == 13)
+                else if (stridx >= 0 && tvOutput.SelectedNode.ImageIndex == (int)ChICO.descriptor)
                 {
                     // CA nodes are subtracted to get the privateList index, as in the edit
                     // handler.
                     for (int nid = 0; nid < tvOutput.SelectedNode.Parent.Nodes.Count; nid++)
                     {
-                        if (tvOutput.SelectedNode.Parent.Nodes[nid].ImageIndex == 12) deidx--;
+                        if (tvOutput.SelectedNode.Parent.Nodes[nid].ImageIndex == (int)ChICO.ecm) deidx--;
                     }
                     if (deidx >= 0 && mux.Outport[muxTag.ch].delStreamPrivate(pmtidx, stridx, deidx))
                     {
@@ -675,12 +675,12 @@ namespace wfControl
                     }
                 }
             }
-            else if (tvOutput.SelectedNode.Parent.ImageIndex == 8)
+            else if (tvOutput.SelectedNode.Parent.ImageIndex == (int)ChICO.programLoop)
             {
                 // For a program loop entry, the grandparent's index is the PMT index.
                 int pmtidx = tvOutput.SelectedNode.Parent.Parent.Index;
                 int deidx = tvOutput.SelectedNode.Index;
-                if (tvOutput.SelectedNode.ImageIndex == 12)
+                if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.ecm)
                 {
                     // For an ECM node, the node index is the CA index directly, because CA nodes
                     // come first.
@@ -690,11 +690,11 @@ namespace wfControl
                         tvOutput.SelectedNode.Remove();
                     }
                 }
-                else if (tvOutput.SelectedNode.ImageIndex == 13)
+                else if (tvOutput.SelectedNode.ImageIndex == (int)ChICO.descriptor)
                 {
                     for (int nid = 0; nid < tvOutput.SelectedNode.Parent.Nodes.Count; nid++)
                     {
-                        if (tvOutput.SelectedNode.Parent.Nodes[nid].ImageIndex == 12) deidx--;
+                        if (tvOutput.SelectedNode.Parent.Nodes[nid].ImageIndex == (int)ChICO.ecm) deidx--;
                     }
                     if (deidx >= 0 && mux.Outport[muxTag.ch].delProgramLoopPrivate(pmtidx, deidx))
                     {
@@ -709,7 +709,7 @@ namespace wfControl
             {
                 TreeNode outChnode = GetMuxChNode(tvOutput, muxTag.ch);
                 if (outChnode != null)
-                    outChnode.SelectedImageIndex = outChnode.ImageIndex = 1;
+                    outChnode.SelectedImageIndex = outChnode.ImageIndex = (int)ChICO.chunlock;
             }
         }
     }
