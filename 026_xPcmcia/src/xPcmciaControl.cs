@@ -554,15 +554,15 @@ namespace xPcmcia
             // three checked the byte is 0x00.
             if (this.checkCat.Checked == false)
             {
-                message[i] |= 0x10;
+                message[i] |= (byte)SEARCH_TABMASK.CAT_MASK;
             }
             if (this.checkSdt.Checked == false)
             {
-                message[i] |= 0x40;
+                message[i] |= (byte)SEARCH_TABMASK.SDT_MASK;
             }
             if (this.checkNit.Checked == false)
             {
-                message[i] |= 0x80;
+                message[i] |= (byte)SEARCH_TABMASK.NIT_MASK;
             }
 
             // Side effect: every tuner message also writes the table choices back to the ini.
