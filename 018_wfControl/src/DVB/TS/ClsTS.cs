@@ -1160,15 +1160,15 @@ namespace DVB.TS
             string result;
             if (val == null || val.Length == 0)
                 result = "Unknown";
-            else if (Code == 0x14)
+            else if (Code == (byte)ClsCharCode.CharCode.big5)
                 result = Encoding.GetEncoding("big5").GetString(val);
-            else if (Code == 0x13)
+            else if (Code == (byte)ClsCharCode.CharCode.gb2312)
                 result = Encoding.GetEncoding("gb2312").GetString(val);
-            else if (Code == 0x12)
+            else if (Code == (byte)ClsCharCode.CharCode.ksc5601)
                 result = Encoding.GetEncoding("ks_c_5601_1987").GetString(val);
-            else if (Code == 0x15)
+            else if (Code == (byte)ClsCharCode.CharCode.utf8)
                 result = Encoding.GetEncoding("utf-8").GetString(val);
-            else if (Code == 0x11)
+            else if (Code == (byte)ClsCharCode.CharCode.utf16)
                 result = ClsCharCode.utf16_to_string(val);
             else
                 result = Encoding.Default.GetString(val);
@@ -1179,15 +1179,15 @@ namespace DVB.TS
             byte[] result;
             if (name == null || name.Length == 0)
                 result = new byte[0];
-            else if (Code == 0x14)
+            else if (Code == (byte)ClsCharCode.CharCode.big5)
                 result = Encoding.GetEncoding("big5").GetBytes(name);
-            else if (Code == 0x13)
+            else if (Code == (byte)ClsCharCode.CharCode.gb2312)
                 result = Encoding.GetEncoding("gb2312").GetBytes(name);
-            else if (Code == 0x12)
+            else if (Code == (byte)ClsCharCode.CharCode.ksc5601)
                 result = Encoding.GetEncoding("ks_c_5601_1987").GetBytes(name);
-            else if (Code == 0x15)
+            else if (Code == (byte)ClsCharCode.CharCode.utf8)
                 result = Encoding.GetEncoding("utf-8").GetBytes(name);
-            else if (Code == 0x11)
+            else if (Code == (byte)ClsCharCode.CharCode.utf16)
                 result = ClsCharCode.string_to_utf16(name);
             else
                 result = Encoding.Default.GetBytes(name);
@@ -1253,11 +1253,11 @@ namespace DVB.TS
                         tmp = ServiceDescriptor[index++];
                         if (tmp > 0)
                         {
-                            if (ServiceDescriptor[index] == 0x14 ||
-                                ServiceDescriptor[index] == 0x15 ||
-                                ServiceDescriptor[index] == 0x11 ||
-                                ServiceDescriptor[index] == 0x12 ||
-                                ServiceDescriptor[index] == 0x13)
+                            if (ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.big5 ||
+                                ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.utf8 ||
+                                ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.utf16 ||
+                                ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.ksc5601 ||
+                                ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.gb2312)
                             {
                                 charCode = ServiceDescriptor[index++];
                                 tmp--;
@@ -1270,11 +1270,11 @@ namespace DVB.TS
                         tmp = ServiceDescriptor[index++];
                         if (tmp > 0)
                         {
-                            if (ServiceDescriptor[index] == 0x14 ||
-                                ServiceDescriptor[index] == 0x15 ||
-                                ServiceDescriptor[index] == 0x11 ||
-                                ServiceDescriptor[index] == 0x12 ||
-                                ServiceDescriptor[index] == 0x13)
+                            if (ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.big5 ||
+                                ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.utf8 ||
+                                ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.utf16 ||
+                                ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.ksc5601 ||
+                                ServiceDescriptor[index] == (byte)ClsCharCode.CharCode.gb2312)
                             {
                                 charCode = ServiceDescriptor[index++];
                                 tmp--;

@@ -522,13 +522,13 @@ namespace DVB.TS.table.SDT
 
             public void setProgramName(byte CharCODE,string name)
             {
-                if (CharCODE == 0x13)
+                if (CharCODE == (byte)wfControl.ClsCharCode.CharCode.gb2312)
                 {
                     // Code 0x13 converts the text to simplified characters and code 0x14 to
                     // traditional. Any other code keeps the text as given.
                     _ProgramName = wfControl.ClsCharCode.ToSimplified(name);
                 }
-                else if (CharCODE == 0x14)
+                else if (CharCODE == (byte)wfControl.ClsCharCode.CharCode.big5)
                 {
                     _ProgramName = wfControl.ClsCharCode.ToTraditional(name);
                 }
@@ -543,11 +543,11 @@ namespace DVB.TS.table.SDT
 
             public void setProvider(byte CharCODE, string name)
             {
-                if (CharCODE == 0x13)
+                if (CharCODE == (byte)wfControl.ClsCharCode.CharCode.gb2312)
                 {
                     _Provider = wfControl.ClsCharCode.ToSimplified(name);
                 }
-                else if (CharCODE == 0x14)
+                else if (CharCODE == (byte)wfControl.ClsCharCode.CharCode.big5)
                 {
                     _Provider = wfControl.ClsCharCode.ToTraditional(name);
                 }

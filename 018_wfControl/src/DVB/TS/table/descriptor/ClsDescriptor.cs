@@ -1945,11 +1945,11 @@ namespace DVB.TS.table.descriptor
                     // Codes 0x13 and 0x14 send the text through wfControl.ClsCharCode.ToSimplified
                     // or ToTraditional before it is stored. A null name leaves the name unchanged
                     // and returns false.
-                    if (charCode == 0x13)
+                    if (charCode == (byte)wfControl.ClsCharCode.CharCode.gb2312)
                     {
                         _name = wfControl.ClsCharCode.ToSimplified(name);
                     }
-                    else if (charCode == 0x14)
+                    else if (charCode == (byte)wfControl.ClsCharCode.CharCode.big5)
                     {
                         _name = wfControl.ClsCharCode.ToTraditional(name);
                     }
@@ -2018,7 +2018,7 @@ namespace DVB.TS.table.descriptor
                         {
                             // Only 0x11 to 0x15 are taken as a selector. Any other first byte is
                             // read as part of the name.
-                            if (value[i] == 0x14 || value[i] == 0x13 || value[i] == 0x11 || value[i] == 0x12 || value[i] == 0x15)
+                            if (value[i] == (byte)wfControl.ClsCharCode.CharCode.big5 || value[i] == (byte)wfControl.ClsCharCode.CharCode.gb2312 || value[i] == (byte)wfControl.ClsCharCode.CharCode.utf16 || value[i] == (byte)wfControl.ClsCharCode.CharCode.ksc5601 || value[i] == (byte)wfControl.ClsCharCode.CharCode.utf8)
                             {
                                 _charCode = value[i++];
                                 _descriptor_len--;
