@@ -230,10 +230,10 @@ namespace xDistributor
             mm = m++;
             // A charset selector byte is written only for these code values; for any other value
             // the name bytes follow directly.
-            if (prog.service_provider_name_charcode == 0x14 ||
-               prog.service_provider_name_charcode == 0x13 ||
-               prog.service_provider_name_charcode == 0x12 ||
-               prog.service_provider_name_charcode == 0x15)
+            if (prog.service_provider_name_charcode == (byte)ClsCharCode.CharCode.big5 ||
+               prog.service_provider_name_charcode == (byte)ClsCharCode.CharCode.gb2312 ||
+               prog.service_provider_name_charcode == (byte)ClsCharCode.CharCode.ksc5601 ||
+               prog.service_provider_name_charcode == (byte)ClsCharCode.CharCode.utf8)
             {
                 b[m++] = prog.service_provider_name_charcode;
             }
@@ -243,10 +243,10 @@ namespace xDistributor
             b[mm] = (byte)(m - mm - 1);
 
             mm = m++;
-            if (prog.charCode == 0x14 ||
-                prog.charCode == 0x13 ||
-                prog.charCode == 0x12 ||
-                prog.charCode == 0x15)
+            if (prog.charCode == (byte)ClsCharCode.CharCode.big5 ||
+                prog.charCode == (byte)ClsCharCode.CharCode.gb2312 ||
+                prog.charCode == (byte)ClsCharCode.CharCode.ksc5601 ||
+                prog.charCode == (byte)ClsCharCode.CharCode.utf8)
             {
                 b[m++] = prog.charCode;
             }

@@ -709,10 +709,10 @@ namespace xDistributor
             // Only these four char codes are written as a leading byte inside the text. Any other
             // code leaves the text without one, and the length byte still covers whatever was
             // written.
-            if(sendProg.service_provider_name_charcode == 0x14 
-                || sendProg.service_provider_name_charcode == 0x13 
-                || sendProg.service_provider_name_charcode == 0x12 
-                || sendProg.service_provider_name_charcode == 0x15 )
+            if(sendProg.service_provider_name_charcode == (byte)ClsCharCode.CharCode.big5 
+                || sendProg.service_provider_name_charcode == (byte)ClsCharCode.CharCode.gb2312 
+                || sendProg.service_provider_name_charcode == (byte)ClsCharCode.CharCode.ksc5601 
+                || sendProg.service_provider_name_charcode == (byte)ClsCharCode.CharCode.utf8 )
             {
                 bytes[i++] = sendProg.service_provider_name_charcode;  
             }
@@ -724,10 +724,10 @@ namespace xDistributor
             bytes[len_pos] = (byte)(i - len_pos - 1);
             len_pos = i;
             i++;
-            if(sendProg.charCode == 0x14 
-                || sendProg.charCode == 0x13 
-                || sendProg.charCode == 0x12 
-                || sendProg.charCode == 0x15 )
+            if(sendProg.charCode == (byte)ClsCharCode.CharCode.big5 
+                || sendProg.charCode == (byte)ClsCharCode.CharCode.gb2312 
+                || sendProg.charCode == (byte)ClsCharCode.CharCode.ksc5601 
+                || sendProg.charCode == (byte)ClsCharCode.CharCode.utf8 )
             {
                 bytes[i++] = sendProg.charCode;  
             }
