@@ -391,13 +391,11 @@ namespace wfControl
         private TreeNode GreatOutEMMNode(MUX.Output.ClsMUXOutput output,
             int ca_idx)
         {
-            int ccai = ca_idx;
-
             nodeTag ca_tag = new nodeTag();
             ca_tag.ch = output.ch;
-            ca_tag.srcCh = output.cat.ca_descriptor[ccai].SrcCH;
-            ca_tag.newPid = output.cat.ca_descriptor[ccai].PID;
-            ca_tag.casID = output.cat.ca_descriptor[ccai].CA_system_id;
+            ca_tag.srcCh = output.cat.ca_descriptor[ca_idx].SrcCH;
+            ca_tag.newPid = output.cat.ca_descriptor[ca_idx].PID;
+            ca_tag.casID = output.cat.ca_descriptor[ca_idx].CA_system_id;
             TreeNode emmNode = new TreeNode(string.Format(
                 "{0:D}: CA-ID=0x{1:X4}({1:D}), EMM-PID={2:D}",
                 ca_tag.srcCh + 1, ca_tag.casID, ca_tag.newPid));
