@@ -554,15 +554,15 @@ namespace xPcmcia
             // three checked the byte is 0x00.
             if (this.checkCat.Checked == false)
             {
-                message[i] |= 0x10;
+                message[i] |= (byte)SEARCH_TABMASK.CAT_MASK;
             }
             if (this.checkSdt.Checked == false)
             {
-                message[i] |= 0x40;
+                message[i] |= (byte)SEARCH_TABMASK.SDT_MASK;
             }
             if (this.checkNit.Checked == false)
             {
-                message[i] |= 0x80;
+                message[i] |= (byte)SEARCH_TABMASK.NIT_MASK;
             }
 
             // Side effect: every tuner message also writes the table choices back to the ini.
@@ -663,11 +663,11 @@ namespace xPcmcia
                     message[i++] = (byte)((_symbolBandwidth & 0x0000ff00) >> 8);
                     message[i++] = (byte)(_symbolBandwidth & 0x000000ff);
 
-                    uint modulateF22K_lnbFrequency_ = ((uint)this.modulateF22KVal.SelectedIndex << 28);
-                    message[i++] = (byte)((modulateF22K_lnbFrequency_ & 0xff000000) >> 24);
-                    message[i++] = (byte)((modulateF22K_lnbFrequency_ & 0x00ff0000) >> 16);
-                    message[i++] = (byte)((modulateF22K_lnbFrequency_ & 0x0000ff00) >> 8);
-                    message[i++] = (byte)(modulateF22K_lnbFrequency_ & 0x000000ff);
+                    uint modulation = ((uint)this.modulateF22KVal.SelectedIndex << 28);
+                    message[i++] = (byte)((modulation & 0xff000000) >> 24);
+                    message[i++] = (byte)((modulation & 0x00ff0000) >> 16);
+                    message[i++] = (byte)((modulation & 0x0000ff00) >> 8);
+                    message[i++] = (byte)(modulation & 0x000000ff);
 
                     break;
 

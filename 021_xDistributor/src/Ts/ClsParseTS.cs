@@ -35,7 +35,7 @@ namespace xDistributor.Ts
             }
             for (int i = 0; i < buf.Length; i += 188)
             {
-                buf[i] = 0x47;
+                buf[i] = (byte)SI_TS_PACKET.SYNC_BYTE;
                 buf[i + 1] = 0x1f;
                 buf[i + 3] = 0x10;
             }
@@ -57,7 +57,7 @@ namespace xDistributor.Ts
                 Array.Copy(TSbuf, i, ts, 0, ts.Length);
                 i += ts.Length;
                 offset = 4/*Packet? ts header length*/;
-                if (ts[0] == 0x47)
+                if (ts[0] == (byte)SI_TS_PACKET.SYNC_BYTE)
                 {
                     if ((ts[3] & 0x20) > 0)
                     {
@@ -107,7 +107,7 @@ namespace xDistributor.Ts
                 {
                     switch (Tsindex)
                     {
-                        case 0: ts[Tsindex] = 0x47; break;
+                        case 0: ts[Tsindex] = (byte)SI_TS_PACKET.SYNC_BYTE; break;
                         case 1:
                             ts[Tsindex] = (byte)(PID >> 8);
                             if (firstpts)
@@ -703,11 +703,11 @@ namespace xDistributor.Ts
             int tableoffset;
             ushort section_length;
             byte[] ts;
-            foreach (uint wordvar in list)
+            foreach (uint programEntry in list)
             {
-                if ((ushort)(wordvar >> 16) != 0)
+                if ((ushort)(programEntry >> 16) != 0)
                 {
-                    tempbuf = GetTSFromBuf(tsbuf, ts_mode, (ushort)(wordvar), (byte)SI_TABLE_ID.PMT, 0/*Section0*/, (ushort)(wordvar >> 16));
+                    tempbuf = GetTSFromBuf(tsbuf, ts_mode, (ushort)(programEntry), (byte)SI_TABLE_ID.PMT, 0/*Section0*/, (ushort)(programEntry >> 16));
                     tempbuf = TStoTable(tempbuf, tempbuf.Length);
                     tableoffset = 0;
                     while ((tempbuf.Length >= tableoffset + 16) && (tempbuf[tableoffset] == (byte)SI_TABLE_ID.PMT))
@@ -719,7 +719,7 @@ namespace xDistributor.Ts
                         {
                             Array.Resize<byte>(ref newTable, section_length + 3);
                             Array.Copy(tempbuf, tableoffset, newTable, 0, newTable.Length);
-                            ts = TableToTS(newTable, ts_mode, newTable.Length, (ushort)(wordvar));
+                            ts = TableToTS(newTable, ts_mode, newTable.Length, (ushort)(programEntry));
                             ts.CopyTo(NewTs, NewTs_Offset);
                             NewTs_Offset += ts.Length;                            
                         }

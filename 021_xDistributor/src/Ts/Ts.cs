@@ -23,7 +23,7 @@ namespace xDistributor.Ts
         public TsPackage(ushort Pid)
         {
 
-            sync_byte = 0x47;
+            sync_byte = (byte)SI_TS_PACKET.SYNC_BYTE;
             transport_error_indicator = 0;
             payload_unit_start_indicator = 1;
             transport_priority = 0;
@@ -73,7 +73,7 @@ namespace xDistributor.Ts
 
                 if (package_index.Equals(0))
                 {
-                    Ts[Ts_index++] = (byte)0x00;
+                    Ts[Ts_index++] = 0x00;
                     temp = 183;
                 }
                 else
