@@ -590,19 +590,19 @@ namespace AlroNo
                 }
                 set
                 {
-                    byte num;
+                    byte portCount;
                     // A null value or one of an unrecognised type resizes the port list to zero.
                     if (value != null && value.GetType().Equals(((byte)0).GetType()))
-                        num = (byte)value;
+                        portCount = (byte)value;
                     else if (value != null && value.GetType().Equals(new byte[1].GetType()) && ((byte[])value).Length == 1)
-                        num = ((byte[])value)[0];
+                        portCount = ((byte[])value)[0];
                     else
-                        num = 0;
+                        portCount = 0;
 
                     // Array.Resize keeps the existing ports up to the new count and drops the
                     // rest. The new slots are null until the loop below fills them.
-                    if (num != port.Length)
-                        Array.Resize<CLS_MPEG2ENV1_PORT>(ref port, num);
+                    if (portCount != port.Length)
+                        Array.Resize<CLS_MPEG2ENV1_PORT>(ref port, portCount);
 
                     for (int ii = 0; ii < port.Length; ii++)
                     {

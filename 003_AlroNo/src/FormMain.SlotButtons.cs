@@ -65,7 +65,7 @@ namespace AlroNo
             byte[] slotInParam = dev.getSlotInParam(tag.ch_id, tag.isChout);
             if (!tag.isChout)
             {
-                int num2 = 0;
+                int groupCh = 0;
                 switch (tag.portType)
                 {
                     case 5:
@@ -129,10 +129,10 @@ namespace AlroNo
                         // Rounds down to the first channel of a three-channel module, so the
                         // dialog always sees the same group. For example, ch_id 7 gives 7 - 1 = 6,
                         // and the dialog is given inputs 7 and 8.
-                        num2 = tag.ch_id - (tag.ch_id % 3);
+                        groupCh = tag.ch_id - (tag.ch_id % 3);
                         // Uses the last output port (outportNum - 1). This assumes outportNum is
-                        // at least 1 and that inSlotPort holds num2 + 2.
-                        FormCM3_3chTc01HD tc01hd = new FormCM3_3chTc01HD(this.xIni.currPath, slotInParam, this.multiplexer1.GetInputTS(num2 + 1), this.multiplexer1.GetInputTS(num2 + 2), this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), this.multiplexer1.inSlotPort[num2 + 1].Name, this.multiplexer1.inSlotPort[num2 + 2].Name, this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1].Name);
+                        // at least 1 and that inSlotPort holds groupCh + 2.
+                        FormCM3_3chTc01HD tc01hd = new FormCM3_3chTc01HD(this.xIni.currPath, slotInParam, this.multiplexer1.GetInputTS(groupCh + 1), this.multiplexer1.GetInputTS(groupCh + 2), this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), this.multiplexer1.inSlotPort[groupCh + 1].Name, this.multiplexer1.inSlotPort[groupCh + 2].Name, this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1].Name);
                         if (tc01hd.ShowDialog() == DialogResult.OK)
                         {
                             slotInParam = newParam = tc01hd.newParam;
@@ -141,7 +141,7 @@ namespace AlroNo
                     }
                     case 27:
                     {
-                        num2 = tag.ch_id - (tag.ch_id % 3);
+                        groupCh = tag.ch_id - (tag.ch_id % 3);
                         // Indexes outSlotPort with outportNum - 1, so at least one output port
                         // must exist.
                         FormCM3_3CHDEC01 dec01 = new FormCM3_3CHDEC01(this.xIni.currPath, slotInParam, this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1].Name);
@@ -153,7 +153,7 @@ namespace AlroNo
                     }
                     case 253:
                     {
-                        num2 = tag.ch_id;
+                        groupCh = tag.ch_id;
                         FormAsiSwitch asiSwitch = new FormAsiSwitch(this.xIni.currPath, slotInParam);
                         if (asiSwitch.ShowDialog() == DialogResult.OK)
                         {
@@ -168,32 +168,32 @@ namespace AlroNo
                         // channel of the pair, so ch_id 5 and ch_id 4 both give 4.
                         if ((tag.ch_id & 1) != 0)
                         {
-                            num2 = tag.ch_id - 1;
+                            groupCh = tag.ch_id - 1;
                         }
                         else
                         {
-                            num2 = tag.ch_id;
+                            groupCh = tag.ch_id;
                         }
                         FormSlotAVSDec avsDec;
                         // Type 15, or a device with no output ports, is given the second input of
                         // the pair. Otherwise it is given the last output TS and that port's name.
                         if ((tag.portType == 15) || (this.multiplexer1.outportNum == 0))
                         {
-                            avsDec = new FormSlotAVSDec(this.currPath, this.xIni.currPath, this.multiplexer1.GetInputTS(num2), this.multiplexer1.GetInputTS(num2 + 1), slotInParam, null);
+                            avsDec = new FormSlotAVSDec(this.currPath, this.xIni.currPath, this.multiplexer1.GetInputTS(groupCh), this.multiplexer1.GetInputTS(groupCh + 1), slotInParam, null);
                         }
                         else
                         {
-                            avsDec = new FormSlotAVSDec(this.currPath, this.xIni.currPath, this.multiplexer1.GetInputTS(num2), this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), slotInParam, this.multiplexer1.getChName(this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1]));
+                            avsDec = new FormSlotAVSDec(this.currPath, this.xIni.currPath, this.multiplexer1.GetInputTS(groupCh), this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), slotInParam, this.multiplexer1.getChName(this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1]));
                         }
                         if (avsDec.ShowDialog() == DialogResult.OK)
                         {
                             slotInParam = newParam = avsDec.newParam;
                             // Both channels of the pair get the same buffer, so reading either
                             // channel later returns the same settings.
-                            dev.setSlotInParam(num2, tag.isChout, slotInParam);
-                            dev.setSlotOutParam(num2, tag.isChout, newParam);
-                            dev.setSlotInParam(num2 + 1, tag.isChout, slotInParam);
-                            dev.setSlotOutParam(num2 + 1, tag.isChout, newParam);
+                            dev.setSlotInParam(groupCh, tag.isChout, slotInParam);
+                            dev.setSlotOutParam(groupCh, tag.isChout, newParam);
+                            dev.setSlotInParam(groupCh + 1, tag.isChout, slotInParam);
+                            dev.setSlotOutParam(groupCh + 1, tag.isChout, newParam);
                         }
                         break;
                     }
@@ -249,19 +249,19 @@ namespace AlroNo
                         // slotIfTTMsg points at the dialog while it is modal, so replies can reach
                         // it, and it is cleared afterwards.
                         byte[] getParam = new byte[1];
-                        num2 = tag.ch_id - (tag.ch_id % 3);
-                        this.slotcm3_3chDemS2biss = new FormCM3_3chDemS2biss(this.xIni.currPath, slotInParam, num2, this.multiplexer1.GetInputTS(num2), this.multiplexer1.GetInputTS(num2 + 1), this.multiplexer1.GetInputTS(num2 + 2));
+                        groupCh = tag.ch_id - (tag.ch_id % 3);
+                        this.slotcm3_3chDemS2biss = new FormCM3_3chDemS2biss(this.xIni.currPath, slotInParam, groupCh, this.multiplexer1.GetInputTS(groupCh), this.multiplexer1.GetInputTS(groupCh + 1), this.multiplexer1.GetInputTS(groupCh + 2));
                         this.slotIfTTMsg = this.slotcm3_3chDemS2biss;
                         getParam[0] = 2;
-                        this.slotS2bissGetParam(num2, getParam);
+                        this.slotS2bissGetParam(groupCh, getParam);
                         // The updated buffer is stored on all three channels of the module and
                         // sent by the general path below.
                         if (this.slotcm3_3chDemS2biss.ShowDialog(this) == DialogResult.OK)
                         {
                             slotInParam = newParam = this.slotcm3_3chDemS2biss.updateInBuf;
-                            dev.setSlotInParam(num2, tag.isChout, slotInParam);
-                            dev.setSlotInParam(num2 + 1, tag.isChout, slotInParam);
-                            dev.setSlotInParam(num2 + 2, tag.isChout, slotInParam);
+                            dev.setSlotInParam(groupCh, tag.isChout, slotInParam);
+                            dev.setSlotInParam(groupCh + 1, tag.isChout, slotInParam);
+                            dev.setSlotInParam(groupCh + 2, tag.isChout, slotInParam);
                         }
                         this.slotIfTTMsg = null;
                         break;
@@ -389,11 +389,11 @@ namespace AlroNo
             if (tag.sectorFlag)
             {
                 this.snmp.currNum = this.snmp.lastNum = 0;
-                byte[] buffer3 = ClsSNMP.getSectorOfDatagram(this.snmp.currNum, out this.snmp.lastNum, newParam);
-                if ((buffer3 != null) && (buffer3.Length > 0))
+                byte[] sector = ClsSNMP.getSectorOfDatagram(this.snmp.currNum, out this.snmp.lastNum, newParam);
+                if ((sector != null) && (sector.Length > 0))
                 {
-                    byte[] buffer4 = ClsSNMP.greatDatagram(dev.ParamType, this.snmp.currNum, this.snmp.lastNum, buffer3);
-                    this.snmp.socket.TxBuf = ClsSNMP.greatMsgBuf(dev.ProtocolVer, dev.DeviceType, dev.channel, dev.MsgType, new object[] { buffer4 });
+                    byte[] datagram = ClsSNMP.greatDatagram(dev.ParamType, this.snmp.currNum, this.snmp.lastNum, sector);
+                    this.snmp.socket.TxBuf = ClsSNMP.greatMsgBuf(dev.ProtocolVer, dev.DeviceType, dev.channel, dev.MsgType, new object[] { datagram });
                     this.messageOut(this.snmp.socket.ExceptionInfo, MessageBoxIcon.Asterisk, false);
                     this.messageOut(this.xIni.Format("FormMain", "Message.SetSlotParam.Text", new object[] { button.Text }), MessageBoxIcon.Asterisk, true);
                 }
@@ -502,7 +502,7 @@ namespace AlroNo
             // rxbuf.Length is read here, before the null check below, so a null rxbuf throws at
             // this line.
             Debug.WriteLine("UDP >>3 @" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + " " + rxbuf.Length);
-            bool flag = false;
+            bool isV2 = false;
             if ((rxbuf != null) && (dev != null))
             {
                 Dnz4as.MsgTypeV2_t cmdflg = default(Dnz4as.MsgTypeV2_t);
@@ -514,30 +514,30 @@ namespace AlroNo
                     case DeviceTypeV2_t.DNZ4AS:
                     {
                         Debug.WriteLine("UDP >>32 @" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + " DNZ-4AS ");
-                        flag = true;
-                        ushort num = ClsSNMP.getMsgBufLen(rxbuf, startIdex);
+                        isV2 = true;
+                        ushort msgLen = ClsSNMP.getMsgBufLen(rxbuf, startIdex);
                         // Needs a known IP address and a message length of at least 7. The copy
-                        // starts at startIdex and assumes rxbuf holds num bytes from that point.
-                        if ((dev.IP != null) && (num >= 7))
+                        // starts at startIdex and assumes rxbuf holds msgLen bytes from that point.
+                        if ((dev.IP != null) && (msgLen >= 7))
                         {
                             Debug.WriteLine("DNZ-4AS IP @12 " + dev.IP.ToString());
                             this.lanteVelControl1.m_IpAddress = dev.IP.ToString();
                             // Copies out only this message, so the control and dev.dnz4as both
                             // receive a buffer sized to the message rather than the whole
                             // datagram.
-                            byte[] source = new byte[num];
-                            Array.Copy(rxbuf, startIdex, source, 0, num);
+                            byte[] source = new byte[msgLen];
+                            Array.Copy(rxbuf, startIdex, source, 0, msgLen);
                             this.lanteVelControl1.RecvMsgBuf = source;
                             dev.dnz4as.Buffer = source;
                         }
                         break;
                     }
                     case DeviceTypeV2_t.DNZ16IA:
-                        flag = true;
+                        isV2 = true;
                         break;
                 }
             }
-            return flag;
+            return isV2;
         }
     }
 }

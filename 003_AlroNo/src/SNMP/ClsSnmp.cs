@@ -468,9 +468,9 @@ namespace AlroNo.SNMP
             }
             else if (data != null && data.GetType().Equals(new UInt16[1].GetType()))
             {
-                int num = ((UInt16[])data).Length;
-                param = new byte[len + (num * 2)];
-                for (int i = 0; i < num; i++)
+                int count = ((UInt16[])data).Length;
+                param = new byte[len + (count * 2)];
+                for (int i = 0; i < count; i++)
                 {
                     param[len++] = (byte)(((UInt16[])data)[i] >> 8);
                     param[len++] = (byte)(((UInt16[])data)[i]);
@@ -478,9 +478,9 @@ namespace AlroNo.SNMP
             }
             else if (data != null && data.GetType().Equals(new UInt32[1].GetType()))
             {
-                int num = ((UInt32[])data).Length;
-                param = new byte[len + (num * 4)];
-                for (int i = 0; i < num; i++)
+                int count = ((UInt32[])data).Length;
+                param = new byte[len + (count * 4)];
+                for (int i = 0; i < count; i++)
                 {
                     param[len++] = (byte)(((UInt32[])data)[i] >> 24);
                     param[len++] = (byte)(((UInt32[])data)[i] >> 16);
