@@ -65,13 +65,13 @@ namespace xSystem
 				// comes out as ';' or ','.
 				s = s.Replace("\\;", "\r");
 				s = s.Replace("\\,", "\n");
-				string[] array = s.Split(new char[]
+				string[] entries = s.Split(new char[]
 				{
 					';'
 				});
 				// Always true, since Split returns at least one element. An empty or null input
 				// still reaches the failure path through the index or null access.
-				if (array.Length > 0)
+				if (entries.Length > 0)
 				{
 					checked
 					{
@@ -80,23 +80,23 @@ namespace xSystem
 						// unbound.
 						comboBox.Items.Clear();
 						System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
-						int num = array.Length - 1;
-						int num2 = 0;
+						int last = entries.Length - 1;
+						int i = 0;
 						do
 						{
 							xcListItem value = new xcListItem();
-							string[] array2 = array[num2].Split(new char[]
+							string[] fields = entries[i].Split(new char[]
 							{
 								','
 							});
-							value.ValueText = array2[0].Replace("\r", ";").Replace("\n", ",");
+							value.ValueText = fields[0].Replace("\r", ";").Replace("\n", ",");
 							// An entry without a comma throws here. Fields after the second comma
 							// are ignored.
-							value.DisplayText = array2[1].Replace("\r", ";").Replace("\n", ",");
+							value.DisplayText = fields[1].Replace("\r", ";").Replace("\n", ",");
 							arrayList.Add(value);
-							num2++;
+							i++;
 						}
-						while (num2 <= num);
+						while (i <= last);
 						comboBox.DataSource = arrayList;
 						comboBox.DisplayMember = "DisplayText";
 						comboBox.ValueMember = "ValueText";

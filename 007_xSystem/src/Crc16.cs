@@ -17,7 +17,7 @@ namespace xSystem
 		/// </summary>
 		public static short ComputeCrc16(ref byte[] bs, long dataLen)
 		{
-			short[] array = new short[]
+			short[] table = new short[]
 			{
 				0,
 				4129,
@@ -276,22 +276,22 @@ namespace xSystem
 				3793,
 				7920
 			};
-			short num2;
-			byte b;
-			long num = 0L;
-			num2 = 0;
+			short crc;
+			byte hi;
+			long idx = 0L;
+			crc = 0;
             for (; dataLen != 0L; dataLen = checked(dataLen - 1L))
 			{
 				// High byte of the running CRC, taken through its 4-digit hex text.
-				b = byte.Parse(num2.ToString("X4").Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+				hi = byte.Parse(crc.ToString("X4").Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
 				// Low byte moved into the high byte with the low byte zeroed, i.e. a 16-bit left
 				// shift by 8 that drops the top byte.
-				num2 = short.Parse(num2.ToString("X4").Substring(2, 2) + "00", System.Globalization.NumberStyles.HexNumber);
+				crc = short.Parse(crc.ToString("X4").Substring(2, 2) + "00", System.Globalization.NumberStyles.HexNumber);
 				// The index is cast to byte, so it always stays within the 256 entries.
-				num2 = (short)(num2 ^ array[(byte)(b ^ bs[checked((int)num)])]);
-				num = checked(num + 1L);
+				crc = (short)(crc ^ table[(byte)(hi ^ bs[checked((int)idx)])]);
+				idx = checked(idx + 1L);
 			}
-			return num2;
+			return crc;
 		}
 
 		/// <summary>
@@ -303,49 +303,49 @@ namespace xSystem
 		{
 			bool q = false;
 			byte b;
-			byte[] array = new byte[201];
+			byte[] data = new byte[201];
 				b = 0;
 				// Stops at 200 inside the byte range, so b never wraps past 255 and the loop ends.
 				for(; b <= 200; b += 1 )
 				{
-					array[(int)b] = (byte)b;
+					data[(int)b] = (byte)b;
 				}
-			short num2;
-			bool flag = true;
-			num2 = ComputeCrc16(ref array, 100L);
-			System.Diagnostics.Debug.WriteLine("CRC 1 0x029E= " + num2.ToString("X4"));
-			if (num2 != 670)
+			short crc;
+			bool passed = true;
+			crc = ComputeCrc16(ref data, 100L);
+			System.Diagnostics.Debug.WriteLine("CRC 1 0x029E= " + crc.ToString("X4"));
+			if (crc != 670)
 			{				
-				flag = false;
+				passed = false;
 			}
-			num2 = ComputeCrc16(ref array, 200L);
-			System.Diagnostics.Debug.WriteLine("CRC 2 0x15A1= " + num2.ToString("X4"));
-			if (num2 != 5537)
+			crc = ComputeCrc16(ref data, 200L);
+			System.Diagnostics.Debug.WriteLine("CRC 2 0x15A1= " + crc.ToString("X4"));
+			if (crc != 5537)
 			{			
-				flag = false;
+				passed = false;
 			}
 			b = 0;
 			for(; b <= 200; b += 1 )
 			{
 				// The highest value is 200 + 40 = 240, so the checked cast never overflows.
-				array[(int)b] = checked((byte)(b + 40));
+				data[(int)b] = checked((byte)(b + 40));
 			}
-			num2 = ComputeCrc16(ref array, 100L);
-			System.Diagnostics.Debug.WriteLine("CRC 3 0xAC55= " + num2.ToString("X4"));
+			crc = ComputeCrc16(ref data, 100L);
+			System.Diagnostics.Debug.WriteLine("CRC 3 0xAC55= " + crc.ToString("X4"));
 			// -21419 is the signed form of 0xAC55, because short values above 0x7FFF compare as
 			// negative.
-			if (num2 != -21419)
+			if (crc != -21419)
 			{
-				// q is always false, so a mismatch clears flag just as the earlier checks do.
-				flag &= q;
+				// q is always false, so a mismatch clears passed just as the earlier checks do.
+				passed &= q;
 			}
-			num2 = ComputeCrc16(ref array, 200L);
-			System.Diagnostics.Debug.WriteLine("CRC 4 0x5BAB= " + num2.ToString("X4"));
-			if (num2 != 23467)
+			crc = ComputeCrc16(ref data, 200L);
+			System.Diagnostics.Debug.WriteLine("CRC 4 0x5BAB= " + crc.ToString("X4"));
+			if (crc != 23467)
 			{
-				flag &= q;
+				passed &= q;
 			}
-			Interaction.MsgBox("CRC16测试用例  " + Interaction.IIf(flag, "通过!!!!!!!!!", "未通过XXXXXXX"));
+			Interaction.MsgBox("CRC16测试用例  " + Interaction.IIf(passed, "通过!!!!!!!!!", "未通过XXXXXXX"));
 			return;
 
 		}

@@ -500,22 +500,22 @@ namespace xSystem
             {
                 do
                 {
-                    int num = Strings.Asc(Strings.Mid(theStr, i + 1, 1)[0]);
+                    int ansi = Strings.Asc(Strings.Mid(theStr, i + 1, 1)[0]);
                     int unicole = Strings.Mid(theStr, i + 1, 1)[0];
                     if (j == 0)
                         result = new byte[1];
                     else
                         result = (byte[])Utils.CopyArray((Array)result, new byte[checked(Information.UBound((Array)result, 1) + 1 + 1)]);
-                    if (num > 255 | num < 0)
+                    if (ansi > 255 | ansi < 0)
                     {
                         result = (byte[])Utils.CopyArray((Array)result, new byte[checked(Information.UBound((Array)result, 1) + 1 + 1)]);
                         // Offsets 4 and 6 in the 8-digit hex are the two low-order bytes of the
                         // code.
-                        result[j] = byte.Parse(num.ToString("X8").Substring(4, 2), NumberStyles.HexNumber);
+                        result[j] = byte.Parse(ansi.ToString("X8").Substring(4, 2), NumberStyles.HexNumber);
                         j = checked(j + 1);
-                        result[j] = byte.Parse(num.ToString("X8").Substring(6, 2), NumberStyles.HexNumber);
+                        result[j] = byte.Parse(ansi.ToString("X8").Substring(6, 2), NumberStyles.HexNumber);
                     }
-                    else if (num == 63 & unicole != 63)
+                    else if (ansi == 63 & unicole != 63)
                     {
                         bool flag = false;
                         int length = checked(AntiDos.GetLength(0) - 1);
@@ -562,7 +562,7 @@ namespace xSystem
                         result[j] = byte.Parse(unicole.ToString("X8").Substring(6, 2), NumberStyles.HexNumber);
                     }
                     else
-                        result[j] = checked((byte)num);
+                        result[j] = checked((byte)ansi);
                     j = checked(j + 1);
                     i = checked(i + 1);
                 }
