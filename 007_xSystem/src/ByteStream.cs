@@ -61,10 +61,8 @@ namespace xSystem
 				{
 					// Writes the four converted bytes in index order after the old contents.
 					bsBuf[pos] = xTools.Int32LittleEndia4byte(theS32)[idx];
-					int next = pos + 1;
-					pos = next;
-					next = idx + 1;
-					idx = next;
+					pos++;
+					idx++;
 				}
 				while (idx <= 3);
 			}
@@ -87,10 +85,8 @@ namespace xSystem
 				do
 				{
 					bsBuf[pos] = xTools.Int16ToLittleEndia2byte(theS16)[idx];
-					int next = pos + 1;
-					pos = next;
-					next = idx + 1;
-					idx = next;
+					pos++;
+					idx++;
 				}
 				while (idx <= 1);
 			}
