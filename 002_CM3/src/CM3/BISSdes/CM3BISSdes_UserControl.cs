@@ -125,7 +125,7 @@ namespace CM3.BISSdes {
 						else if (Table_num == 1) { if(comboBoxEx_Modulation2.Enabled==true&&comboBoxEx_Modulation2.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_Modulation2.SelectedItem as ComboItem).Tag;}						
 						else if (Table_num == 2) { if(comboBoxEx_Modulation3.Enabled==true&&comboBoxEx_Modulation3.SelectedItem != null)ComboBox_tag_temp=(int)(comboBoxEx_Modulation3.SelectedItem as ComboItem).Tag;}
 							temp1 = (byte)ComboBox_tag_temp;
-						device[9+cnt*10] = (byte)temp1;
+						device[9+cnt*10] = temp1;
 
 						if (Table_num == 0)TS_PACKET=(uint)numericUpDown_fhl1.Value; 
                         else if (Table_num == 1)TS_PACKET=(uint)numericUpDown_fhl2.Value;
