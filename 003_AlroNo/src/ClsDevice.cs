@@ -673,7 +673,7 @@ namespace AlroNo
                     {
                         _NetworkID = ((byte[])value)[0];
                         _NetworkID <<= 8;
-                        _NetworkID |= (ushort)((byte[])value)[1];
+                        _NetworkID |= ((byte[])value)[1];
                     }
                 }
             }
@@ -709,7 +709,7 @@ namespace AlroNo
                     {
                         _TSID = ((byte[])value)[0];
                         _TSID <<= 8;
-                        _TSID |= (ushort)((byte[])value)[1];
+                        _TSID |= ((byte[])value)[1];
                     }
                 }
             }
@@ -1337,18 +1337,18 @@ namespace AlroNo
                     config = new UInt32[Math.Min(((byte[])value).Length / 4, inPort.Length)];
                     for (ii = 0; ii < config.Length; ii++)
                     {
-                        config[ii] = (UInt32)((byte[])value)[ii * 4];
+                        config[ii] = ((byte[])value)[ii * 4];
                         config[ii] <<= 8;
-                        config[ii] |= (byte)((byte[])value)[ii * 4 + 1];
+                        config[ii] |= ((byte[])value)[ii * 4 + 1];
                         config[ii] <<= 8;
-                        config[ii] |= (byte)((byte[])value)[ii * 4 + 2];
+                        config[ii] |= ((byte[])value)[ii * 4 + 2];
                         config[ii] <<= 8;
-                        config[ii] |= (byte)((byte[])value)[ii * 4 + 3];
+                        config[ii] |= ((byte[])value)[ii * 4 + 3];
                         if (inPort[ii] == null)
                             inPort[ii] = new CLS_SLOT_PORT();
                         // Existing port objects are kept and only their type is updated, so their
                         // buffers survive a config change.
-                        inPort[ii].portType = (byte)((byte[])value)[ii * 4];
+                        inPort[ii].portType = ((byte[])value)[ii * 4];
                     }
                 }
                 else if (value != null && value.GetType().Equals(new uint[1].GetType()) && ((uint[])value).Length > 0)
@@ -1356,7 +1356,7 @@ namespace AlroNo
                     config = new uint[Math.Min(((UInt32[])value).Length, inPort.Length)];
                     for (ii = 0; ii < config.Length; ii++)
                     {
-                        config[ii] = (UInt32)((UInt32[])value)[ii];
+                        config[ii] = ((UInt32[])value)[ii];
                         if (inPort[ii] == null)
                             inPort[ii] = new CLS_SLOT_PORT();
                         inPort[ii].portType = (byte)(config[ii] >> 24);
@@ -1401,18 +1401,18 @@ namespace AlroNo
                     config = new UInt32[Math.Min(((byte[])value).Length / 4, outPort.Length)];
                     for (ii = 0; ii < config.Length; ii++)
                     {
-                        config[ii] = (UInt32)((byte[])value)[ii * 4];
+                        config[ii] = ((byte[])value)[ii * 4];
                         config[ii] <<= 8;
-                        config[ii] |= (byte)((byte[])value)[ii * 4 + 1];
+                        config[ii] |= ((byte[])value)[ii * 4 + 1];
                         config[ii] <<= 8;
-                        config[ii] |= (byte)((byte[])value)[ii * 4 + 2];
+                        config[ii] |= ((byte[])value)[ii * 4 + 2];
                         config[ii] <<= 8;
-                        config[ii] |= (byte)((byte[])value)[ii * 4 + 3];
+                        config[ii] |= ((byte[])value)[ii * 4 + 3];
                         if (outPort[ii] == null)
                             outPort[ii] = new CLS_SLOT_PORT();
-                        outPort[ii].portType = (byte)((byte[])value)[ii * 4];
-                        outPort[ii].max_progarm_num = (byte)((byte[])value)[ii * 4 + 1];
-                        outPort[ii].max_bit_rate = (byte)((byte[])value)[ii * 4 + 2];
+                        outPort[ii].portType = ((byte[])value)[ii * 4];
+                        outPort[ii].max_progarm_num = ((byte[])value)[ii * 4 + 1];
+                        outPort[ii].max_bit_rate = ((byte[])value)[ii * 4 + 2];
                     }
                 }
                 else if (value != null && value.GetType().Equals(new uint[1].GetType()) && ((uint[])value).Length > 0)
@@ -1420,7 +1420,7 @@ namespace AlroNo
                     config = new uint[Math.Min(((UInt32[])value).Length, outPort.Length)];
                     for (ii = 0; ii < config.Length; ii++)
                     {
-                        config[ii] = (UInt32)((UInt32[])value)[ii];
+                        config[ii] = ((UInt32[])value)[ii];
                         if (outPort[ii] == null)
                             outPort[ii] = new CLS_SLOT_PORT();
                         outPort[ii].portType = (byte)(config[ii] >> 24);
@@ -1607,7 +1607,7 @@ namespace AlroNo
                 // the writes would throw IndexOutOfRangeException.
                 byte[] retVal = new byte[0x00FF0001];
                 int pos = 0;
-                retVal[pos++] = (byte)0x01;
+                retVal[pos++] = 0x01;
                 // This writes a zero length as a placeholder. The real length is only known once
                 // every module is written, so it is patched in at the end. Example: if 200 bytes
                 // are written in total, the field ends up as 195.
@@ -1760,7 +1760,7 @@ namespace AlroNo
                     dataLen = 0;
                     setBakupUInt32(retVal, ref pos, dataLen);
 
-                    retVal[pos++] = ii = (byte)(1);
+                    retVal[pos++] = ii = 1;
                     if (ii > 0)
                     {
                         dataLen = (UInt32)(DNCI1F.tsBuffer == null ? 0 : DNCI1F.tsBuffer.Length);
@@ -1770,7 +1770,7 @@ namespace AlroNo
                         pos += (int)dataLen;
                     }
 
-                    retVal[pos++] = ii = (byte)(1);
+                    retVal[pos++] = ii = 1;
                     if (ii > 0)
                     {
                         dataLen = (UInt32)(DNCI1F.paramBuffer == null ? 0 : DNCI1F.paramBuffer.Length);
@@ -2002,13 +2002,13 @@ namespace AlroNo
                             // longer header from another writer still parses.
                             if (subReadDataLen >= 5)
                             {
-                                mpeg2env1.NetworkID = (UInt16)getBakupUInt16(value, ref readPos);
-                                mpeg2env1.TSID = (UInt16)getBakupUInt16(value, ref readPos);
-                                mpeg2env1.SiSend = (byte)value[readPos++];
+                                mpeg2env1.NetworkID = getBakupUInt16(value, ref readPos);
+                                mpeg2env1.TSID = getBakupUInt16(value, ref readPos);
+                                mpeg2env1.SiSend = value[readPos++];
                                 subReadDataLen -= 5;
                             }
                             readPos += (int)subReadDataLen;
-                            byte chNum = (byte)value[readPos++];
+                            byte chNum = value[readPos++];
                             // Setting portNum allocates the port objects that the loop below
                             // indexes.
                             mpeg2env1.portNum = chNum;
@@ -2022,8 +2022,8 @@ namespace AlroNo
                                 readPos += (int)subReadDataLen;
                                 if (subReadDataLen >= 5)
                                 {
-                                    mpeg2env1.port[a1].tsRate = (UInt32)getBakupUInt32(value, ref backPos);
-                                    mpeg2env1.port[a1].sendEn = (byte)value[backPos++];
+                                    mpeg2env1.port[a1].tsRate = getBakupUInt32(value, ref backPos);
+                                    mpeg2env1.port[a1].sendEn = value[backPos++];
                                     subReadDataLen -= 5;
                                 }
                                 else
@@ -2056,7 +2056,7 @@ namespace AlroNo
                             }
                             // The trailing record count written as 0 by the getter is read here,
                             // and any records it announces are skipped without being used.
-                            byte siNum = (byte)value[readPos++];
+                            byte siNum = value[readPos++];
                             for (int a1 = 0; a1 < siNum; a1++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2085,7 +2085,7 @@ namespace AlroNo
                             }
                             byte subNum;
 
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 byte[] buf = getBakupBuffer(value, ref readPos);
@@ -2098,7 +2098,7 @@ namespace AlroNo
                                     inPort[ii].inBuffer = buf;
                             }
 
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 byte[] buf = getBakupBuffer(value, ref readPos);
@@ -2116,7 +2116,7 @@ namespace AlroNo
                             subReadDataLen = getBakupUInt32(value, ref readPos);
                             readPos += (int)subReadDataLen;
 
-                            subReadDataLen = (UInt32)value[readPos++];
+                            subReadDataLen = value[readPos++];
                             for (int ii = 0; ii < subReadDataLen; ii++)
                             {
                                 byte[] buf = getBakupBuffer(value, ref readPos);
@@ -2127,7 +2127,7 @@ namespace AlroNo
                                 // one, so only the last is kept.
                                 IPoTSrx.Buffer = buf;
                             }
-                            subReadDataLen = (UInt32)value[readPos++];
+                            subReadDataLen = value[readPos++];
                             for (int ii = 0; ii < subReadDataLen; ii++)
                             {
                                 byte[] buf = getBakupBuffer(value, ref readPos);
@@ -2143,7 +2143,7 @@ namespace AlroNo
                             readPos += (int)subReadDataLen;
 
                             byte subNum;
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2160,7 +2160,7 @@ namespace AlroNo
                                 readPos += (int)subReadDataLen;
                             }
 
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2181,13 +2181,13 @@ namespace AlroNo
                             readPos += buf.Length;
                             qam.Buffer = buf;
                             byte subNum;
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
                                 readPos += (int)subReadDataLen;
                             }
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2204,7 +2204,7 @@ namespace AlroNo
                             // present and keeps its defaults for the rest.
                             siInterval.Buffer = buf;
 
-                            subReadDataLen = (UInt32)value[readPos++];
+                            subReadDataLen = value[readPos++];
                             for (int ii = 0; ii < subReadDataLen; ii++)
                             {
                                 buf = getBakupBuffer(value, ref readPos);
@@ -2214,7 +2214,7 @@ namespace AlroNo
                                 if (ii < inPort.Length && inPort[ii] != null)
                                     inPort[ii].ts = buf;
                             }
-                            subReadDataLen = (UInt32)value[readPos++];
+                            subReadDataLen = value[readPos++];
                             for (int ii = 0; ii < subReadDataLen; ii++)
                             {
                                 buf = getBakupBuffer(value, ref readPos);
@@ -2234,13 +2234,13 @@ namespace AlroNo
                             scramber.Buffer = buf;
 
                             byte subNum;
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
                                 readPos += (int)subReadDataLen;
                             }
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2256,13 +2256,13 @@ namespace AlroNo
                             sptsMux.Buffer = buf;
 
                             byte subNum;
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
                                 readPos += (int)subReadDataLen;
                             }
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2278,13 +2278,13 @@ namespace AlroNo
                             AvsEnc.Buffer = buf;
 
                             byte subNum;
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
                                 readPos += (int)subReadDataLen;
                             }
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2300,13 +2300,13 @@ namespace AlroNo
                             avsEncSource.Buffer = buf;
 
                             byte subNum;
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
                                 readPos += (int)subReadDataLen;
                             }
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2322,13 +2322,13 @@ namespace AlroNo
                             dnz4as.Buffer = buf;
 
                             byte subNum;
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
                                 readPos += (int)subReadDataLen;
                             }
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2346,13 +2346,13 @@ namespace AlroNo
                             fanSet.Buffer = buf;
 
                             byte subNum;
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
                                 readPos += (int)subReadDataLen;
                             }
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2370,13 +2370,13 @@ namespace AlroNo
                             Restart.Buffer = buf;
 
                             byte subNum;
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
                                 readPos += (int)subReadDataLen;
                             }
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
@@ -2402,14 +2402,14 @@ namespace AlroNo
                             }
                             byte subNum;
 
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);
                                 readPos += (int)subReadDataLen;
                             }
 
-                            subNum = (byte)value[readPos++];
+                            subNum = value[readPos++];
                             for (int ii = 0; ii < subNum; ii++)
                             {
                                 subReadDataLen = getBakupUInt32(value, ref readPos);

@@ -108,7 +108,7 @@ namespace AlroNo
                         // port and the scrambler buffer is sent as ParamType 0x94.
                         if (dev.channel >= dev.SnmpStartChout + dev.outPortNum)
                         {
-                            dev.channel = (byte)dev.SnmpStartChout;
+                            dev.channel = dev.SnmpStartChout;
                             dev.ParamType = 0x94;
                             // getSectorOfDatagram returns sector currNum of the buffer and sets
                             // lastNum through the out parameter.

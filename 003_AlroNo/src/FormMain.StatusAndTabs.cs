@@ -349,7 +349,7 @@ namespace AlroNo
                     buf = ClsSNMP.greatParam(loc2.ParamType, null);
                     // The request is placed in TxBuf for the SNMP socket to send. The socket timer
                     // was reset just above, so polling restarts for this request.
-                    this.snmp.socket.TxBuf = ClsSNMP.greatMsgBuf((byte)1, (byte)0xff, loc2.channel, loc2.MsgType, new object[] { buf});
+                    this.snmp.socket.TxBuf = ClsSNMP.greatMsgBuf(1, 0xff, loc2.channel, loc2.MsgType, new object[] { buf});
                 }
                 else //其他界面复位
                 {

@@ -412,7 +412,7 @@ namespace AlroNo.SNMP
                     //匹配类型
                     if (_ParamType == ParamType)
                     {
-                        Array.Resize<byte>(ref param, (int)_ParamLen);
+                        Array.Resize<byte>(ref param, _ParamLen);
                         Array.Copy(buf, index, param, 0, param.Length);
                         break;
                     }
@@ -537,7 +537,7 @@ namespace AlroNo.SNMP
                         _ParamLen -= 2;
                         if (_ParamLen > 0)
                         {
-                            Array.Resize<byte>(ref Datagram, (int)_ParamLen);
+                            Array.Resize<byte>(ref Datagram, _ParamLen);
                             Array.Copy(buf, index + 2, Datagram, 0, Datagram.Length);
                         }
 

@@ -45,22 +45,22 @@ namespace AlroNo.iniFile
                 case (Byte)'9': b = 9; break;
                 case (Byte)'a':
                 case (Byte)'A':
-                    b = (Byte)10; break;
+                    b = 10; break;
                 case (Byte)'b':
                 case (Byte)'B':
-                    b = (Byte)11; break;
+                    b = 11; break;
                 case (Byte)'c':
                 case (Byte)'C':
-                    b = (Byte)12; break;
+                    b = 12; break;
                 case (Byte)'d':
                 case (Byte)'D':
-                    b = (Byte)13; break;
+                    b = 13; break;
                 case (Byte)'e':
                 case (Byte)'E':
-                    b = (Byte)14; break;
+                    b = 14; break;
                 case (Byte)'f':
                 case (Byte)'F':
-                    b = (Byte)15; break;
+                    b = 15; break;
                 default:
                     bBool = false;
                     break;
