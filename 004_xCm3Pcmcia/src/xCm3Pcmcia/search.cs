@@ -502,12 +502,12 @@ namespace xCm3Pcmcia
                                         // In normal auto mode the wire carries no bandwidth, so
                                         // 8000 is filled in. Otherwise the DVB-C fields get the
                                         // defaults 5 and 27500.
-                                        tunerParam.tuner[i].dvbtt2Dtmb.bandWidth = (uint)(8000);
+                                        tunerParam.tuner[i].dvbtt2Dtmb.bandWidth = 8000;
                                     }
                                     else
                                     {
                                         tunerParam.tuner[i].dvbc.modulation = 5;                                                     // 有线也许会用，0表示，1表示16QAM，2表示32QAM，3表示64QAM，4表示128QAM，5表示256QAM
-                                        tunerParam.tuner[i].dvbc.symbolRate = (uint)(27500);                                         // 符号率
+                                        tunerParam.tuner[i].dvbc.symbolRate = 27500;                                         // 符号率
 
                                         tunerParam.tuner[i].dvbtt2Dtmb.bandWidth = (uint)param[loop + 2] << 8 | param[loop + 3];
                                     }
