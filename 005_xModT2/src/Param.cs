@@ -98,7 +98,7 @@ namespace xModT2
 
 
             // Parser Rx Freq
-            startFrequency = ((uint)(param[i] << 16) + (uint)(param[i + 1] << 8) + (uint)param[i + 2])/ 1000; ;
+            startFrequency = ((uint)(param[i] << 16) + (uint)(param[i + 1] << 8) + param[i + 2])/ 1000; ;
             symbolRate = (ushort)((param[i + 3] << 8) + param[i + 4]);
             // Byte i+5 is skipped when reading; Assemble fills it from the bandwidth table. The
             // low nibble of byte i+6 is the QAM mode and its high nibble holds the four channel
@@ -154,24 +154,24 @@ namespace xModT2
             byte s2Field1 = 0;
             switch (this.fftSize)
             {
-                case 0: s2Field1 = (byte)3;                                       break;
-                case 1: s2Field1 = (byte)0;                                       break;
-                case 2: s2Field1 = (byte)2;                                       break;
+                case 0: s2Field1 = 3;                                       break;
+                case 1: s2Field1 = 0;                                       break;
+                case 2: s2Field1 = 2;                                       break;
 
                 case 3: 
                     // Size 3 maps back to two codes split on the guard interval: values 0 to 3
                     // give 1, 4 and up give 6.
-                    if (this.guardInterval < 4)     s2Field1 = (byte)(1);
-                    else s2Field1 = (byte)(6);
+                    if (this.guardInterval < 4)     s2Field1 = 1;
+                    else s2Field1 = 6;
                     break;
 
-                case 4: s2Field1 = (byte)4;	                                   break;
+                case 4: s2Field1 = 4;	                                   break;
 
                 case 5: 
                     // A guard interval of exactly 3 matches neither branch and leaves the code at
                     // 0, which Parser reads back as size 1.
-                    if (this.guardInterval < 3)         s2Field1 = (byte)5;
-                    else if (this.guardInterval > 3)    s2Field1 = (byte)7; 
+                    if (this.guardInterval < 3)         s2Field1 = 5;
+                    else if (this.guardInterval > 3)    s2Field1 = 7; 
                     break;
             }
 
@@ -227,7 +227,7 @@ namespace xModT2
             // channelGain
 
             for (int i = 0; i < 4; i++)
-                p[t++] = (byte)channelGain[i];
+                p[t++] = channelGain[i];
 
             
 
