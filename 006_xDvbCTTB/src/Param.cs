@@ -22,7 +22,7 @@ namespace xDvbCTTB
             modulation = 2;
             symbolrate = 6875;
             bandwidth = 2;
-            frequency = (UInt32)(0 * 1000);
+            frequency = 0 * 1000;
         }
 
         /// <summary>

@@ -43,58 +43,58 @@ namespace xDvbCTTB.iniFile
             switch (ascii)
             {
                 case (byte)'0':
-                    b = (byte)0;
+                    b = 0;
                     break;
                 case (byte)'1':
-                    b = (byte)1;
+                    b = 1;
                     break;
                 case (byte)'2':
-                    b = (byte)2;
+                    b = 2;
                     break;
                 case (byte)'3':
-                    b = (byte)3;
+                    b = 3;
                     break;
                 case (byte)'4':
-                    b = (byte)4;
+                    b = 4;
                     break;
                 case (byte)'5':
-                    b = (byte)5;
+                    b = 5;
                     break;
                 case (byte)'6':
-                    b = (byte)6;
+                    b = 6;
                     break;
                 case (byte)'7':
-                    b = (byte)7;
+                    b = 7;
                     break;
                 case (byte)'8':
-                    b = (byte)8;
+                    b = 8;
                     break;
                 case (byte)'9':
-                    b = (byte)9;
+                    b = 9;
                     break;
                 case (byte)'A':
                 case (byte)'a':
-                    b = (byte)10;
+                    b = 10;
                     break;
                 case (byte)'B':
                 case (byte)'b':
-                    b = (byte)11;
+                    b = 11;
                     break;
                 case (byte)'C':
                 case (byte)'c':
-                    b = (byte)12;
+                    b = 12;
                     break;
                 case (byte)'D':
                 case (byte)'d':
-                    b = (byte)13;
+                    b = 13;
                     break;
                 case (byte)'E':
                 case (byte)'e':
-                    b = (byte)14;
+                    b = 14;
                     break;
                 case (byte)'F':
                 case (byte)'f':
-                    b = (byte)15;
+                    b = 15;
                     break;
                 default:
                     bRet = false;
