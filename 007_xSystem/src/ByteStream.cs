@@ -17,7 +17,7 @@ namespace xSystem
 			if (theBsArray == null)
 				theBsArray = new byte[1];
 			else
-				theBsArray = (byte[])Utils.CopyArray((Array)theBsArray, new byte[checked(theBsArray.Length + 1)]);
+				theBsArray = (byte[])Utils.CopyArray(theBsArray, new byte[checked(theBsArray.Length + 1)]);
 			theBsArray[checked(theBsArray.Length - 1)] = theValue;
 		}
 
@@ -31,14 +31,14 @@ namespace xSystem
 				return;
 			int pos = 0;
 			if (theBsArray == null)
-				theBsArray = new byte[checked((int)((long)(unchecked((long)(checked((ulong)theValue.Length))) - 1L + 0L)) + 1)];
+				theBsArray = new byte[checked((int)(unchecked((long)(checked((ulong)theValue.Length))) - 1L + 0L) + 1)];
 			else
 			{
 				// Remembered before the resize as the offset where the new bytes start.
 				pos = theBsArray.Length;
 				// Size is old length + theValue.Length, e.g. 3 + 2 = 5, with old bytes kept at
 				// 0..2.
-				theBsArray = (byte[])Utils.CopyArray((Array)theBsArray, new byte[checked(theBsArray.Length - 1 + theValue.Length + 1)]);
+				theBsArray = (byte[])Utils.CopyArray(theBsArray, new byte[checked(theBsArray.Length - 1 + theValue.Length + 1)]);
 			}
 			Array.Copy(theValue, 0, theBsArray, pos, theValue.Length);
 		}
@@ -52,7 +52,7 @@ namespace xSystem
 			{
 				pos = bsBuf.Length;
 				// Grows by exactly 4 bytes; the old contents stay in front.
-				bsBuf = (byte[])Utils.CopyArray((Array)bsBuf, new byte[checked(bsBuf.Length - 1 + 4 + 1)]);
+				bsBuf = (byte[])Utils.CopyArray(bsBuf, new byte[checked(bsBuf.Length - 1 + 4 + 1)]);
 			}
 			int idx = 0;
 			checked
@@ -77,7 +77,7 @@ namespace xSystem
 			{
 				pos = bsBuf.Length;
 				// Grows by exactly 2 bytes; the old contents stay in front.
-				bsBuf = (byte[])Utils.CopyArray((Array)bsBuf, new byte[checked(bsBuf.Length - 1 + 2 + 1)]);
+				bsBuf = (byte[])Utils.CopyArray(bsBuf, new byte[checked(bsBuf.Length - 1 + 2 + 1)]);
 			}
 			int idx = 0;
 			checked

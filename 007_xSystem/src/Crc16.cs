@@ -308,7 +308,7 @@ namespace xSystem
 				// Stops at 200 inside the byte range, so b never wraps past 255 and the loop ends.
 				for(; b <= 200; b += 1 )
 				{
-					data[(int)b] = (byte)b;
+					data[b] = b;
 				}
 			short crc;
 			bool passed = true;
@@ -328,7 +328,7 @@ namespace xSystem
 			for(; b <= 200; b += 1 )
 			{
 				// The highest value is 200 + 40 = 240, so the checked cast never overflows.
-				data[(int)b] = checked((byte)(b + 40));
+				data[b] = checked((byte)(b + 40));
 			}
 			crc = ComputeCrc16(ref data, 100L);
 			System.Diagnostics.Debug.WriteLine("CRC 3 0xAC55= " + crc.ToString("X4"));

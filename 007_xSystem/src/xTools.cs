@@ -33,7 +33,7 @@ namespace xSystem
             short idx = 0;
             do
             {
-                result[(int)idx] = checked((byte)short.Parse(iNum.ToString("X4").Substring((int)checked((short)unchecked(2 * idx)), 2), NumberStyles.HexNumber));
+                result[idx] = checked((byte)short.Parse(iNum.ToString("X4").Substring(checked((short)unchecked(2 * idx)), 2), NumberStyles.HexNumber));
                 idx = checked((short)unchecked(idx + 1));
             }
             while (idx <= 1);
@@ -47,14 +47,14 @@ namespace xSystem
         public static short HiLoByte2Int16(byte bHi, byte bLo)
         {
             short result;
-            if (((int)bHi & 0x80) == 128)
+            if ((bHi & 0x80) == 128)
             {
-                result = checked((short)(((int)bHi & 0x7f) * 256));
+                result = checked((short)((bHi & 0x7f) * 256));
                 result = checked((short)unchecked(result + bLo));
                 result = checked((short)(0 - (65536 - (result | 0x8000))));
             }
             else
-                result = checked((short)((int)bHi * 256 + bLo));
+                result = checked((short)(bHi * 256 + bLo));
             return result;
         }
 
@@ -67,7 +67,7 @@ namespace xSystem
             short idx = 0;
             do
             {
-                result[(int)idx] = checked((byte)int.Parse(lNum.ToString("X8").Substring((int)checked((short)unchecked(2 * idx)), 2), NumberStyles.HexNumber));
+                result[idx] = checked((byte)int.Parse(lNum.ToString("X8").Substring(checked((short)unchecked(2 * idx)), 2), NumberStyles.HexNumber));
                 idx = checked((short)unchecked(idx + 1));
             }
             while (idx <= 3);
@@ -107,12 +107,12 @@ namespace xSystem
         {
             byte[] result = new byte[checked(Strings.Len(Str) / 2 - 1 + 1)];
             short i = 0;
-            short boundary = checked((short)Information.UBound((Array)result, 1));
+            short boundary = checked((short)Information.UBound(result, 1));
             if (i <= boundary)
             {
                 do
                 {
-                    result[(int)i] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Str, checked(2 * i + 1), 2))));
+                    result[i] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Str, checked(2 * i + 1), 2))));
                     i = checked((short)unchecked(i + 1));
                 }
                 while (i <= boundary);
@@ -126,13 +126,13 @@ namespace xSystem
         public static string ByteStream2HexStr(byte[] Bs)
         {
             string result = "";
-            short i = checked((short)Information.LBound((Array)Bs, 1));
-            short boundary = checked((short)Information.UBound((Array)Bs, 1));
+            short i = checked((short)Information.LBound(Bs, 1));
+            short boundary = checked((short)Information.UBound(Bs, 1));
             if (i <= boundary)
             {
                 do
                 {
-                    result += xTools.Byte2Hex(Bs[(int)i]);
+                    result += xTools.Byte2Hex(Bs[i]);
                     i = checked((short)unchecked(i + 1));
                 }
                 while (i <= boundary);
@@ -147,7 +147,7 @@ namespace xSystem
         /// </summary>
         public void HexText2Bs(string HexText, byte[] Bs)
         {
-            int length = checked(Information.UBound((Array)Bs, 1) - Information.LBound((Array)Bs, 1) + 1);
+            int length = checked(Information.UBound(Bs, 1) - Information.LBound(Bs, 1) + 1);
             int textLength = Strings.Len(HexText);
             string str = "";
             if (textLength % 2 != 0)
@@ -188,7 +188,7 @@ namespace xSystem
         {
             if (bin > 99)
                 bin = 99;
-            return checked((byte)unchecked((int)bin % 10 + (int)bin / 10 * 16));
+            return checked((byte)unchecked(bin % 10 + bin / 10 * 16));
         }
 
         /// <summary>
@@ -505,10 +505,10 @@ namespace xSystem
                     if (j == 0)
                         result = new byte[1];
                     else
-                        result = (byte[])Utils.CopyArray((Array)result, new byte[checked(Information.UBound((Array)result, 1) + 1 + 1)]);
+                        result = (byte[])Utils.CopyArray(result, new byte[checked(Information.UBound(result, 1) + 1 + 1)]);
                     if (ansi > 255 | ansi < 0)
                     {
-                        result = (byte[])Utils.CopyArray((Array)result, new byte[checked(Information.UBound((Array)result, 1) + 1 + 1)]);
+                        result = (byte[])Utils.CopyArray(result, new byte[checked(Information.UBound(result, 1) + 1 + 1)]);
                         // Offsets 4 and 6 in the 8-digit hex are the two low-order bytes of the
                         // code.
                         result[j] = byte.Parse(ansi.ToString("X8").Substring(4, 2), NumberStyles.HexNumber);
@@ -556,7 +556,7 @@ namespace xSystem
                             }
                         }
                         unicole = xTools.Unicode_LaoToGb2312(unicole);
-                        result = (byte[])Utils.CopyArray((Array)result, new byte[checked(Information.UBound((Array)result, 1) + 1 + 1)]);
+                        result = (byte[])Utils.CopyArray(result, new byte[checked(Information.UBound(result, 1) + 1 + 1)]);
                         result[j] = byte.Parse(unicole.ToString("X8").Substring(4, 2), NumberStyles.HexNumber);
                         j = checked(j + 1);
                         result[j] = byte.Parse(unicole.ToString("X8").Substring(6, 2), NumberStyles.HexNumber);
@@ -611,18 +611,18 @@ namespace xSystem
         {
             string returnstr = "";
             int i = 0;
-            while (i < ((byte[])bs).Length)
+            while (i < bs.Length)
             {
-                if ((int)bs[i] == 0)
+                if (bs[i] == 0)
                     break;
-                if ((int)bs[i] < 128 || checked(i + 1) >= bs.Length || (int)bs[checked(i + 1)] == 0)
+                if (bs[i] < 128 || checked(i + 1) >= bs.Length || bs[checked(i + 1)] == 0)
                 {
-                    returnstr += Strings.Chr((int)bs[i]).ToString();
+                    returnstr += Strings.Chr(bs[i]).ToString();
                     i = checked(i + 1);
                 }
                 else
                 {
-                    returnstr += Strings.Chr(checked((int)unchecked((long)bs[i] * 256L + (long)bs[checked(i + 1)]))).ToString();
+                    returnstr += Strings.Chr(checked((int)unchecked(bs[i] * 256L + bs[checked(i + 1)]))).ToString();
                     i = checked(i + 2);
                 }
             }
