@@ -385,10 +385,10 @@ namespace xCm3HdDec
             volumeVal.Value     = devParam.decoderParam.volume;
             // track, vidFmt and audSf are stored as list positions, so the lists must keep their
             // item order. vidFmt is stored one higher: byte 5 selects position 4.
-            trackVal.SelectedIndex       = (int)devParam.decoderParam.track;
+            trackVal.SelectedIndex       = devParam.decoderParam.track;
 
             videoFmtVal.SelectedIndex    = devParam.decoderParam.vidFmt - 1;
-            audioSfVal.SelectedIndex     = (int)devParam.decoderParam.audSf;
+            audioSfVal.SelectedIndex     = devParam.decoderParam.audSf;
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace xCm3HdDec
 
             // 未找到目标PID则返回INVALID类型
             if (prog.stream_num == i)
-                return (byte)0;
+                return 0;
 
             if (prog.stream[i].type == (byte)STREAM_TYPE.USER_DEFINE_STREAM)
             {
@@ -420,10 +420,10 @@ namespace xCm3HdDec
                     }
                     else if (0xA0 == descriptor.tag)		// DTS
                     {
-                        return (byte)0x82;
+                        return 0x82;
                     }
                 }
-                return (byte)0;
+                return 0;
             }
             else 
                 return prog.stream[i].type;
