@@ -231,7 +231,7 @@ namespace EvtaTec
             for (int i = 0; i <= 1; i++)
             {
                 // The cast widens the short with sign extension before elements 2 and 3 are taken.
-                bsBuf[n] = xSystem.xTools.Int32LittleEndia4byte((int)theS16)[i + 2];
+                bsBuf[n] = xSystem.xTools.Int32LittleEndia4byte(theS16)[i + 2];
                 n = n + 1;
             }
         }
