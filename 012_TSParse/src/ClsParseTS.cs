@@ -307,22 +307,22 @@ namespace TS.Parse
 					//长度是自身起始点到CRC结束点的总长度，所以要加3
 					len+=3;//后面-i
 					//transport_stream_id 传送流标识ID
-					TransportStreamID = (byte)table[i++];
+					TransportStreamID = table[i++];
 					TransportStreamID <<= 8;
-					TransportStreamID |= (byte)table[i++];
+					TransportStreamID |= table[i++];
 					i+=3;
 					//数据结束，CRC前的内容大小
 					len = len - i - 4;
 					//简单计算
 					Array.Resize(ref retTxt,len>>2);
 					for(num=0;num<retTxt.Length;++num){
-						retTxt[num] = (byte)table[i++];
+						retTxt[num] = table[i++];
 						retTxt[num] <<=8;
-						retTxt[num] |= (byte)table[i++];
+						retTxt[num] |= table[i++];
 						retTxt[num] <<=8;
-						retTxt[num] |= (byte)table[i++];
+						retTxt[num] |= table[i++];
 						retTxt[num] <<=8;
-						retTxt[num] |= (byte)table[i++];
+						retTxt[num] |= table[i++];
 					}
 				}
 			}
@@ -396,9 +396,9 @@ namespace TS.Parse
 					// Plus 3 turns section_length into the end offset of the CRC; the stream loop
 					// stops 4 bytes before that.
 					tlen += 3;//len -i
-					prog.sid = (byte)(table[i++]);
+					prog.sid = table[i++];
 					prog.sid <<= 8;
-					prog.sid |= (byte)(table[i++]);
+					prog.sid |= table[i++];
 					i += 3;//到program_info_len
 					prog.pcr_pid = (byte)(table[i++] & 0x1F);
 					prog.pcr_pid <<= 8;
@@ -412,10 +412,10 @@ namespace TS.Parse
 					while(i < tlen && prog.stream_num < prog.stream.Length)
 					{
 						j = prog.stream_num;
-						prog.stream[j].type = (byte)(table[i++]);
+						prog.stream[j].type = table[i++];
 						// Only the low 13 bits are the PID; the top 3 are reserved and masked off
 						// below.
-						prog.stream[j].pid = (byte)(table[i++]);
+						prog.stream[j].pid = table[i++];
 						prog.stream[j].pid <<= 8;
 						prog.stream[j].pid |= table[i++];
 						prog.stream[j].pid &= 0x1FFF;
