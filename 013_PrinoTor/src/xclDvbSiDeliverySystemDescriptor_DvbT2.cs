@@ -485,7 +485,7 @@ namespace PrinoTor
                     val = checked((byte)(unchecked(val + (byte)((byte)(m_Property.Bandwidth) << 2))));
                     // Reserved2 must stay within 0..3; a larger value can carry into the bandwidth
                     // bits or push the sum past 255, which makes the checked cast throw.
-                    val = checked((byte)(unchecked(val + ((byte)m_Property.Reserved2 << 0))));
+                    val = checked((byte)(unchecked(val + (m_Property.Reserved2 << 0))));
                     xSystem.ByteStream.PushS8(ref meminbuf, val);
 
                     // Byte layout: guard interval in bits 7-5, transmission mode in bits 4-2,
@@ -493,9 +493,9 @@ namespace PrinoTor
                     // both flags set give 0x40 + 0x04 + 0x02 + 0x01 = 0x47.
                     val = (byte)((byte)(m_Property.guard_interval) << 5);
                     val = checked((byte)(unchecked(val + (byte)((byte)(m_Property.transmission_mode) << 2))));
-                    val = Conversions.ToByte(Operators.AddObject((object)val, Operators.LeftShiftObject((object)Interaction.IIf(m_Property.other_frequency_flag, (object)1, (object)0), (object)1)));
+                    val = Conversions.ToByte(Operators.AddObject(val, Operators.LeftShiftObject(Interaction.IIf(m_Property.other_frequency_flag, 1, 0), 1)));
 
-                    val = Conversions.ToByte(Operators.AddObject((object)val, Operators.LeftShiftObject((object)Interaction.IIf(m_Property.tfs_flag, (object)1, (object)0), (object)0)));
+                    val = Conversions.ToByte(Operators.AddObject(val, Operators.LeftShiftObject(Interaction.IIf(m_Property.tfs_flag, 1, 0), 0)));
                     xSystem.ByteStream.PushS8(ref meminbuf, val);
                     xSystem.ByteStream.PushS16LittleEndian(ref meminbuf, unchecked((short)m_Property.cell_id));
 
@@ -537,12 +537,12 @@ namespace PrinoTor
                                 // written and those after it are dropped.
                                 if (Conversions.ToLong(pSubVal[0]) > 255)
                                 {
-                                    Interaction.MsgBox((object)(m_Property.cell_frequency2[i] + ": cell_frequency输入值超范围（0~255）"), MsgBoxStyle.OkOnly, (object)null);
+                                    Interaction.MsgBox(m_Property.cell_frequency2[i] + ": cell_frequency输入值超范围（0~255）", MsgBoxStyle.OkOnly, null);
                                     break;
                                 }
                                 if (Conversions.ToLong(pSubVal[1]) > Conversions.ToLong("&H7FFFFFFF"))
                                 {
-                                    Interaction.MsgBox((object)(m_Property.cell_frequency2[i] + ": cell_frequency输入值超范围（0~&H7FFFFFFF）"), MsgBoxStyle.OkOnly, (object)null);
+                                    Interaction.MsgBox(m_Property.cell_frequency2[i] + ": cell_frequency输入值超范围（0~&H7FFFFFFF）", MsgBoxStyle.OkOnly, null);
                                     break;
                                 }
                                 xSystem.ByteStream.PushS8(ref meminbuf, Conversions.ToByte(pSubVal[0]));
@@ -553,7 +553,7 @@ namespace PrinoTor
                             {
                                 // A line that does not split into exactly two parts is reported
                                 // and skipped, and the loop goes on with the next line.
-                                Interaction.MsgBox((object)(m_Property.cell_frequency2[i] + ": cell_frequency输入格式错误"), MsgBoxStyle.OkOnly, (object)null);
+                                Interaction.MsgBox(m_Property.cell_frequency2[i] + ": cell_frequency输入格式错误", MsgBoxStyle.OkOnly, null);
                             }
                         }
                     }
@@ -573,7 +573,7 @@ namespace PrinoTor
             {
                 ProjectData.SetProjectError(ex);
                 Exception exception = ex;
-                Interaction.MsgBox((object)exception.ToString(), MsgBoxStyle.OkOnly, (object)null);
+                Interaction.MsgBox(exception.ToString(), MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -603,7 +603,7 @@ namespace PrinoTor
                 }
                 // The passed node itself is relabelled with the tag, and all other fields become
                 // its children.
-                tn3 = tNod; tn3.Text = "descripotr_tag:" + Conversions.ToString((byte)des.desTag) + "(0x" + des.desTag.ToString("X02") + ")";
+                tn3 = tNod; tn3.Text = "descripotr_tag:" + Conversions.ToString(des.desTag) + "(0x" + des.desTag.ToString("X02") + ")";
                 tn3.Nodes.Add("len:" + Conversions.ToString(des.desLen));
 
                 tn3.Nodes.Add("descripotr_tag_extension:" + Conversions.ToString(des.desTagExtension));
@@ -617,11 +617,11 @@ namespace PrinoTor
 
                 tn3.Nodes.Add("SIMO/MISO:" + Conversions.ToString((byte)des.SISOorMISO) + "(" + des.SISOorMISO.ToString() + ")");
                 tn3.Nodes.Add("Bandwidth:" + Conversions.ToString((byte)des.Bandwidth) + "(" + des.Bandwidth.ToString() + ")");
-                tn3.Nodes.Add("Reserved:" + Conversions.ToString((byte)des.Reserved2));
+                tn3.Nodes.Add("Reserved:" + Conversions.ToString(des.Reserved2));
                 tn3.Nodes.Add("guard_interval:" + Conversions.ToString((byte)des.guard_interval) + "(" + des.guard_interval.ToString() + ")");
                 tn3.Nodes.Add("transmission_mode:" + Conversions.ToString((byte)des.transmission_mode) + "(" + des.transmission_mode.ToString() + ")");
-                tn3.Nodes.Add(Conversions.ToString(Operators.ConcatenateObject((object)"other_frequency_flag:", Interaction.IIf(des.other_frequency_flag, (object)1, (object)0))));
-                tn3.Nodes.Add(Conversions.ToString(Operators.ConcatenateObject((object)"tfs_flag:", Interaction.IIf(des.tfs_flag, (object)1, (object)0))));
+                tn3.Nodes.Add(Conversions.ToString(Operators.ConcatenateObject("other_frequency_flag:", Interaction.IIf(des.other_frequency_flag, 1, 0))));
+                tn3.Nodes.Add(Conversions.ToString(Operators.ConcatenateObject("tfs_flag:", Interaction.IIf(des.tfs_flag, 1, 0))));
 
                 tn2 = tn3.Nodes.Add("cell_id:" + Conversions.ToString(des.cell_id));
                 if (des.tfs_flag)
@@ -631,21 +631,21 @@ namespace PrinoTor
                     {
                         // Frequencies are in 10 Hz units; dividing by 100 000 gives MHz, e.g.
                         // 43100000 shows as 431.
-                        tn1.Nodes.Add("TFS Freq:" + Conversions.ToString(des.center_frequency[vLenCnt]) + "((*10Hz=" + Conversions.ToString(((double)des.center_frequency[vLenCnt] / 100.0) / 1000.0) + "MHz)");
+                        tn1.Nodes.Add("TFS Freq:" + Conversions.ToString(des.center_frequency[vLenCnt]) + "((*10Hz=" + Conversions.ToString((des.center_frequency[vLenCnt] / 100.0) / 1000.0) + "MHz)");
                     }
                 }
                 else
                 {
                     // vLenCnt is still 0 here, so this shows the single frequency read in the
                     // non-TFS case.
-                    tn1 = tn2.Nodes.Add("center_freq:" + Conversions.ToString(des.center_frequency[vLenCnt]) + "((*10Hz=" + Conversions.ToString(((double)des.center_frequency[vLenCnt] / 100.0) / 1000.0) + "MHz)");
+                    tn1 = tn2.Nodes.Add("center_freq:" + Conversions.ToString(des.center_frequency[vLenCnt]) + "((*10Hz=" + Conversions.ToString((des.center_frequency[vLenCnt] / 100.0) / 1000.0) + "MHz)");
                 }
                 tn1 = tn2.Nodes.Add("subcell info loop length:" + Conversions.ToString(des.subcell_info_loop_length));
                 if (des.cell_frequency != null)
                 {
                     for (vLenCnt = 0; vLenCnt <= des.cell_frequency.Length - 1; vLenCnt++)
                     {
-                        tn1.Nodes.Add("cell_id_extension: " + Conversions.ToString(des.cell_frequency[vLenCnt].cell_id_extension) + ", transposer_freq: " + Conversions.ToString(des.cell_frequency[vLenCnt].transporse_frequency) + "(*10Hz=" + Conversions.ToString(((double)des.cell_frequency[vLenCnt].transporse_frequency / 100.0) / 1000.0) + "MHz)");
+                        tn1.Nodes.Add("cell_id_extension: " + Conversions.ToString(des.cell_frequency[vLenCnt].cell_id_extension) + ", transposer_freq: " + Conversions.ToString(des.cell_frequency[vLenCnt].transporse_frequency) + "(*10Hz=" + Conversions.ToString((des.cell_frequency[vLenCnt].transporse_frequency / 100.0) / 1000.0) + "MHz)");
                     }
                 }
 
@@ -654,7 +654,7 @@ namespace PrinoTor
             {
                 ProjectData.SetProjectError(ex);
                 Exception exception = ex;
-                Interaction.MsgBox((object)exception.ToString(), MsgBoxStyle.OkOnly, (object)null);
+                Interaction.MsgBox(exception.ToString(), MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -749,7 +749,7 @@ namespace PrinoTor
             {
                 ProjectData.SetProjectError(ex);
                 Exception exception = ex;
-                Interaction.MsgBox((object)exception.ToString(), MsgBoxStyle.OkOnly, (object)null);
+                Interaction.MsgBox(exception.ToString(), MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
             return retDescriptor;
