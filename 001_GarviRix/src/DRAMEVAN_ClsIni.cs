@@ -184,12 +184,12 @@ namespace GarviRix
 			string str = GetString(Section, Keyword).Replace("{", "").Replace("}", "");
 			// Split never returns null, and an empty or missing value gives a single empty
 			// element, not an empty array.
-			string[] array = str.Split(new char[] { ',' });
-			for (int i = 0; array != null && i < array.Length; i++)
+			string[] items = str.Split(new char[] { ',' });
+			for (int i = 0; items != null && i < items.Length; i++)
 			{
-				array[i] = array[i].Trim();
+				items[i] = items[i].Trim();
 			}
-			return array;
+			return items;
 		}
 		
 		public void SetStringArray(string Section, string Keyword, string[] value)
@@ -236,28 +236,28 @@ namespace GarviRix
 			}
 			
 			// Convert Hex Strings to Dec
-			int[] array = new int[Strs.Length];
-			for (int i = 0; i < array.Length; i++)
+			int[] values = new int[Strs.Length];
+			for (int i = 0; i < values.Length; i++)
 			{
 				// Inner spaces are removed so that "0x 1F" still parses as hex.
 				Strs[i] = Strs[i].Replace(" ", "");
 				byte[] bytes = System.Text.Encoding.Default.GetBytes(Strs[i]);
 				if (bytes == null || bytes.Length == 0)
-					array[i] = 0;
+					values[i] = 0;
 				else if (bytes.Length >= 2 && bytes[0] == '0' && (bytes[1] == 'X' || bytes[1] == 'x'))
-					array[i] = (int)hexParse(bytes, 2);
+					values[i] = (int)hexParse(bytes, 2);
 				else
-					int.TryParse(Strs[i], out array[i]);
+					int.TryParse(Strs[i], out values[i]);
 			}
 
-			return array;
+			return values;
 		}
 		
 		public int GetIndexByValue(string Section, string Keyword, int value, int defaultIndex)
 		{
 			int index;
-			int[] array = GetIntArray(Section, Keyword);
-            if (array == null || array.Length == 0 || (array.Length == 1 && GetStringArray(Section, Keyword)[0].Length == 0))
+			int[] values = GetIntArray(Section, Keyword);
+            if (values == null || values.Length == 0 || (values.Length == 1 && GetStringArray(Section, Keyword)[0].Length == 0))
             {
                 index = defaultIndex;
             }
@@ -265,12 +265,12 @@ namespace GarviRix
             {
                 // Only the first match counts when the list holds duplicates. An empty or missing
                 // list, or no match, yields defaultIndex.
-                for (index = 0; index < array.Length; index++)
+                for (index = 0; index < values.Length; index++)
                 {
-                    if (value == array[index])
+                    if (value == values[index])
                         break;
                 }
-                if (index >= array.Length)
+                if (index >= values.Length)
                     index = defaultIndex;
             }
             return index;
@@ -279,13 +279,13 @@ namespace GarviRix
 		public int GetValueByIndex(string Section, string Keyword, int idx, int defaultValue)
 		{
 			int ret;
-			int[] array = GetIntArray(Section, Keyword);
+			int[] values = GetIntArray(Section, Keyword);
 			// An index outside the list, or an empty list, falls back to the caller's default
 			// instead of throwing.
-			if(array == null || array.Length == 0 || idx < 0 || idx >= array.Length || (array.Length == 1 && GetStringArray(Section, Keyword)[0].Length == 0))
+			if(values == null || values.Length == 0 || idx < 0 || idx >= values.Length || (values.Length == 1 && GetStringArray(Section, Keyword)[0].Length == 0))
 				ret = defaultValue;
             else
-                ret = array[idx];
+                ret = values[idx];
 
             return ret;
 		}
@@ -293,11 +293,11 @@ namespace GarviRix
 		public string GetNameByIndex(string Section, string Keyword, int idx, string defaultName)
 		{
             string ret;
-			string[] array = GetStringArray(Section, Keyword);
-			if(array == null || array.Length == 0 || idx < 0 || idx >= array.Length || (array.Length == 1 && array[0].Length == 0))
+			string[] names = GetStringArray(Section, Keyword);
+			if(names == null || names.Length == 0 || idx < 0 || idx >= names.Length || (names.Length == 1 && names[0].Length == 0))
 				ret = defaultName;
             else
-                ret = array[idx];
+                ret = names[idx];
 
             return ret;
 		}
