@@ -341,18 +341,18 @@ namespace xDvbCTTB.iniFile
             // Returns the position of the first entry equal to value, or defaultIndex when the
             // list is empty or has no match; defaultIndex is not checked against the list length.
             int nIndex;
-            int[] array = GetIntArray(Section, Keyword);
-            if (array == null || array.Length == 0)
+            int[] values = GetIntArray(Section, Keyword);
+            if (values == null || values.Length == 0)
             {
                 nIndex = defaultIndex;
             }
             else
             {
-                for (nIndex = 0; nIndex < array.Length; nIndex++)
+                for (nIndex = 0; nIndex < values.Length; nIndex++)
                 {
-                    if (value == array[nIndex]) break;
+                    if (value == values[nIndex]) break;
                 }
-                if (nIndex >= array.Length) nIndex = defaultIndex;
+                if (nIndex >= values.Length) nIndex = defaultIndex;
             }
             return nIndex;
         }
@@ -362,22 +362,22 @@ namespace xDvbCTTB.iniFile
         /// </summary>
         /// <param name="Section">Node element</param>
         /// <param name="Keyword">Keyword</param>
-        /// <param name="idx">Int array Index</param>
+        /// <param name="idx">Int values Index</param>
         /// <param name="defaultValue">out of range return default value</param>
         /// <returns>return value of int arrary Index</returns>
         public int GetValueByIndex(string Section, string Keyword, int idx, int defaultValue)
         {
             int Value;
-            int[] array = GetIntArray(Section, Keyword);
+            int[] values = GetIntArray(Section, Keyword);
             // A negative idx, such as the -1 of a combo box with nothing selected, also returns
             // defaultValue.
-            if (array == null || array.Length == 0 || idx < 0 || idx >= array.Length)
+            if (values == null || values.Length == 0 || idx < 0 || idx >= values.Length)
             {
                 Value = defaultValue;
             }
             else
             {
-                Value = array[idx];
+                Value = values[idx];
             }
             return Value;
         }
@@ -393,14 +393,14 @@ namespace xDvbCTTB.iniFile
         public string GetNameByIndex(string Section, string Keyword, int idx, string defaultName)
         {
             string Name;
-            string[] array = GetStringArray(Section, Keyword);
-            if (array == null || array.Length == 0 || idx < 0 || idx >= array.Length || (array.Length == 1 && array[0].Length == 0))
+            string[] names = GetStringArray(Section, Keyword);
+            if (names == null || names.Length == 0 || idx < 0 || idx >= names.Length || (names.Length == 1 && names[0].Length == 0))
             {
                 Name = defaultName;
             }
             else
             {
-                Name = array[idx];
+                Name = names[idx];
             }
             return Name;
         }
