@@ -572,8 +572,7 @@ namespace PrinoTor
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                Interaction.MsgBox(exception.ToString(), MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(ex.ToString(), MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -653,8 +652,7 @@ namespace PrinoTor
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                Interaction.MsgBox(exception.ToString(), MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(ex.ToString(), MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -748,8 +746,7 @@ namespace PrinoTor
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                Interaction.MsgBox(exception.ToString(), MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(ex.ToString(), MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
             return retDescriptor;
