@@ -107,8 +107,7 @@ namespace xSystem
 			catch (System.Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				System.Exception ex2 = ex;
-				Interaction.MsgBox(ex2.ToString(), MsgBoxStyle.OkOnly, "Combox_fill");
+				Interaction.MsgBox(ex.ToString(), MsgBoxStyle.OkOnly, "Combox_fill");
 				ProjectData.ClearProjectError();
 			}
 		}
