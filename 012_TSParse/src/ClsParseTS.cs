@@ -95,15 +95,15 @@ namespace TS.Parse
 				try{
 					int i;
 					bool TS_MODE;
-					byte[] b1,b2;
-					ushort t1;
+					byte[] packets,section;
+					ushort tsId;
 					uint[] pats;
 					if(TS_SYNC_Search(value,out TS_MODE)){
 						//查找并补充不全的pat或pmt表
 						CheckPMT_MulTable(ref value,TS_MODE);
-						b1 = GetTSFromBuf(value,TS_MODE,0,0,0,0);
-						b2 = TStoTable(b1,b1.Length);
-						pats = ParsePAT(b2,out t1);
+						packets = GetTSFromBuf(value,TS_MODE,0,0,0,0);
+						section = TStoTable(packets,packets.Length);
+						pats = ParsePAT(section,out tsId);
 						//有效节目数，callback指针数
 						for(i=0;(i<pats.Length) && (plist.number<pats.Length) && (plist.number<plist.program.Length);++i){
 							//如果是pmt定义的pat映射表，那么就跳过
@@ -112,9 +112,9 @@ namespace TS.Parse
 
 							// Table id 2 is a PMT; matching on the program number picks the right
 							// section when several share one PID.
-							b1 = GetTSFromBuf(value,TS_MODE,(ushort)(pats[i]&0x1FFF),2,0,(ushort)(pats[i]>>16));
-							if(b1.Length > 0)
-								pmt_ts = b1;
+							packets = GetTSFromBuf(value,TS_MODE,(ushort)(pats[i]&0x1FFF),2,0,(ushort)(pats[i]>>16));
+							if(packets.Length > 0)
+								pmt_ts = packets;
 						}
 						//SDT表，获得节目名称
 						ParseSDT(value,TS_MODE);
@@ -454,12 +454,12 @@ namespace TS.Parse
 				for(;i<=LastSectionNumber;++i)
 				{
 					//Actual_stream=0x42;sdt;Section_number
-					byte[] b1,b2;
-					b1 = GetTSFromBuf(ts,ts_mode,0x0011,0x42,i,0);
-					b2 = TStoTable(b1,b1.Length);
+					byte[] packets,section;
+					packets = GetTSFromBuf(ts,ts_mode,0x0011,0x42,i,0);
+					section = TStoTable(packets,packets.Length);
 					// Byte 7 of a section header is last_section_number.
-					LastSectionNumber = b2[7];
-					ParseSdtTable(b2);
+					LastSectionNumber = section[7];
+					ParseSdtTable(section);
 				}
 			}
 			catch{
@@ -692,22 +692,22 @@ namespace TS.Parse
 					continue;
 				buf=GetTSFromBuf(tsbuf,ts_mode,(ushort)pn,0x02,0,(ushort)(pn>>16));
 				byte[] table = TStoTable(buf,buf.Length);
-				ushort vv;
+				ushort sectionLen;
 				// A second section following the first in the same payload is re-packed as a
 				// separate packet sequence; the first section is left in place.
 				for(int k=0;(table.Length>=k+16)&&(table[k]==0x02) ;){
-					vv = (ushort)(table[k+1] & 0x0F);
-					vv <<= 8;
-					vv |= table[k+2];//整个表长度
-					if(k>0 && k+vv+3<=table.Length){
-						Array.Resize(ref head,vv+3);
+					sectionLen = (ushort)(table[k+1] & 0x0F);
+					sectionLen <<= 8;
+					sectionLen |= table[k+2];//整个表长度
+					if(k>0 && k+sectionLen+3<=table.Length){
+						Array.Resize(ref head,sectionLen+3);
 						Array.Copy(table,k,head,0,head.Length);
 						//转为标准pmt表
 						byte[] nTS = TableToTS(head,ts_mode,head.Length,(ushort)pn);
 						nTS.CopyTo(buff,ibuf);
 						ibuf+=nTS.Length;
 					}
-					k += vv+3;
+					k += sectionLen+3;
 				}
 			}
 			Array.Resize(ref buff,ibuf);
