@@ -35,7 +35,7 @@ namespace AlroNo
 
             // This header combination goes to ParseDNZ_4AS_V2 first; if that returns false, the
             // reply falls through to the generic acknowledgement checks below.
-            if (msgHeader.ProtocolVer == 0x70 && msgHeader.DeviceType == 0x80 && ParseDNZ_4AS_V2(dev, rxMsg, startIndex))
+            if (msgHeader.ProtocolVer == MsgVer1_2 && msgHeader.DeviceType == DevTypeDnz4asV2 && ParseDNZ_4AS_V2(dev, rxMsg, startIndex))
             {
                 messageOut(xIni.GetString("FormMain", "Message.SetData.Compelet.Text"),
                     MessageBoxIcon.Asterisk, true);
@@ -49,13 +49,13 @@ namespace AlroNo
                     MessageBoxIcon.Asterisk, true);
                 disconnectToolStripMenuItem_Click(null, null);
             }
-            else if (dev.MsgType != 0x0101)
+            else if (dev.MsgType != ClsSNMP.SET_VALUE_MESSAGE)
             {
                 messageOut(xIni.GetString("FormMain", "Message.SnmpError.Text"),
                     MessageBoxIcon.Hand, true);
                 disconnectToolStripMenuItem_Click(null, null);
             }
-            else if (dev.ParamType == 0x40)
+            else if (dev.ParamType == ParamMux_Ch1)
             {
                 // Each channel's reply triggers the set for the next one, until every port of
                 // mpeg2env1 has been sent.
@@ -63,20 +63,20 @@ namespace AlroNo
                 if (dev.channel < dev.mpeg2env1.port.Length)
                 {
                     byte[] aaBuf = snmp.rxDatagram;
-                    dev.MsgType = 0x0101;
-                    dev.ParamType = 0x40;
+                    dev.MsgType = ClsSNMP.SET_VALUE_MESSAGE;
+                    dev.ParamType = ParamMux_Ch1;
                     // The port's parameter list is built in snmp.rxDatagram and then taken as
                     // aaBuf for the message.
-                    snmp.rxDatagram = ClsSNMP.greatParam(1, (ushort)dev.mpeg2env1.NetworkID);
-                    snmp.rxDatagram = ClsSNMP.greatParam(2, (ushort)dev.mpeg2env1.TSID);
-                    snmp.rxDatagram = ClsSNMP.greatParam(0x80, (byte)dev.mpeg2env1.SiSend);
-                    snmp.rxDatagram = ClsSNMP.greatParam(0x10, (uint)dev.mpeg2env1.port[dev.channel].tsRate);
-                    snmp.rxDatagram = ClsSNMP.greatParam(0x21, (byte)dev.mpeg2env1.port[dev.channel].sendEn);
-                    snmp.rxDatagram = ClsSNMP.greatParam(0x82, dev.mpeg2env1.port[dev.channel].sdtPrivate);
-                    snmp.rxDatagram = ClsSNMP.greatParam(0x22, dev.mpeg2env1.port[dev.channel].videoBuffer);
-                    snmp.rxDatagram = ClsSNMP.greatParam(0x30, dev.mpeg2env1.port[dev.channel].audioBuffer);
-                    snmp.rxDatagram = ClsSNMP.greatParam(0x50, dev.mpeg2env1.port[dev.channel].gopBuffer);
-                    snmp.rxDatagram = ClsSNMP.greatParam(0x40, dev.mpeg2env1.port[dev.channel].siBuffer);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamNetworkID, (ushort)dev.mpeg2env1.NetworkID);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamTSID, (ushort)dev.mpeg2env1.TSID);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamSiSend, (byte)dev.mpeg2env1.SiSend);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamTsRate, (uint)dev.mpeg2env1.port[dev.channel].tsRate);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamSendEn, (byte)dev.mpeg2env1.port[dev.channel].sendEn);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamSDT_CustomPrivate, dev.mpeg2env1.port[dev.channel].sdtPrivate);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamVideoBuffer, dev.mpeg2env1.port[dev.channel].videoBuffer);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamAudioBuffer, dev.mpeg2env1.port[dev.channel].audioBuffer);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamGopBuffer, dev.mpeg2env1.port[dev.channel].gopBuffer);
+                    snmp.rxDatagram = ClsSNMP.greatParam(ParamSiBuffer, dev.mpeg2env1.port[dev.channel].siBuffer);
                     aaBuf = snmp.rxDatagram;
 
                     snmp.socket.TxBuf = ClsSNMP.greatMsgBuf(dev.ProtocolVer, dev.DeviceType, dev.channel,
@@ -91,7 +91,7 @@ namespace AlroNo
                     disconnectToolStripMenuItem_Click(null, null);
                 }
             }
-            else if (dev.ParamType == 0x90)
+            else if (dev.ParamType == ParamSlotInParam)
             {
                 byte[] aaBuf = null;
                 if (dev.channel >= dev.SnmpStartChout && dev.channel < dev.SnmpStartChout + dev.outPortNum)
@@ -109,7 +109,7 @@ namespace AlroNo
                         if (dev.channel >= dev.SnmpStartChout + dev.outPortNum)
                         {
                             dev.channel = dev.SnmpStartChout;
-                            dev.ParamType = 0x94;
+                            dev.ParamType = ParamScramblerTable;
                             // getSectorOfDatagram returns sector currNum of the buffer and sets
                             // lastNum through the out parameter.
                             aaBuf = ClsSNMP.getSectorOfDatagram(snmp.currNum, out snmp.lastNum,
@@ -141,7 +141,7 @@ namespace AlroNo
                     disconnectToolStripMenuItem_Click(null, null);
                 }
             }
-            else if (dev.ParamType == 0x94)
+            else if (dev.ParamType == ParamScramblerTable)
             {
                 // When the final scrambler sector has been acknowledged, the whole 0x90/0x94
                 // sequence is complete.
@@ -159,7 +159,7 @@ namespace AlroNo
                             dev.MsgType, ClsSNMP.greatDatagram(dev.ParamType, snmp.currNum, snmp.lastNum, aaBuf));
                 }
             }
-            else if (dev.ParamType == 0x95)
+            else if (dev.ParamType == ParamSPTSTable)
             {
                 // The sptsMux buffer is sent sector by sector the same way as the scrambler
                 // buffer.
@@ -177,7 +177,7 @@ namespace AlroNo
                             dev.MsgType, ClsSNMP.greatDatagram(dev.ParamType, snmp.currNum, snmp.lastNum, aaBuf));
                 }
             }
-            else if (dev.ParamType == 0x88)
+            else if (dev.ParamType == ParamSlotOutParam)
             {
                 // Channels at or above SnmpStartChout are output slot ports and lower ones are
                 // input ports. For example, with SnmpStartChout 8, channel 10 is output port 2.
@@ -263,9 +263,9 @@ namespace AlroNo
                     disconnectToolStripMenuItem_Click(null, null);
                 }
             }
-            else if ((dev.ParamType == 0x52) ||
-                    (dev.ParamType == 0x53) ||
-                    (dev.ParamType == 0x55) ||
+            else if ((dev.ParamType == ParamIpoTSTx) ||
+                    (dev.ParamType == ParamQam) ||
+                    (dev.ParamType == ParamIpoTSRx) ||
                     (dev.ParamType == (ClsSNMP.slotCIM + 0x03)) ||
                     (dev.ParamType == (ClsSNMP.slotCIM + 0x04)) ||
                     (dev.ParamType == (ClsSNMP.slotCIM + 0x05)) ||
@@ -274,7 +274,7 @@ namespace AlroNo
                     (dev.ParamType == (ClsSNMP.slotEN50221CL + 0x02)) ||
                     (dev.ParamType == (ClsSNMP.slotEN50221CL + 0x03)) ||
                     (dev.ParamType == 0x8D) ||
-                (dev.ParamType == 0x6002))
+                (dev.ParamType == ParamKeyLogo))
             {
                 messageOut(xIni.GetString("FormMain", "Message.SetData.Compelet.Text"), MessageBoxIcon.Asterisk, true);
                 disconnectToolStripMenuItem_Click(null, null);
@@ -346,7 +346,7 @@ namespace AlroNo
             {
                 multiplexer1.Clear();
                 dev.MsgType = ClsSNMP.GET_RESQUST_MESSAGE;
-                dev.ParamType = 0x90;
+                dev.ParamType = ParamSlotInParam;
                 dev.channel = 0;
                 byte a = 0; byte b = 0;
                 byte[] txbufTmp = ClsSNMP.greatDatagram(dev.ParamType, a, b, null);

@@ -380,8 +380,8 @@ namespace AlroNo
             // transmit buffer is set.
             this.snmp.socket.Clear();
             this.snmp.socket.RemoteIP = dev.IP;
-            dev.MsgType = 0x101;
-            dev.ParamType = 0x88;
+            dev.MsgType = ClsSNMP.SET_VALUE_MESSAGE;
+            dev.ParamType = ParamSlotOutParam;
             this.slotEvt = 0;
             // Modules with sectorFlag send the buffer in numbered sectors. This call only sends
             // sector 0, and lastNum comes back through the out parameter. If the first sector is

@@ -344,7 +344,7 @@ namespace AlroNo
                     loc2.channel = 0;
                     // These codes select the initial-value request. channel is 0 and the ParamType
                     // is packed with no value.
-                    loc2.MsgType = 261;
+                    loc2.MsgType = ClsSNMP.GET_STATUSINFO_MESSAGE;
                     loc2.ParamType = 24577;
                     buf = ClsSNMP.greatParam(loc2.ParamType, null);
                     // The request is placed in TxBuf for the SNMP socket to send. The socket timer
