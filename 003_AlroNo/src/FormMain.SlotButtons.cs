@@ -40,13 +40,13 @@ namespace AlroNo
                 // Parent is null is not shown and cannot be selected.
                 if (this.tabControlModule.TabPages[i].Parent != null)
                 {
-                    if ((tag.portType == 3) && (this.tabControlModule.TabPages[i].ImageIndex == 9))
+                    if ((tag.portType == (byte)ClsSNMP.DevicePortType.TSoIP) && (this.tabControlModule.TabPages[i].ImageIndex == 9))
                     {
                         this.tabControlModule.SelectedIndex = i;
                         tag = null;
                         break;
                     }
-                    if ((tag.portType == 4) && (this.tabControlModule.TabPages[i].ImageIndex == 8))
+                    if ((tag.portType == (byte)ClsSNMP.DevicePortType.DVBC_QAM) && (this.tabControlModule.TabPages[i].ImageIndex == 8))
                     {
                         this.tabControlModule.SelectedIndex = i;
                         tag = null;
@@ -68,7 +68,7 @@ namespace AlroNo
                 int groupCh = 0;
                 switch (tag.portType)
                 {
-                    case 5:
+                    case (byte)ClsSNMP.DevicePortType.DVBS_Tuner:
                     {
                         FormSlotRevDVBS revDvbs = new FormSlotRevDVBS(this.xIni.currPath, slotInParam);
                         if (revDvbs.ShowDialog() == DialogResult.OK)
@@ -77,7 +77,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 8:
+                    case (byte)ClsSNMP.DevicePortType.DVBC_Tuner:
                     {
                         FormSlotRevDVBC revDvbc = new FormSlotRevDVBC(this.xIni.currPath, slotInParam);
                         if (revDvbc.ShowDialog() == DialogResult.OK)
@@ -86,7 +86,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 7:
+                    case (byte)ClsSNMP.DevicePortType.CTTB_Tuner:
                     {
                         FormSlotRevCTTB revCttb = new FormSlotRevCTTB(this.xIni.currPath, slotInParam);
                         if (revCttb.ShowDialog() == DialogResult.OK)
@@ -95,7 +95,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 14:
+                    case (byte)ClsSNMP.DevicePortType.AVSEN:
                     {
                         FormSlotAVSEN senavsen = new FormSlotAVSEN(this.xIni.currPath, slotInParam);
                         if (senavsen.ShowDialog() == DialogResult.OK)
@@ -104,7 +104,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 22:
+                    case (byte)ClsSNMP.DevicePortType.AUDIO8CH:
                     {
                         FormAudio8CH audio8ch = new FormAudio8CH(this.xIni.currPath, slotInParam);
                         if (audio8ch.ShowDialog() == DialogResult.OK)
@@ -113,7 +113,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 12:
+                    case (byte)ClsSNMP.DevicePortType.DVB_Decoder:
                     {
                         // Unlike most cases, only newParam is taken here, so the stored
                         // in-parameter keeps its earlier value while the new buffer is sent.
@@ -124,7 +124,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 25:
+                    case (byte)ClsSNMP.DevicePortType.CM3_3chTc01HD:
                     {
                         // Rounds down to the first channel of a three-channel module, so the
                         // dialog always sees the same group. For example, ch_id 7 gives 7 - 1 = 6,
@@ -139,7 +139,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 27:
+                    case (byte)ClsSNMP.DevicePortType.CM3_3chDEC01:
                     {
                         groupCh = tag.ch_id - (tag.ch_id % 3);
                         // Indexes outSlotPort with outportNum - 1, so at least one output port
@@ -151,7 +151,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 253:
+                    case (byte)ClsSNMP.DevicePortType.ASI_Switch:
                     {
                         groupCh = tag.ch_id;
                         FormAsiSwitch asiSwitch = new FormAsiSwitch(this.xIni.currPath, slotInParam);
@@ -161,8 +161,8 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 15:
-                    case 17:
+                    case (byte)ClsSNMP.DevicePortType.DVB_DecoderV2:
+                    case (byte)ClsSNMP.DevicePortType.DVB_DecoderV3:
                     {
                         // These decoders occupy two channels. Clearing bit 0 picks the even
                         // channel of the pair, so ch_id 5 and ch_id 4 both give 4.
@@ -177,7 +177,7 @@ namespace AlroNo
                         FormSlotAVSDec avsDec;
                         // Type 15, or a device with no output ports, is given the second input of
                         // the pair. Otherwise it is given the last output TS and that port's name.
-                        if ((tag.portType == 15) || (this.multiplexer1.outportNum == 0))
+                        if ((tag.portType == (byte)ClsSNMP.DevicePortType.DVB_DecoderV2) || (this.multiplexer1.outportNum == 0))
                         {
                             avsDec = new FormSlotAVSDec(this.currPath, this.xIni.currPath, this.multiplexer1.GetInputTS(groupCh), this.multiplexer1.GetInputTS(groupCh + 1), slotInParam, null);
                         }
@@ -197,7 +197,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 10:
+                    case (byte)ClsSNMP.DevicePortType.H264ENSD:
                     {
                         FormSlotH264EnSD h264EnSd = new FormSlotH264EnSD(this.xIni.currPath, slotInParam);
                         if (h264EnSd.ShowDialog() == DialogResult.OK)
@@ -206,7 +206,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 13:
+                    case (byte)ClsSNMP.DevicePortType.MPEG2EN:
                     {
                         FormSlotMPEG2EN mpeg2En = new FormSlotMPEG2EN(this.xIni.currPath, slotInParam);
                         if (mpeg2En.ShowDialog() == DialogResult.OK)
@@ -215,8 +215,8 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 20:
-                    case 21:
+                    case (byte)ClsSNMP.DevicePortType.M28_H264:
+                    case (byte)ClsSNMP.DevicePortType.M28:
                     {
                         FormM28 hm = new FormM28(this.xIni.currPath, slotInParam);
                         if (hm.ShowDialog() == DialogResult.OK)
@@ -225,7 +225,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 26:
+                    case (byte)ClsSNMP.DevicePortType.CM3_3chAVSDI:
                     {
                         Formcm3chAVSDI rdavsdi = new Formcm3chAVSDI(this.xIni.currPath, slotInParam);
                         if (rdavsdi.ShowDialog() == DialogResult.OK)
@@ -234,7 +234,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 16:
+                    case (byte)ClsSNMP.DevicePortType.H264EN_HD:
                     {
                         FormH264EN_HD rd = new FormH264EN_HD(this.xIni.currPath, slotInParam);
                         if (rd.ShowDialog() == DialogResult.OK)
@@ -243,7 +243,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 30:
+                    case (byte)ClsSNMP.DevicePortType.CM3_3chDemS2biss:
                     {
                         // This one-byte request (value 2) is sent before the dialog opens.
                         // slotIfTTMsg points at the dialog while it is modal, so replies can reach
@@ -266,7 +266,7 @@ namespace AlroNo
                         this.slotIfTTMsg = null;
                         break;
                     }
-                    case 18:
+                    case (byte)ClsSNMP.DevicePortType.PCMCIA:
                     {
                         // slotIfDlg holds the open dialog while it is modal and is set to null
                         // once it closes. The buffer stored on the device and the buffer sent are
@@ -280,7 +280,7 @@ namespace AlroNo
                         this.slotIfDlg = null;
                         break;
                     }
-                    case 19:
+                    case (byte)ClsSNMP.DevicePortType.HDMI2SDI:
                     {
                         FormSlotHdmi2Sdi rdhdmi2sdi = new FormSlotHdmi2Sdi(this.currPath, this.xIni.currPath, slotInParam);
                         if (rdhdmi2sdi.ShowDialog() == DialogResult.OK)
@@ -289,7 +289,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 23:
+                    case (byte)ClsSNMP.DevicePortType.CM3PCMCIA:
                     {
                         // Integer division rounds down to the first channel of the slot. For
                         // example, with MaxPortPerInSlot 2, ch_id 3 gives 3 / 2 * 2 = 2. The
@@ -316,7 +316,7 @@ namespace AlroNo
                         this.slotIfDlg = null;
                         break;
                     }
-                    case 24:
+                    case (byte)ClsSNMP.DevicePortType.CM3HDDEC:
                     {
                         // Passes GetOutputTS(outportNum - 1), so at least one output port must
                         // exist.
@@ -327,7 +327,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 28:
+                    case (byte)ClsSNMP.DevicePortType.CM3CTTB:
                     {
                         FormSlotDvbCTTB rddvbcttb = new FormSlotDvbCTTB(this.xIni.currPath, slotInParam);
                         if (rddvbcttb.ShowDialog() == DialogResult.OK)
@@ -336,7 +336,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 29:
+                    case (byte)ClsSNMP.DevicePortType.MODT2:
                     {
                         FormSlotModT2 rdmodt2 = new FormSlotModT2(this.xIni.currPath, slotInParam);
                         if (rdmodt2.ShowDialog() == DialogResult.OK)
@@ -348,9 +348,9 @@ namespace AlroNo
                     }
                     // These port types have no settings dialog. newParam stays null and nothing is
                     // sent.
-                    case 6:
-                    case 9:
-                    case 11:
+                    case (byte)ClsSNMP.DevicePortType.DVBT_Tuner:
+                    case (byte)ClsSNMP.DevicePortType.ADBT:
+                    case (byte)ClsSNMP.DevicePortType.CI:
                         break;
                 }
             }
@@ -481,7 +481,7 @@ namespace AlroNo
             {
                 slot.Tag = port;
                 // Type 3 always shows a fixed label instead of the port name.
-                slot.Text = port.portType == 3 ? "TSOIP" : port.Name;
+                slot.Text = port.portType == (byte)ClsSNMP.DevicePortType.TSoIP ? "TSOIP" : port.Name;
                 slot.BackColor = SystemColors.GradientActiveCaption;
                 slot.Enabled = port.portType != 0;
             }
