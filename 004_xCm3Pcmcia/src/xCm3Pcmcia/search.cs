@@ -148,10 +148,10 @@ namespace xCm3Pcmcia
             tunerParam = new TunerParam();
             decryptParam = new DecryptParam();
 
-            tsSrcParam.tag = 0xF0;                  // 240
-            tsMapParam.tag = 0xF1;                  // 241
-            tunerParam.tag = 0xF2;                  // 242
-            decryptParam.tag = 0xF3;                // 243
+            tsSrcParam.tag = (byte)TAG_e.TSSRC_PARAM;                  // 240
+            tsMapParam.tag = (byte)TAG_e.TSMAP_PARAM;                  // 241
+            tunerParam.tag = (byte)TAG_e.TUNER_PARAM;                  // 242
+            decryptParam.tag = (byte)TAG_e.DECRYPT_PARAM;                // 243
         }
         // 组装TSsrc
         private byte[] AssembleTSsrcParam()
@@ -341,7 +341,7 @@ namespace xCm3Pcmcia
 
             // The search command is the stream output block, then the tuner block, then one
             // closing 0xF4 byte. The source and descramble blocks are not part of it.
-            param[tsMapParam.Length + tunerParam.Length] = 0xF4;
+            param[tsMapParam.Length + tunerParam.Length] = (byte)TAG_e.SEARCH;
 
             Array.Resize(ref param, tsMapParam.Length + tunerParam.Length + 1);
 
@@ -395,7 +395,7 @@ namespace xCm3Pcmcia
 
                 switch (tag)
                 {
-                    case 0xF0:                                              // 数据流来源参数域
+                    case (byte)TAG_e.TSSRC_PARAM:                                              // 数据流来源参数域
                         // Any short or over-limit block makes the method return at once. Blocks
                         // read before it, and the parts of this block already read, keep their new
                         // values.
@@ -408,7 +408,7 @@ namespace xCm3Pcmcia
                         tsSrcParam.tsSrc.SumOfTuner = param[loop++];
                         tsSrcParam.tsSrc.SumOfInnerts = param[loop++];
                         break;
-                    case 0xF1:                                              // 数据流输出参数域
+                    case (byte)TAG_e.TSMAP_PARAM:                                              // 数据流输出参数域
                         if (!HasBytes(param, loop, 3))
                         {
                             return;
@@ -432,7 +432,7 @@ namespace xCm3Pcmcia
                             loop += 2;
                         }
                         break;
-                    case 0xF2:                                              // 调谐器参数域
+                    case (byte)TAG_e.TUNER_PARAM:                                              // 调谐器参数域
                         if (!HasBytes(param, loop, 3))
                         {
                             return;
@@ -523,7 +523,7 @@ namespace xCm3Pcmcia
                             loop += 13;
                         }
                         break;
-                    case 0xF3:                                              // 解扰参数域
+                    case (byte)TAG_e.DECRYPT_PARAM:                                              // 解扰参数域
                         if (!HasBytes(param, loop, 3))
                         {
                             return;
