@@ -192,14 +192,14 @@ namespace xCm3HdDec
                             // left out.
                             foreach (ClsParseTS.DESCRIPTOR descriptor in devParam.ts.plist.program[index].stream[idx].descriptor)     // user-defined only for private-stream
                             {
-                                if (0x6A == descriptor.tag || 0x7A == descriptor.tag)		// AC3 or E-AC3
+                                if ((byte)STREAM_DES_TAG.DESCRIBE_AC3_TAG == descriptor.tag || (byte)STREAM_DES_TAG.DESCRIBE_EAC3_TAG == descriptor.tag)		// AC3 or E-AC3
                                 {
                                     if (dgtbAudio.Value == null)
                                         dgtbAudio.Value = devParam.ts.plist.program[index].stream[idx].pid + "(" + StreamType.GetStreamType((byte)STREAM_TYPE.AUDIO_AC3) + ")";
                                     else
                                         dgtbAudio.Value = dgtbAudio.Value + "|" + devParam.ts.plist.program[index].stream[idx].pid + "(" + StreamType.GetStreamType((byte)STREAM_TYPE.AUDIO_AC3) + ")";
                                 }
-                                else if (0xA0 == descriptor.tag)		// DTS
+                                else if ((byte)STREAM_DES_TAG.DESCRIBE_DRA_TAG == descriptor.tag)		// DRA
                                 {
                                     if (dgtbAudio.Value == null)
                                         dgtbAudio.Value = devParam.ts.plist.program[index].stream[idx].pid + "(" + StreamType.GetStreamType((byte)STREAM_TYPE.AUDIO_DRA) + ")";
@@ -267,7 +267,7 @@ namespace xCm3HdDec
                         case STREAM_TYPE.USER_DEFINE_STREAM:
                             foreach (ClsParseTS.DESCRIPTOR descriptor in devParam.ts.plist.program[packetIndex].stream[idx].descriptor)     // user-defined only for private-stream
                             {
-                                if (0x6A == descriptor.tag || 0x7A == descriptor.tag || 0xA0 == descriptor.tag)		// AC3 or E-AC3	or DTS
+                                if ((byte)STREAM_DES_TAG.DESCRIBE_AC3_TAG == descriptor.tag || (byte)STREAM_DES_TAG.DESCRIBE_EAC3_TAG == descriptor.tag || (byte)STREAM_DES_TAG.DESCRIBE_DRA_TAG == descriptor.tag)		// AC3 or E-AC3	or DRA
                                 {
                                     audioPid = devParam.ts.plist.program[packetIndex].stream[idx].pid;
                                 }
@@ -348,7 +348,7 @@ namespace xCm3HdDec
                     case STREAM_TYPE.USER_DEFINE_STREAM:
                         foreach (ClsParseTS.DESCRIPTOR descriptor in devParam.ts.plist.program[devParam.curProgIndex].stream[idx].descriptor)     // user-defined only for private-stream
                         {
-                            if (0x6A == descriptor.tag || 0x7A == descriptor.tag || 0xA0 == descriptor.tag)		// AC3 or E-AC3	 or DTS
+                            if ((byte)STREAM_DES_TAG.DESCRIBE_AC3_TAG == descriptor.tag || (byte)STREAM_DES_TAG.DESCRIBE_EAC3_TAG == descriptor.tag || (byte)STREAM_DES_TAG.DESCRIBE_DRA_TAG == descriptor.tag)		// AC3 or E-AC3	 or DRA
                             {
                                 aPid = devParam.ts.plist.program[devParam.curProgIndex].stream[idx].pid;
                                 audioPidVal.Items.Add(aPid);
@@ -414,13 +414,13 @@ namespace xCm3HdDec
                 // not looked at.
                 foreach (ClsParseTS.DESCRIPTOR descriptor in prog.stream[i].descriptor)     // user-defined only for private-stream
                 {
-                    if (0x6A == descriptor.tag || 0x7A == descriptor.tag)		// AC3 or E-AC3
+                    if ((byte)STREAM_DES_TAG.DESCRIBE_AC3_TAG == descriptor.tag || (byte)STREAM_DES_TAG.DESCRIBE_EAC3_TAG == descriptor.tag)		// AC3 or E-AC3
                     {
                         return (byte)STREAM_TYPE.AUDIO_AC3;
                     }
-                    else if (0xA0 == descriptor.tag)		// DTS
+                    else if ((byte)STREAM_DES_TAG.DESCRIBE_DRA_TAG == descriptor.tag)		// DRA
                     {
-                        return 0x82;
+                        return (byte)STREAM_TYPE.AUDIO_DRA;
                     }
                 }
                 return 0;
