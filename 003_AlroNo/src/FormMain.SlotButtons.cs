@@ -97,10 +97,10 @@ namespace AlroNo
                     }
                     case (byte)ClsSNMP.DevicePortType.AVSEN:
                     {
-                        FormSlotAVSEN senavsen = new FormSlotAVSEN(this.xIni.currPath, slotInParam);
-                        if (senavsen.ShowDialog() == DialogResult.OK)
+                        FormSlotAVSEN avsEn = new FormSlotAVSEN(this.xIni.currPath, slotInParam);
+                        if (avsEn.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = senavsen.newParam;
+                            slotInParam = newParam = avsEn.newParam;
                         }
                         break;
                     }
@@ -218,28 +218,28 @@ namespace AlroNo
                     case (byte)ClsSNMP.DevicePortType.M28_H264:
                     case (byte)ClsSNMP.DevicePortType.M28:
                     {
-                        FormM28 hm = new FormM28(this.xIni.currPath, slotInParam);
-                        if (hm.ShowDialog() == DialogResult.OK)
+                        FormM28 m28 = new FormM28(this.xIni.currPath, slotInParam);
+                        if (m28.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = hm.newParam;
+                            slotInParam = newParam = m28.newParam;
                         }
                         break;
                     }
                     case (byte)ClsSNMP.DevicePortType.CM3_3chAVSDI:
                     {
-                        Formcm3chAVSDI rdavsdi = new Formcm3chAVSDI(this.xIni.currPath, slotInParam);
-                        if (rdavsdi.ShowDialog() == DialogResult.OK)
+                        Formcm3chAVSDI avsdi = new Formcm3chAVSDI(this.xIni.currPath, slotInParam);
+                        if (avsdi.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = rdavsdi.newParam;
+                            slotInParam = newParam = avsdi.newParam;
                         }
                         break;
                     }
                     case (byte)ClsSNMP.DevicePortType.H264EN_HD:
                     {
-                        FormH264EN_HD rd = new FormH264EN_HD(this.xIni.currPath, slotInParam);
-                        if (rd.ShowDialog() == DialogResult.OK)
+                        FormH264EN_HD h264EnHd = new FormH264EN_HD(this.xIni.currPath, slotInParam);
+                        if (h264EnHd.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = rd.newParam;
+                            slotInParam = newParam = h264EnHd.newParam;
                         }
                         break;
                     }
@@ -282,10 +282,10 @@ namespace AlroNo
                     }
                     case (byte)ClsSNMP.DevicePortType.HDMI2SDI:
                     {
-                        FormSlotHdmi2Sdi rdhdmi2sdi = new FormSlotHdmi2Sdi(this.currPath, this.xIni.currPath, slotInParam);
-                        if (rdhdmi2sdi.ShowDialog() == DialogResult.OK)
+                        FormSlotHdmi2Sdi hdmi2sdi = new FormSlotHdmi2Sdi(this.currPath, this.xIni.currPath, slotInParam);
+                        if (hdmi2sdi.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = rdhdmi2sdi.newParam;
+                            slotInParam = newParam = hdmi2sdi.newParam;
                         }
                         break;
                     }
@@ -329,20 +329,20 @@ namespace AlroNo
                     }
                     case (byte)ClsSNMP.DevicePortType.CM3CTTB:
                     {
-                        FormSlotDvbCTTB rddvbcttb = new FormSlotDvbCTTB(this.xIni.currPath, slotInParam);
-                        if (rddvbcttb.ShowDialog() == DialogResult.OK)
+                        FormSlotDvbCTTB dvbCttb = new FormSlotDvbCTTB(this.xIni.currPath, slotInParam);
+                        if (dvbCttb.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = rddvbcttb.GetParamBuffer();
+                            slotInParam = newParam = dvbCttb.GetParamBuffer();
                         }
                         break;
                     }
                     case (byte)ClsSNMP.DevicePortType.MODT2:
                     {
-                        FormSlotModT2 rdmodt2 = new FormSlotModT2(this.xIni.currPath, slotInParam);
-                        if (rdmodt2.ShowDialog() == DialogResult.OK)
+                        FormSlotModT2 modT2 = new FormSlotModT2(this.xIni.currPath, slotInParam);
+                        if (modT2.ShowDialog() == DialogResult.OK)
                         {
                             // Only newParam is set, so the stored in-parameter stays as it was.
-                            newParam = rdmodt2.GetParamBuffer();
+                            newParam = modT2.GetParamBuffer();
                         }
                         break;
                     }
