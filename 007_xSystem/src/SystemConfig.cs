@@ -53,7 +53,7 @@ public class SystemConfig
         }
         catch (Exception ex)
         {
-            int num = (int)Interaction.MsgBox("数据库操作出错(WFSqlCommand时)。\r\n:" + ex.StackTrace + ":" + ex.Message, MsgBoxStyle.OkOnly, null);
+            Interaction.MsgBox("数据库操作出错(WFSqlCommand时)。\r\n:" + ex.StackTrace + ":" + ex.Message, MsgBoxStyle.OkOnly, null);
             result = 1L;
             if (Connect != null)
                 Connect.Close();
@@ -191,23 +191,23 @@ public class SystemConfig
             if (ctr == 0L)
             {
                 result = 2L;
-                int num = (int)Interaction.MsgBox("版本记录数为0", MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox("版本记录数为0", MsgBoxStyle.OkOnly, null);
             }
             else if (ctr > 1L)
             {
                 result = 3L;
-                int num = (int)Interaction.MsgBox("版本记录数不正确..", MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox("版本记录数不正确..", MsgBoxStyle.OkOnly, null);
             }
             rs.Close();
         }
         catch (OleDbException ex)
         {
-            int num = (int)Interaction.MsgBox("不能连接到数据库服务器.\r\n     1 请检查网络连接是否正常.\r\n     2 请检查服务器的IP地址设置是否正确.\r\n\r\n\r\n\r\n---------------------------------------------------------------------------------------------------------------------------\r\n错误详细信息:\r\n源>>>   " + ex.Source + "\r\n代码>>> " + Conversions.ToString(ex.ErrorCode) + "(0x" + Conversion.Hex(ex.ErrorCode) + ")\r\n信息>>> " + ex.Message + "\r\nTRACE>> " + ex.StackTrace + "\r\n", MsgBoxStyle.OkOnly, null);
+            Interaction.MsgBox("不能连接到数据库服务器.\r\n     1 请检查网络连接是否正常.\r\n     2 请检查服务器的IP地址设置是否正确.\r\n\r\n\r\n\r\n---------------------------------------------------------------------------------------------------------------------------\r\n错误详细信息:\r\n源>>>   " + ex.Source + "\r\n代码>>> " + Conversions.ToString(ex.ErrorCode) + "(0x" + Conversion.Hex(ex.ErrorCode) + ")\r\n信息>>> " + ex.Message + "\r\nTRACE>> " + ex.StackTrace + "\r\n", MsgBoxStyle.OkOnly, null);
             result = 11L;
         }
         catch (Exception ex)
         {
-            int num = (int)Interaction.MsgBox("数据库服务器出错。\r\n\r\n:" + ex.StackTrace + ":" + ex.Message, MsgBoxStyle.OkOnly, "备份时出错");
+            Interaction.MsgBox("数据库服务器出错。\r\n\r\n:" + ex.StackTrace + ":" + ex.Message, MsgBoxStyle.OkOnly, "备份时出错");
             result = 1L;
         }
         finally
