@@ -456,8 +456,8 @@ namespace PrinoTor
             byte val = 0;
             cnt = 0;
 
-            int descriptor_length = 0;
-            int descriptor_length_pos = 0;
+            int subcell_loop_length = 0;
+            int subcell_loop_length_pos = 0;
             int i, j;
             string[] pSubVal;
 
@@ -520,9 +520,9 @@ namespace PrinoTor
                     // Reserves the subcell loop length byte, written as 0 here because no entry
                     // has been counted yet; its position is recorded so it can be patched
                     // afterwards.
-                    xSystem.ByteStream.PushS8(ref meminbuf, checked((byte)descriptor_length));
-                    descriptor_length_pos = meminbuf.Length - 1;
-                    descriptor_length = 0;
+                    xSystem.ByteStream.PushS8(ref meminbuf, checked((byte)subcell_loop_length));
+                    subcell_loop_length_pos = meminbuf.Length - 1;
+                    subcell_loop_length = 0;
                     if (m_Property.cell_frequency2 != null)
                     {
                         for (i = 0; i < m_Property.cell_frequency2.Length; i++)
@@ -547,7 +547,7 @@ namespace PrinoTor
                                 }
                                 xSystem.ByteStream.PushS8(ref meminbuf, Conversions.ToByte(pSubVal[0]));
                                 xSystem.ByteStream.PushS32LittleEndian(ref meminbuf, checked((int)Conversions.ToLong(pSubVal[1])));
-                                descriptor_length += 5;
+                                subcell_loop_length += 5;
                             }
                             else
                             {
@@ -560,7 +560,7 @@ namespace PrinoTor
                     // Patches the reserved byte with the real subcell byte count, 5 per entry. Up
                     // to 51 entries fit (255 bytes); 52 entries give 260, the checked cast throws,
                     // and the catch reports it.
-                    meminbuf[descriptor_length_pos] = checked((byte)descriptor_length);
+                    meminbuf[subcell_loop_length_pos] = checked((byte)subcell_loop_length);
                 }
                 // set length
                 meminbuf[1] = checked((byte)(meminbuf.Length - 2));
