@@ -40,13 +40,13 @@ namespace AlroNo
                 // Parent is null is not shown and cannot be selected.
                 if (this.tabControlModule.TabPages[i].Parent != null)
                 {
-                    if ((tag.portType == 3) && (this.tabControlModule.TabPages[i].ImageIndex == 9))
+                    if ((tag.portType == (byte)ClsSNMP.DevicePortType.TSoIP) && (this.tabControlModule.TabPages[i].ImageIndex == 9))
                     {
                         this.tabControlModule.SelectedIndex = i;
                         tag = null;
                         break;
                     }
-                    if ((tag.portType == 4) && (this.tabControlModule.TabPages[i].ImageIndex == 8))
+                    if ((tag.portType == (byte)ClsSNMP.DevicePortType.DVBC_QAM) && (this.tabControlModule.TabPages[i].ImageIndex == 8))
                     {
                         this.tabControlModule.SelectedIndex = i;
                         tag = null;
@@ -65,10 +65,10 @@ namespace AlroNo
             byte[] slotInParam = dev.getSlotInParam(tag.ch_id, tag.isChout);
             if (!tag.isChout)
             {
-                int num2 = 0;
+                int groupCh = 0;
                 switch (tag.portType)
                 {
-                    case 5:
+                    case (byte)ClsSNMP.DevicePortType.DVBS_Tuner:
                     {
                         FormSlotRevDVBS revDvbs = new FormSlotRevDVBS(this.xIni.currPath, slotInParam);
                         if (revDvbs.ShowDialog() == DialogResult.OK)
@@ -77,7 +77,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 8:
+                    case (byte)ClsSNMP.DevicePortType.DVBC_Tuner:
                     {
                         FormSlotRevDVBC revDvbc = new FormSlotRevDVBC(this.xIni.currPath, slotInParam);
                         if (revDvbc.ShowDialog() == DialogResult.OK)
@@ -86,7 +86,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 7:
+                    case (byte)ClsSNMP.DevicePortType.CTTB_Tuner:
                     {
                         FormSlotRevCTTB revCttb = new FormSlotRevCTTB(this.xIni.currPath, slotInParam);
                         if (revCttb.ShowDialog() == DialogResult.OK)
@@ -95,16 +95,16 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 14:
+                    case (byte)ClsSNMP.DevicePortType.AVSEN:
                     {
-                        FormSlotAVSEN senavsen = new FormSlotAVSEN(this.xIni.currPath, slotInParam);
-                        if (senavsen.ShowDialog() == DialogResult.OK)
+                        FormSlotAVSEN avsEn = new FormSlotAVSEN(this.xIni.currPath, slotInParam);
+                        if (avsEn.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = senavsen.newParam;
+                            slotInParam = newParam = avsEn.newParam;
                         }
                         break;
                     }
-                    case 22:
+                    case (byte)ClsSNMP.DevicePortType.AUDIO8CH:
                     {
                         FormAudio8CH audio8ch = new FormAudio8CH(this.xIni.currPath, slotInParam);
                         if (audio8ch.ShowDialog() == DialogResult.OK)
@@ -113,7 +113,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 12:
+                    case (byte)ClsSNMP.DevicePortType.DVB_Decoder:
                     {
                         // Unlike most cases, only newParam is taken here, so the stored
                         // in-parameter keeps its earlier value while the new buffer is sent.
@@ -124,24 +124,24 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 25:
+                    case (byte)ClsSNMP.DevicePortType.CM3_3chTc01HD:
                     {
                         // Rounds down to the first channel of a three-channel module, so the
                         // dialog always sees the same group. For example, ch_id 7 gives 7 - 1 = 6,
                         // and the dialog is given inputs 7 and 8.
-                        num2 = tag.ch_id - (tag.ch_id % 3);
+                        groupCh = tag.ch_id - (tag.ch_id % 3);
                         // Uses the last output port (outportNum - 1). This assumes outportNum is
-                        // at least 1 and that inSlotPort holds num2 + 2.
-                        FormCM3_3chTc01HD tc01hd = new FormCM3_3chTc01HD(this.xIni.currPath, slotInParam, this.multiplexer1.GetInputTS(num2 + 1), this.multiplexer1.GetInputTS(num2 + 2), this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), this.multiplexer1.inSlotPort[num2 + 1].Name, this.multiplexer1.inSlotPort[num2 + 2].Name, this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1].Name);
+                        // at least 1 and that inSlotPort holds groupCh + 2.
+                        FormCM3_3chTc01HD tc01hd = new FormCM3_3chTc01HD(this.xIni.currPath, slotInParam, this.multiplexer1.GetInputTS(groupCh + 1), this.multiplexer1.GetInputTS(groupCh + 2), this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), this.multiplexer1.inSlotPort[groupCh + 1].Name, this.multiplexer1.inSlotPort[groupCh + 2].Name, this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1].Name);
                         if (tc01hd.ShowDialog() == DialogResult.OK)
                         {
                             slotInParam = newParam = tc01hd.newParam;
                         }
                         break;
                     }
-                    case 27:
+                    case (byte)ClsSNMP.DevicePortType.CM3_3chDEC01:
                     {
-                        num2 = tag.ch_id - (tag.ch_id % 3);
+                        groupCh = tag.ch_id - (tag.ch_id % 3);
                         // Indexes outSlotPort with outportNum - 1, so at least one output port
                         // must exist.
                         FormCM3_3CHDEC01 dec01 = new FormCM3_3CHDEC01(this.xIni.currPath, slotInParam, this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1].Name);
@@ -151,9 +151,9 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 253:
+                    case (byte)ClsSNMP.DevicePortType.ASI_Switch:
                     {
-                        num2 = tag.ch_id;
+                        groupCh = tag.ch_id;
                         FormAsiSwitch asiSwitch = new FormAsiSwitch(this.xIni.currPath, slotInParam);
                         if (asiSwitch.ShowDialog() == DialogResult.OK)
                         {
@@ -161,43 +161,43 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 15:
-                    case 17:
+                    case (byte)ClsSNMP.DevicePortType.DVB_DecoderV2:
+                    case (byte)ClsSNMP.DevicePortType.DVB_DecoderV3:
                     {
                         // These decoders occupy two channels. Clearing bit 0 picks the even
                         // channel of the pair, so ch_id 5 and ch_id 4 both give 4.
                         if ((tag.ch_id & 1) != 0)
                         {
-                            num2 = tag.ch_id - 1;
+                            groupCh = tag.ch_id - 1;
                         }
                         else
                         {
-                            num2 = tag.ch_id;
+                            groupCh = tag.ch_id;
                         }
                         FormSlotAVSDec avsDec;
                         // Type 15, or a device with no output ports, is given the second input of
                         // the pair. Otherwise it is given the last output TS and that port's name.
-                        if ((tag.portType == 15) || (this.multiplexer1.outportNum == 0))
+                        if ((tag.portType == (byte)ClsSNMP.DevicePortType.DVB_DecoderV2) || (this.multiplexer1.outportNum == 0))
                         {
-                            avsDec = new FormSlotAVSDec(this.currPath, this.xIni.currPath, this.multiplexer1.GetInputTS(num2), this.multiplexer1.GetInputTS(num2 + 1), slotInParam, null);
+                            avsDec = new FormSlotAVSDec(this.currPath, this.xIni.currPath, this.multiplexer1.GetInputTS(groupCh), this.multiplexer1.GetInputTS(groupCh + 1), slotInParam, null);
                         }
                         else
                         {
-                            avsDec = new FormSlotAVSDec(this.currPath, this.xIni.currPath, this.multiplexer1.GetInputTS(num2), this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), slotInParam, this.multiplexer1.getChName(this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1]));
+                            avsDec = new FormSlotAVSDec(this.currPath, this.xIni.currPath, this.multiplexer1.GetInputTS(groupCh), this.multiplexer1.GetOutputTS(this.multiplexer1.outportNum - 1), slotInParam, this.multiplexer1.getChName(this.multiplexer1.outSlotPort[this.multiplexer1.outportNum - 1]));
                         }
                         if (avsDec.ShowDialog() == DialogResult.OK)
                         {
                             slotInParam = newParam = avsDec.newParam;
                             // Both channels of the pair get the same buffer, so reading either
                             // channel later returns the same settings.
-                            dev.setSlotInParam(num2, tag.isChout, slotInParam);
-                            dev.setSlotOutParam(num2, tag.isChout, newParam);
-                            dev.setSlotInParam(num2 + 1, tag.isChout, slotInParam);
-                            dev.setSlotOutParam(num2 + 1, tag.isChout, newParam);
+                            dev.setSlotInParam(groupCh, tag.isChout, slotInParam);
+                            dev.setSlotOutParam(groupCh, tag.isChout, newParam);
+                            dev.setSlotInParam(groupCh + 1, tag.isChout, slotInParam);
+                            dev.setSlotOutParam(groupCh + 1, tag.isChout, newParam);
                         }
                         break;
                     }
-                    case 10:
+                    case (byte)ClsSNMP.DevicePortType.H264ENSD:
                     {
                         FormSlotH264EnSD h264EnSd = new FormSlotH264EnSD(this.xIni.currPath, slotInParam);
                         if (h264EnSd.ShowDialog() == DialogResult.OK)
@@ -206,7 +206,7 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 13:
+                    case (byte)ClsSNMP.DevicePortType.MPEG2EN:
                     {
                         FormSlotMPEG2EN mpeg2En = new FormSlotMPEG2EN(this.xIni.currPath, slotInParam);
                         if (mpeg2En.ShowDialog() == DialogResult.OK)
@@ -215,58 +215,58 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 20:
-                    case 21:
+                    case (byte)ClsSNMP.DevicePortType.M28_H264:
+                    case (byte)ClsSNMP.DevicePortType.M28:
                     {
-                        FormM28 hm = new FormM28(this.xIni.currPath, slotInParam);
-                        if (hm.ShowDialog() == DialogResult.OK)
+                        FormM28 m28 = new FormM28(this.xIni.currPath, slotInParam);
+                        if (m28.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = hm.newParam;
+                            slotInParam = newParam = m28.newParam;
                         }
                         break;
                     }
-                    case 26:
+                    case (byte)ClsSNMP.DevicePortType.CM3_3chAVSDI:
                     {
-                        Formcm3chAVSDI rdavsdi = new Formcm3chAVSDI(this.xIni.currPath, slotInParam);
-                        if (rdavsdi.ShowDialog() == DialogResult.OK)
+                        Formcm3chAVSDI avsdi = new Formcm3chAVSDI(this.xIni.currPath, slotInParam);
+                        if (avsdi.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = rdavsdi.newParam;
+                            slotInParam = newParam = avsdi.newParam;
                         }
                         break;
                     }
-                    case 16:
+                    case (byte)ClsSNMP.DevicePortType.H264EN_HD:
                     {
-                        FormH264EN_HD rd = new FormH264EN_HD(this.xIni.currPath, slotInParam);
-                        if (rd.ShowDialog() == DialogResult.OK)
+                        FormH264EN_HD h264EnHd = new FormH264EN_HD(this.xIni.currPath, slotInParam);
+                        if (h264EnHd.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = rd.newParam;
+                            slotInParam = newParam = h264EnHd.newParam;
                         }
                         break;
                     }
-                    case 30:
+                    case (byte)ClsSNMP.DevicePortType.CM3_3chDemS2biss:
                     {
                         // This one-byte request (value 2) is sent before the dialog opens.
                         // slotIfTTMsg points at the dialog while it is modal, so replies can reach
                         // it, and it is cleared afterwards.
                         byte[] getParam = new byte[1];
-                        num2 = tag.ch_id - (tag.ch_id % 3);
-                        this.slotcm3_3chDemS2biss = new FormCM3_3chDemS2biss(this.xIni.currPath, slotInParam, num2, this.multiplexer1.GetInputTS(num2), this.multiplexer1.GetInputTS(num2 + 1), this.multiplexer1.GetInputTS(num2 + 2));
+                        groupCh = tag.ch_id - (tag.ch_id % 3);
+                        this.slotcm3_3chDemS2biss = new FormCM3_3chDemS2biss(this.xIni.currPath, slotInParam, groupCh, this.multiplexer1.GetInputTS(groupCh), this.multiplexer1.GetInputTS(groupCh + 1), this.multiplexer1.GetInputTS(groupCh + 2));
                         this.slotIfTTMsg = this.slotcm3_3chDemS2biss;
                         getParam[0] = 2;
-                        this.slotS2bissGetParam(num2, getParam);
+                        this.slotS2bissGetParam(groupCh, getParam);
                         // The updated buffer is stored on all three channels of the module and
                         // sent by the general path below.
                         if (this.slotcm3_3chDemS2biss.ShowDialog(this) == DialogResult.OK)
                         {
                             slotInParam = newParam = this.slotcm3_3chDemS2biss.updateInBuf;
-                            dev.setSlotInParam(num2, tag.isChout, slotInParam);
-                            dev.setSlotInParam(num2 + 1, tag.isChout, slotInParam);
-                            dev.setSlotInParam(num2 + 2, tag.isChout, slotInParam);
+                            dev.setSlotInParam(groupCh, tag.isChout, slotInParam);
+                            dev.setSlotInParam(groupCh + 1, tag.isChout, slotInParam);
+                            dev.setSlotInParam(groupCh + 2, tag.isChout, slotInParam);
                         }
                         this.slotIfTTMsg = null;
                         break;
                     }
-                    case 18:
+                    case (byte)ClsSNMP.DevicePortType.PCMCIA:
                     {
                         // slotIfDlg holds the open dialog while it is modal and is set to null
                         // once it closes. The buffer stored on the device and the buffer sent are
@@ -280,16 +280,16 @@ namespace AlroNo
                         this.slotIfDlg = null;
                         break;
                     }
-                    case 19:
+                    case (byte)ClsSNMP.DevicePortType.HDMI2SDI:
                     {
-                        FormSlotHdmi2Sdi rdhdmi2sdi = new FormSlotHdmi2Sdi(this.currPath, this.xIni.currPath, slotInParam);
-                        if (rdhdmi2sdi.ShowDialog() == DialogResult.OK)
+                        FormSlotHdmi2Sdi hdmi2sdi = new FormSlotHdmi2Sdi(this.currPath, this.xIni.currPath, slotInParam);
+                        if (hdmi2sdi.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = rdhdmi2sdi.newParam;
+                            slotInParam = newParam = hdmi2sdi.newParam;
                         }
                         break;
                     }
-                    case 23:
+                    case (byte)ClsSNMP.DevicePortType.CM3PCMCIA:
                     {
                         // Integer division rounds down to the first channel of the slot. For
                         // example, with MaxPortPerInSlot 2, ch_id 3 gives 3 / 2 * 2 = 2. The
@@ -316,7 +316,7 @@ namespace AlroNo
                         this.slotIfDlg = null;
                         break;
                     }
-                    case 24:
+                    case (byte)ClsSNMP.DevicePortType.CM3HDDEC:
                     {
                         // Passes GetOutputTS(outportNum - 1), so at least one output port must
                         // exist.
@@ -327,30 +327,30 @@ namespace AlroNo
                         }
                         break;
                     }
-                    case 28:
+                    case (byte)ClsSNMP.DevicePortType.CM3CTTB:
                     {
-                        FormSlotDvbCTTB rddvbcttb = new FormSlotDvbCTTB(this.xIni.currPath, slotInParam);
-                        if (rddvbcttb.ShowDialog() == DialogResult.OK)
+                        FormSlotDvbCTTB dvbCttb = new FormSlotDvbCTTB(this.xIni.currPath, slotInParam);
+                        if (dvbCttb.ShowDialog() == DialogResult.OK)
                         {
-                            slotInParam = newParam = rddvbcttb.GetParamBuffer();
+                            slotInParam = newParam = dvbCttb.GetParamBuffer();
                         }
                         break;
                     }
-                    case 29:
+                    case (byte)ClsSNMP.DevicePortType.MODT2:
                     {
-                        FormSlotModT2 rdmodt2 = new FormSlotModT2(this.xIni.currPath, slotInParam);
-                        if (rdmodt2.ShowDialog() == DialogResult.OK)
+                        FormSlotModT2 modT2 = new FormSlotModT2(this.xIni.currPath, slotInParam);
+                        if (modT2.ShowDialog() == DialogResult.OK)
                         {
                             // Only newParam is set, so the stored in-parameter stays as it was.
-                            newParam = rdmodt2.GetParamBuffer();
+                            newParam = modT2.GetParamBuffer();
                         }
                         break;
                     }
                     // These port types have no settings dialog. newParam stays null and nothing is
                     // sent.
-                    case 6:
-                    case 9:
-                    case 11:
+                    case (byte)ClsSNMP.DevicePortType.DVBT_Tuner:
+                    case (byte)ClsSNMP.DevicePortType.ADBT:
+                    case (byte)ClsSNMP.DevicePortType.CI:
                         break;
                 }
             }
@@ -380,8 +380,8 @@ namespace AlroNo
             // transmit buffer is set.
             this.snmp.socket.Clear();
             this.snmp.socket.RemoteIP = dev.IP;
-            dev.MsgType = 0x101;
-            dev.ParamType = 0x88;
+            dev.MsgType = ClsSNMP.SET_VALUE_MESSAGE;
+            dev.ParamType = ParamSlotOutParam;
             this.slotEvt = 0;
             // Modules with sectorFlag send the buffer in numbered sectors. This call only sends
             // sector 0, and lastNum comes back through the out parameter. If the first sector is
@@ -389,11 +389,11 @@ namespace AlroNo
             if (tag.sectorFlag)
             {
                 this.snmp.currNum = this.snmp.lastNum = 0;
-                byte[] buffer3 = ClsSNMP.getSectorOfDatagram(this.snmp.currNum, out this.snmp.lastNum, newParam);
-                if ((buffer3 != null) && (buffer3.Length > 0))
+                byte[] sector = ClsSNMP.getSectorOfDatagram(this.snmp.currNum, out this.snmp.lastNum, newParam);
+                if ((sector != null) && (sector.Length > 0))
                 {
-                    byte[] buffer4 = ClsSNMP.greatDatagram(dev.ParamType, this.snmp.currNum, this.snmp.lastNum, buffer3);
-                    this.snmp.socket.TxBuf = ClsSNMP.greatMsgBuf(dev.ProtocolVer, dev.DeviceType, dev.channel, dev.MsgType, new object[] { buffer4 });
+                    byte[] datagram = ClsSNMP.greatDatagram(dev.ParamType, this.snmp.currNum, this.snmp.lastNum, sector);
+                    this.snmp.socket.TxBuf = ClsSNMP.greatMsgBuf(dev.ProtocolVer, dev.DeviceType, dev.channel, dev.MsgType, new object[] { datagram });
                     this.messageOut(this.snmp.socket.ExceptionInfo, MessageBoxIcon.Asterisk, false);
                     this.messageOut(this.xIni.Format("FormMain", "Message.SetSlotParam.Text", new object[] { button.Text }), MessageBoxIcon.Asterisk, true);
                 }
@@ -481,7 +481,7 @@ namespace AlroNo
             {
                 slot.Tag = port;
                 // Type 3 always shows a fixed label instead of the port name.
-                slot.Text = port.portType == 3 ? "TSOIP" : port.Name;
+                slot.Text = port.portType == (byte)ClsSNMP.DevicePortType.TSoIP ? "TSOIP" : port.Name;
                 slot.BackColor = SystemColors.GradientActiveCaption;
                 slot.Enabled = port.portType != 0;
             }
@@ -502,7 +502,7 @@ namespace AlroNo
             // rxbuf.Length is read here, before the null check below, so a null rxbuf throws at
             // this line.
             Debug.WriteLine("UDP >>3 @" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + " " + rxbuf.Length);
-            bool flag = false;
+            bool isV2 = false;
             if ((rxbuf != null) && (dev != null))
             {
                 Dnz4as.MsgTypeV2_t cmdflg = default(Dnz4as.MsgTypeV2_t);
@@ -514,30 +514,30 @@ namespace AlroNo
                     case DeviceTypeV2_t.DNZ4AS:
                     {
                         Debug.WriteLine("UDP >>32 @" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss") + " DNZ-4AS ");
-                        flag = true;
-                        ushort num = ClsSNMP.getMsgBufLen(rxbuf, startIdex);
+                        isV2 = true;
+                        ushort msgLen = ClsSNMP.getMsgBufLen(rxbuf, startIdex);
                         // Needs a known IP address and a message length of at least 7. The copy
-                        // starts at startIdex and assumes rxbuf holds num bytes from that point.
-                        if ((dev.IP != null) && (num >= 7))
+                        // starts at startIdex and assumes rxbuf holds msgLen bytes from that point.
+                        if ((dev.IP != null) && (msgLen >= 7))
                         {
                             Debug.WriteLine("DNZ-4AS IP @12 " + dev.IP.ToString());
                             this.lanteVelControl1.m_IpAddress = dev.IP.ToString();
                             // Copies out only this message, so the control and dev.dnz4as both
                             // receive a buffer sized to the message rather than the whole
                             // datagram.
-                            byte[] source = new byte[num];
-                            Array.Copy(rxbuf, startIdex, source, 0, num);
+                            byte[] source = new byte[msgLen];
+                            Array.Copy(rxbuf, startIdex, source, 0, msgLen);
                             this.lanteVelControl1.RecvMsgBuf = source;
                             dev.dnz4as.Buffer = source;
                         }
                         break;
                     }
                     case DeviceTypeV2_t.DNZ16IA:
-                        flag = true;
+                        isV2 = true;
                         break;
                 }
             }
-            return flag;
+            return isV2;
         }
     }
 }

@@ -344,12 +344,12 @@ namespace AlroNo
                     loc2.channel = 0;
                     // These codes select the initial-value request. channel is 0 and the ParamType
                     // is packed with no value.
-                    loc2.MsgType = 261;
+                    loc2.MsgType = ClsSNMP.GET_STATUSINFO_MESSAGE;
                     loc2.ParamType = 24577;
                     buf = ClsSNMP.greatParam(loc2.ParamType, null);
                     // The request is placed in TxBuf for the SNMP socket to send. The socket timer
                     // was reset just above, so polling restarts for this request.
-                    this.snmp.socket.TxBuf = ClsSNMP.greatMsgBuf((byte)1, (byte)0xff, loc2.channel, loc2.MsgType, new object[] { buf});
+                    this.snmp.socket.TxBuf = ClsSNMP.greatMsgBuf(1, 0xff, loc2.channel, loc2.MsgType, new object[] { buf});
                 }
                 else //其他界面复位
                 {

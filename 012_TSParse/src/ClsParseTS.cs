@@ -95,15 +95,15 @@ namespace TS.Parse
 				try{
 					int i;
 					bool TS_MODE;
-					byte[] b1,b2;
-					ushort t1;
+					byte[] packets,section;
+					ushort tsId;
 					uint[] pats;
 					if(TS_SYNC_Search(value,out TS_MODE)){
 						//查找并补充不全的pat或pmt表
 						CheckPMT_MulTable(ref value,TS_MODE);
-						b1 = GetTSFromBuf(value,TS_MODE,0,0,0,0);
-						b2 = TStoTable(b1,b1.Length);
-						pats = ParsePAT(b2,out t1);
+						packets = GetTSFromBuf(value,TS_MODE,0,0,0,0);
+						section = TStoTable(packets,packets.Length);
+						pats = ParsePAT(section,out tsId);
 						//有效节目数，callback指针数
 						for(i=0;(i<pats.Length) && (plist.number<pats.Length) && (plist.number<plist.program.Length);++i){
 							//如果是pmt定义的pat映射表，那么就跳过
@@ -112,9 +112,9 @@ namespace TS.Parse
 
 							// Table id 2 is a PMT; matching on the program number picks the right
 							// section when several share one PID.
-							b1 = GetTSFromBuf(value,TS_MODE,(ushort)(pats[i]&0x1FFF),2,0,(ushort)(pats[i]>>16));
-							if(b1.Length > 0)
-								pmt_ts = b1;
+							packets = GetTSFromBuf(value,TS_MODE,(ushort)(pats[i]&0x1FFF),2,0,(ushort)(pats[i]>>16));
+							if(packets.Length > 0)
+								pmt_ts = packets;
 						}
 						//SDT表，获得节目名称
 						ParseSDT(value,TS_MODE);
@@ -307,22 +307,22 @@ namespace TS.Parse
 					//长度是自身起始点到CRC结束点的总长度，所以要加3
 					len+=3;//后面-i
 					//transport_stream_id 传送流标识ID
-					TransportStreamID = (byte)table[i++];
+					TransportStreamID = table[i++];
 					TransportStreamID <<= 8;
-					TransportStreamID |= (byte)table[i++];
+					TransportStreamID |= table[i++];
 					i+=3;
 					//数据结束，CRC前的内容大小
 					len = len - i - 4;
 					//简单计算
 					Array.Resize(ref retTxt,len>>2);
 					for(num=0;num<retTxt.Length;++num){
-						retTxt[num] = (byte)table[i++];
+						retTxt[num] = table[i++];
 						retTxt[num] <<=8;
-						retTxt[num] |= (byte)table[i++];
+						retTxt[num] |= table[i++];
 						retTxt[num] <<=8;
-						retTxt[num] |= (byte)table[i++];
+						retTxt[num] |= table[i++];
 						retTxt[num] <<=8;
-						retTxt[num] |= (byte)table[i++];
+						retTxt[num] |= table[i++];
 					}
 				}
 			}
@@ -396,9 +396,9 @@ namespace TS.Parse
 					// Plus 3 turns section_length into the end offset of the CRC; the stream loop
 					// stops 4 bytes before that.
 					tlen += 3;//len -i
-					prog.sid = (byte)(table[i++]);
+					prog.sid = table[i++];
 					prog.sid <<= 8;
-					prog.sid |= (byte)(table[i++]);
+					prog.sid |= table[i++];
 					i += 3;//到program_info_len
 					prog.pcr_pid = (byte)(table[i++] & 0x1F);
 					prog.pcr_pid <<= 8;
@@ -412,10 +412,10 @@ namespace TS.Parse
 					while(i < tlen && prog.stream_num < prog.stream.Length)
 					{
 						j = prog.stream_num;
-						prog.stream[j].type = (byte)(table[i++]);
+						prog.stream[j].type = table[i++];
 						// Only the low 13 bits are the PID; the top 3 are reserved and masked off
 						// below.
-						prog.stream[j].pid = (byte)(table[i++]);
+						prog.stream[j].pid = table[i++];
 						prog.stream[j].pid <<= 8;
 						prog.stream[j].pid |= table[i++];
 						prog.stream[j].pid &= 0x1FFF;
@@ -454,12 +454,12 @@ namespace TS.Parse
 				for(;i<=LastSectionNumber;++i)
 				{
 					//Actual_stream=0x42;sdt;Section_number
-					byte[] b1,b2;
-					b1 = GetTSFromBuf(ts,ts_mode,0x0011,0x42,i,0);
-					b2 = TStoTable(b1,b1.Length);
+					byte[] packets,section;
+					packets = GetTSFromBuf(ts,ts_mode,0x0011,0x42,i,0);
+					section = TStoTable(packets,packets.Length);
 					// Byte 7 of a section header is last_section_number.
-					LastSectionNumber = b2[7];
-					ParseSdtTable(b2);
+					LastSectionNumber = section[7];
+					ParseSdtTable(section);
 				}
 			}
 			catch{
@@ -692,22 +692,22 @@ namespace TS.Parse
 					continue;
 				buf=GetTSFromBuf(tsbuf,ts_mode,(ushort)pn,0x02,0,(ushort)(pn>>16));
 				byte[] table = TStoTable(buf,buf.Length);
-				ushort vv;
+				ushort sectionLen;
 				// A second section following the first in the same payload is re-packed as a
 				// separate packet sequence; the first section is left in place.
 				for(int k=0;(table.Length>=k+16)&&(table[k]==0x02) ;){
-					vv = (ushort)(table[k+1] & 0x0F);
-					vv <<= 8;
-					vv |= table[k+2];//整个表长度
-					if(k>0 && k+vv+3<=table.Length){
-						Array.Resize(ref head,vv+3);
+					sectionLen = (ushort)(table[k+1] & 0x0F);
+					sectionLen <<= 8;
+					sectionLen |= table[k+2];//整个表长度
+					if(k>0 && k+sectionLen+3<=table.Length){
+						Array.Resize(ref head,sectionLen+3);
 						Array.Copy(table,k,head,0,head.Length);
 						//转为标准pmt表
 						byte[] nTS = TableToTS(head,ts_mode,head.Length,(ushort)pn);
 						nTS.CopyTo(buff,ibuf);
 						ibuf+=nTS.Length;
 					}
-					k += vv+3;
+					k += sectionLen+3;
 				}
 			}
 			Array.Resize(ref buff,ibuf);

@@ -412,7 +412,7 @@ namespace AlroNo.SNMP
                     //匹配类型
                     if (_ParamType == ParamType)
                     {
-                        Array.Resize<byte>(ref param, (int)_ParamLen);
+                        Array.Resize<byte>(ref param, _ParamLen);
                         Array.Copy(buf, index, param, 0, param.Length);
                         break;
                     }
@@ -468,9 +468,9 @@ namespace AlroNo.SNMP
             }
             else if (data != null && data.GetType().Equals(new UInt16[1].GetType()))
             {
-                int num = ((UInt16[])data).Length;
-                param = new byte[len + (num * 2)];
-                for (int i = 0; i < num; i++)
+                int count = ((UInt16[])data).Length;
+                param = new byte[len + (count * 2)];
+                for (int i = 0; i < count; i++)
                 {
                     param[len++] = (byte)(((UInt16[])data)[i] >> 8);
                     param[len++] = (byte)(((UInt16[])data)[i]);
@@ -478,9 +478,9 @@ namespace AlroNo.SNMP
             }
             else if (data != null && data.GetType().Equals(new UInt32[1].GetType()))
             {
-                int num = ((UInt32[])data).Length;
-                param = new byte[len + (num * 4)];
-                for (int i = 0; i < num; i++)
+                int count = ((UInt32[])data).Length;
+                param = new byte[len + (count * 4)];
+                for (int i = 0; i < count; i++)
                 {
                     param[len++] = (byte)(((UInt32[])data)[i] >> 24);
                     param[len++] = (byte)(((UInt32[])data)[i] >> 16);
@@ -537,7 +537,7 @@ namespace AlroNo.SNMP
                         _ParamLen -= 2;
                         if (_ParamLen > 0)
                         {
-                            Array.Resize<byte>(ref Datagram, (int)_ParamLen);
+                            Array.Resize<byte>(ref Datagram, _ParamLen);
                             Array.Copy(buf, index + 2, Datagram, 0, Datagram.Length);
                         }
 

@@ -43,58 +43,58 @@ namespace xDvbCTTB.iniFile
             switch (ascii)
             {
                 case (byte)'0':
-                    b = (byte)0;
+                    b = 0;
                     break;
                 case (byte)'1':
-                    b = (byte)1;
+                    b = 1;
                     break;
                 case (byte)'2':
-                    b = (byte)2;
+                    b = 2;
                     break;
                 case (byte)'3':
-                    b = (byte)3;
+                    b = 3;
                     break;
                 case (byte)'4':
-                    b = (byte)4;
+                    b = 4;
                     break;
                 case (byte)'5':
-                    b = (byte)5;
+                    b = 5;
                     break;
                 case (byte)'6':
-                    b = (byte)6;
+                    b = 6;
                     break;
                 case (byte)'7':
-                    b = (byte)7;
+                    b = 7;
                     break;
                 case (byte)'8':
-                    b = (byte)8;
+                    b = 8;
                     break;
                 case (byte)'9':
-                    b = (byte)9;
+                    b = 9;
                     break;
                 case (byte)'A':
                 case (byte)'a':
-                    b = (byte)10;
+                    b = 10;
                     break;
                 case (byte)'B':
                 case (byte)'b':
-                    b = (byte)11;
+                    b = 11;
                     break;
                 case (byte)'C':
                 case (byte)'c':
-                    b = (byte)12;
+                    b = 12;
                     break;
                 case (byte)'D':
                 case (byte)'d':
-                    b = (byte)13;
+                    b = 13;
                     break;
                 case (byte)'E':
                 case (byte)'e':
-                    b = (byte)14;
+                    b = 14;
                     break;
                 case (byte)'F':
                 case (byte)'f':
-                    b = (byte)15;
+                    b = 15;
                     break;
                 default:
                     bRet = false;
@@ -341,18 +341,18 @@ namespace xDvbCTTB.iniFile
             // Returns the position of the first entry equal to value, or defaultIndex when the
             // list is empty or has no match; defaultIndex is not checked against the list length.
             int nIndex;
-            int[] array = GetIntArray(Section, Keyword);
-            if (array == null || array.Length == 0)
+            int[] values = GetIntArray(Section, Keyword);
+            if (values == null || values.Length == 0)
             {
                 nIndex = defaultIndex;
             }
             else
             {
-                for (nIndex = 0; nIndex < array.Length; nIndex++)
+                for (nIndex = 0; nIndex < values.Length; nIndex++)
                 {
-                    if (value == array[nIndex]) break;
+                    if (value == values[nIndex]) break;
                 }
-                if (nIndex >= array.Length) nIndex = defaultIndex;
+                if (nIndex >= values.Length) nIndex = defaultIndex;
             }
             return nIndex;
         }
@@ -362,22 +362,22 @@ namespace xDvbCTTB.iniFile
         /// </summary>
         /// <param name="Section">Node element</param>
         /// <param name="Keyword">Keyword</param>
-        /// <param name="idx">Int array Index</param>
+        /// <param name="idx">Int values Index</param>
         /// <param name="defaultValue">out of range return default value</param>
         /// <returns>return value of int arrary Index</returns>
         public int GetValueByIndex(string Section, string Keyword, int idx, int defaultValue)
         {
             int Value;
-            int[] array = GetIntArray(Section, Keyword);
+            int[] values = GetIntArray(Section, Keyword);
             // A negative idx, such as the -1 of a combo box with nothing selected, also returns
             // defaultValue.
-            if (array == null || array.Length == 0 || idx < 0 || idx >= array.Length)
+            if (values == null || values.Length == 0 || idx < 0 || idx >= values.Length)
             {
                 Value = defaultValue;
             }
             else
             {
-                Value = array[idx];
+                Value = values[idx];
             }
             return Value;
         }
@@ -393,14 +393,14 @@ namespace xDvbCTTB.iniFile
         public string GetNameByIndex(string Section, string Keyword, int idx, string defaultName)
         {
             string Name;
-            string[] array = GetStringArray(Section, Keyword);
-            if (array == null || array.Length == 0 || idx < 0 || idx >= array.Length || (array.Length == 1 && array[0].Length == 0))
+            string[] names = GetStringArray(Section, Keyword);
+            if (names == null || names.Length == 0 || idx < 0 || idx >= names.Length || (names.Length == 1 && names[0].Length == 0))
             {
                 Name = defaultName;
             }
             else
             {
-                Name = array[idx];
+                Name = names[idx];
             }
             return Name;
         }
