@@ -1,5 +1,5 @@
 // Stand-in for the Windows Script Runtime (scrrun.dll) COM library "Scripting", which Mono can't
-// activate: FileSystemObject and TextStream with the members 007_xSystem calls, over System.IO.
+// activate: FileSystemObject and TextStream with the members xSystem calls, over System.IO.
 using System.IO;
 
 namespace Scripting

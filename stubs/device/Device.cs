@@ -1,5 +1,5 @@
 // Stand-in for a DVB device of AlroNo (stubs/device), not a simulator of its hardware: it answers
-// the program's UDP messages (format: 003_AlroNo/src/SNMP/ClsSnmp.cs) on 127.0.0.1. It keeps every
+// the program's UDP messages (format: AlroNo/src/SNMP/ClsSnmp.cs) on 127.0.0.1. It keeps every
 // parameter it is sent, per channel, and returns it when asked; it starts from the parameters and
 // status lines of a small config file and acknowledges each SET and SCAN the way the program checks.
 // A slot card's (TT) command gets the answer kept for its channel under A0 (from the config or a
@@ -222,7 +222,7 @@ static class Device
 
     /// <summary>
     /// The reply of the DNZ-4AS V2 device, frame 70 80 channel type:2 len:2 params
-    /// (003_AlroNo/src/DVBNM808): a read (0102) gets 0202 on its channel, a search (0211) 0212,
+    /// (AlroNo/src/DVBNM808): a read (0102) gets 0202 on its channel, a search (0211) 0212,
     /// program info (0213) 0214 with the program list, a set (0215) 0216 once the program's video
     /// and audio PID go first in its lists and its volume is kept.
     /// </summary>

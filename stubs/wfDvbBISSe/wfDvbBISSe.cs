@@ -1,5 +1,5 @@
 // Stand-in for the BISS-E library (wfDvbBISSe), which can't be had: the authentication control
-// WfDvbBISSe and the DvbBISSe.Verify* checks that 002_CM3 calls. A plain stand-in: the control only
+// WfDvbBISSe and the DvbBISSe.Verify* checks that CM3 calls. A plain stand-in: the control only
 // says that the library is missing, and every check reports failure (0).
 using System.Windows.Forms;
 

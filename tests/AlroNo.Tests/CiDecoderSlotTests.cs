@@ -6,7 +6,7 @@ using Xunit;
 namespace AlroNo.Tests
 {
     /// <summary>
-    /// The dialogs of the CI cards (004, 026) and decoders (008, 020), opened from FormMain's slot
+    /// The dialogs of the CI cards (xCm3Pcmcia, xPcmcia) and decoders (xCm3HdDec, xAvsPlusDec), opened from FormMain's slot
     /// buttons against the device stand-in.
     /// </summary>
     public class CiDecoderSlotTests : ProgramTest

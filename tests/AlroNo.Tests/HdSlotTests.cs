@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AlroNo.Tests
 {
-    /// <summary>The slot dialogs of 015, 016 and 017, opened with FormMain's slot buttons.</summary>
+    /// <summary>The slot dialogs of wfcm3AVSDI, wfCmHdDecEncH46 and wfCmHdEnc46, opened with FormMain's slot buttons.</summary>
     public class HdSlotTests : ProgramTest
     {
         static readonly byte[] AvSdiParam = { 0, 0, 0, 0, 0, 0x83, 1, 0, 128, 100, 90, 0xFF, 0xD3, 0, 1, 10, 20, 30, 0, 45, 1, 1, 255, 0, 7, 0, 0 };

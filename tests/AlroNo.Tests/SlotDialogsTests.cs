@@ -7,7 +7,7 @@ using Xunit;
 namespace AlroNo.Tests
 {
     /// <summary>
-    /// The slot dialogs of 005, 006, 024 and 025 through FormMain's slot buttons, and the slot
+    /// The slot dialogs of xModT2, xDvbCTTB, xGX3201Dec and xHdmi2Sdi through FormMain's slot buttons, and the slot
     /// licence dialog, against the device stand-in.
     /// </summary>
     public class SlotDialogsTests : ProgramTest

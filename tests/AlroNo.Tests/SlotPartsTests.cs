@@ -8,7 +8,7 @@ using Xunit;
 namespace AlroNo.Tests
 {
     /// <summary>
-    /// The slot cards' panels (004, 008, 020, 024, 025, 026) through their public calls, with the ini
+    /// The slot cards' panels (xCm3Pcmcia, xCm3HdDec, xAvsPlusDec, xGX3201Dec, xHdmi2Sdi, xPcmcia) through their public calls, with the ini
     /// files their projects ship beside the assemblies.
     /// </summary>
     public class SlotPartsTests
@@ -38,7 +38,7 @@ namespace AlroNo.Tests
             return b.Select(x => (byte)x).ToArray();
         }
 
-        // 004: F0 sources (2 tuners, 1 inner TS), F1 CAM-1 from tuner 1 and CAM-2 from the inner TS,
+        // xCm3Pcmcia: F0 sources (2 tuners, 1 inner TS), F1 CAM-1 from tuner 1 and CAM-2 from the inner TS,
         // F2 a DVB-C tuner at 474 MHz and an auto tuner in DVB-T at 650 MHz, F3 CAM-1 descrambles "Two".
         static readonly int[] Cm3Tuners = { 0xF2, 0, 0x1B, 2, 1, 5, 0x1A, 0xDB, 0x07, 0x3B, 0x90, 0, 0, 0, 0, 0, 0, 0xFF, 0x10, 0x1F, 0x40, 0x09, 0xEB, 0x10, 0, 0, 0, 0, 0, 0 };
         internal static readonly byte[] Cm3Param = Bytes(new[] { 0xF0, 0, 2, 2, 1, 0xF1, 0, 5, 2, 0x08, 0x00, 0x10, 0x01 }
@@ -225,7 +225,7 @@ namespace AlroNo.Tests
             }
         }
 
-        // 026: a DVB-C tuner at 474 MHz, 6875 KS/s, QAM64, searching CAT and SDT; no CAM programs yet.
+        // xPcmcia: a DVB-C tuner at 474 MHz, 6875 KS/s, QAM64, searching CAT and SDT; no CAM programs yet.
         internal static readonly byte[] PcmciaParam = Bytes(0xF1, 0x80, 2, 0, 0x07, 0x3B, 0x90, 0, 0, 0x1A, 0xDB, 0x50, 0, 0, 0, 0xF2, 0, 0);
 
         [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 namespace AlroNo.Tests
 {
     /// <summary>
-    /// 021's distributor control through SetParams and param, handed the buffers of an IP distributor
+    /// xDistributor's distributor control through SetParams and param, handed the buffers of an IP distributor
     /// module, and the SI rules it rests on.
     /// </summary>
     public class xDistributorTests
