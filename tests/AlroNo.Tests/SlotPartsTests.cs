@@ -244,6 +244,28 @@ namespace AlroNo.Tests
                 byte[] cam = Bytes(0xF2, 0, 2, 0, 1, 0x01, 0x00, 0, 2, 0x22, 0x00);
                 Assert.Equal(cam, c.outParam);
                 Assert.Equal(PcmciaParam.Take(15).Concat(cam), c.sysParam);
+
+                c.xPcmciaIni(c.sysParam, Ts12);
+                c.xPcmciaIni(c.sysParam, Ts12);
+                Assert.Equal(new[] { false, true }, list.Items.Cast<ListViewItem>().Select(i => i.Checked));
+                Assert.Equal(cam, c.outParam);
+            }
+        }
+
+        [Fact]
+        public void PcmciaShowsATunerWithoutItsIni()
+        {
+            var c = new xPcmcia.xPcmciaControl();
+            using (Host(c))
+            {
+                c.xPcmciaIni((byte[])PcmciaParam.Clone(), Ts12);
+                Assert.Equal("QAM64", Find<ComboBox>(c, "modulateF22KVal").Text);
+                Assert.True(Find<ListView>(c, "progList").Visible);
+
+                byte[] dvbt = (byte[])PcmciaParam.Clone();
+                dvbt[2] = 3;
+                c.xPcmciaIni(dvbt, Ts12);
+                Assert.Equal("Bandwidth", Find<Label>(c, "symbolBandwidth").Text);
             }
         }
 

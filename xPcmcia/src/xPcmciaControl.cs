@@ -404,9 +404,17 @@ namespace xPcmcia
                     this.frequencyVal.Value = (decimal)freq / 1000;
                     this.symbolBandwidthVal.Value = symbol_bandwidth;
 
-                    this.modulateF22K.Text = this.file.GetString("UI", "Modulation", null);
                     this.modulateF22KVal.Items.Clear();
-                    this.modulateF22KVal.Items.AddRange(this.file.GetList("UI", "ModulationList"));
+                    if (this.file == null)
+                    {
+                        this.modulateF22K.Text = "Modulation";
+                        this.modulateF22KVal.Items.AddRange(new object[] { "Auto", "QAM4", "QAM8", "QAM16", "QAM32", "QAM64", "QAM128", "QAM256", "QAM512", "QAM1024", "QAM2048" });
+                    }
+                    else
+                    {
+                        this.modulateF22K.Text = this.file.GetString("UI", "Modulation", null);
+                        this.modulateF22KVal.Items.AddRange(this.file.GetList("UI", "ModulationList"));
+                    }
 
                     // Modulation is four bits (0-15). Values above 10 fall back to index 5, so
                     // ModulationList needs at least 11 entries.
@@ -443,9 +451,17 @@ namespace xPcmcia
                     }
 
                     this.frequencyVal.Value = (decimal)freq / 1000;
-                    this.symbolBandwidth.Text = this.file.GetString("UI", "BandWidth", null);
                     this.symbolBandwidthVal.Value = symbol_bandwidth;
-                    this.symbolBandwidthUnit.Text = this.file.GetString("UI", "FrequencyUnit", null);
+                    if (this.file == null)
+                    {
+                        this.symbolBandwidth.Text = "Bandwidth";
+                        this.symbolBandwidthUnit.Text = "MHz";
+                    }
+                    else
+                    {
+                        this.symbolBandwidth.Text = this.file.GetString("UI", "BandWidth", null);
+                        this.symbolBandwidthUnit.Text = this.file.GetString("UI", "FrequencyUnit", null);
+                    }
                     this.lnbFrequency.Hide();
                     this.lnbFrequencyVal.Hide();
                     this.lnbFrequencyUnit.Hide();
@@ -479,6 +495,7 @@ namespace xPcmcia
             }
 
             ///get program chosen
+            this.progList.Items.Clear();
             ushort serviceId = 0;
             ushort pmtPid = 0;
             ushort cam_pmtPid = 0;
