@@ -19,7 +19,9 @@ namespace AlroNo.Tests
         {
             var c = new DSPAudio_UserControl { iniFiless = Ui.Ini };
             c.Enc8ch_buf = Audio8chParam();
+            c.Enc8ch_buf = Audio8chParam();
             Assert.Equal("Audio 3", Ui.Get<GroupBox>(c, "groupBox_audio3").Text);
+            Assert.Equal(2, Ui.Get<ComboBoxEx>(c, "comboBoxEx_enccode1").Items.Count);
             Ui.Get<ComboBoxEx>(c, "comboBoxEx_audioRate3").SelectedIndex = 5;
             Ui.Get<NumericUpDown>(c, "numericUpDown_Volume_Adjust3").Value = 20;
 
@@ -60,8 +62,12 @@ namespace AlroNo.Tests
         public void M28SendsBackTheCardParametersWithTheEdit()
         {
             var c = new M28_UserControl { iniFiless = Ui.Ini };
+            byte[] h264 = M28Param();
+            h264[4] = 0;
+            c.M28_buf = h264;
             c.M28_buf = M28Param();
             Assert.Equal("V2.5", Ui.Get<Label>(c, "label_V3").Text);
+            Assert.Equal(2, Ui.Get<ComboBoxEx>(c, "comboBoxEx_mode").Items.Count);
             Assert.Equal("MPEG-2 422P", Ui.Get<ComboBoxEx>(c, "comboBoxEx_mode").Text);
             Ui.Get<NumericUpDown>(c, "numericUpDown_bitrate").Value = 4000;
 

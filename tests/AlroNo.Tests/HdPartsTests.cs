@@ -89,8 +89,13 @@ namespace AlroNo.Tests
         public void H46SendsBackTheCardParametersWithTheEdit()
         {
             var c = new H46_UserControl { iniFiless = Ui.Ini };
+            byte[] hd = H46Param();
+            hd[4] = 0;
+            c.h46_buf = hd;
             c.h46_buf = H46Param();
             Assert.Equal("H.264 SD encoder", Ui.Get<GroupBox>(c, "groupBox1").Text);
+            Assert.Equal("480i", Ui.Get<ComboBoxEx>(c, "comboBoxEx_videopixel1").Text);
+            Assert.Equal(2, Ui.Get<ComboBoxEx>(c, "comboBoxEx_input1").Items.Count);
             Ui.Get<ComboBoxEx>(c, "comboBoxEx_gop1").SelectedIndex = 0;
 
             byte[] expected = H46Param();
@@ -99,17 +104,20 @@ namespace AlroNo.Tests
         }
 
         [Fact]
-        public void H46RaisesASystemRateBelowTheVideoRateAndSendsLockedListsAsZero()
+        public void H46RaisesASystemRateBelowTheVideoRateAndSendsLockedListsAsReceived()
         {
             var c = new H46_UserControl { iniFiless = Ui.Ini };
             byte[] param = H46Param();
+            param[1] = 0x75;   // input locked
             param[2] = 0x3E;   // GOP locked
+            param[6] = 1;      // S-Video
             c.h46_buf = param;
             Ui.Get<NumericUpDown>(c, "numericUpDown_sysbitrate1").Value = 2500;
 
             byte[] sent = c.h46_buf;
             Assert.Equal(new byte[] { 0x13, 0x88 }, new[] { sent[7], sent[8] });   // 3000 + 2000
-            Assert.Equal(0, sent[13]);
+            Assert.Equal(1, sent[6]);
+            Assert.Equal(2, sent[13]);
         }
     }
 }

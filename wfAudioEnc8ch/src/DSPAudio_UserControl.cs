@@ -255,6 +255,7 @@ namespace wfAudioEnc8ch
             // Bit 0 of byte 4 picks the encode-code list. When it is clear, the DRA options load
             // and channels 2-4 and 6-8 are hidden; when it is set, the SD options load. On the DRA
             // path only channels 1 and 5 stay visible.
+            comboBoxEx_enccode1.Items.Clear();
             if ((RxMsgBuf[4] & 0x01) == 0x00)/*DRA 源码 */
             {
                 // Without an INI path the method returns here, before any received value is shown.
@@ -271,7 +272,6 @@ namespace wfAudioEnc8ch
 
                 opts = myDspAudioIni.GetStringArray("FormAudio8ch", "Audio8ch.enccode.optDRA");
                 vals = myDspAudioIni.GetIntArray("FormAudio8ch", "Audio8ch.enccode.valDRA");
-                // Items are appended to those already in the list; the list is not cleared first.
                 for (int i = 0; i < opts.Length && i < vals.Length; i++)
                 {
                     ComboItem li = new ComboItem();

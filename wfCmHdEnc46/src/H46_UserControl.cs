@@ -192,6 +192,8 @@ namespace wfCmHdEnc46
                 // Byte 4 picks the option set. Values 0 and 1 load pixel and input lists and the
                 // HD title. Value 2 also enables the picture adjustments and loads the SD lists.
                 // Any other value loads no lists and leaves the adjustments disabled.
+                this.comboBoxEx_videopixel1.Items.Clear();
+                this.comboBoxEx_input1.Items.Clear();
                 if (RxMsgBuf[4] == 0)
                 {
                     // Without an ini file the method returns here, so none of the field values
@@ -202,8 +204,7 @@ namespace wfCmHdEnc46
                     string[] m_strs = mClsIni.GetStringArray("FormH46", "h46.Pixel.opt");
                     int[] m_vals = mClsIni.GetIntArray("FormH46", "h46.Pixel.val");
                     // Pairs names with values by position and stops at the shorter array, so an
-                    // extra name or value in the ini file is dropped. Items are appended to what
-                    // the combo already holds.
+                    // extra name or value in the ini file is dropped.
                     for (int ii = 0; ii < m_strs.Length && ii < m_vals.Length; ii++)
                     {
                         DevComponents.Editors.ComboItem cboValue = new DevComponents.Editors.ComboItem();
@@ -412,7 +413,7 @@ namespace wfCmHdEnc46
                 else
                     TxBuf[5] = 0X01;
 
-                int uValue = 0;
+                int uValue = TxBuf[6];
                 //输入源
                 if (this.comboBoxEx_input1.Enabled && this.comboBoxEx_input1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_input1.SelectedItem)).Tag;
@@ -436,7 +437,7 @@ namespace wfCmHdEnc46
                     TxBuf[8] = (byte)(Temp_16 & 0xFF);
                 }
                 //码率方式ratemode_mode
-                uValue = 0;
+                uValue = TxBuf[9];
                 if (this.comboBoxEx_ratemode1.Enabled && this.comboBoxEx_ratemode1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_ratemode1.SelectedItem)).Tag;
                 TxBuf[9] = (byte)uValue;
@@ -448,37 +449,37 @@ namespace wfCmHdEnc46
                     TxBuf[11] = (byte)(Temp_16 & 0xFF);
                 }
                 //分辨率
-                uValue = 0;
+                uValue = TxBuf[12];
                 if (this.comboBoxEx_videopixel1.Enabled && this.comboBoxEx_videopixel1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_videopixel1.SelectedItem)).Tag;
                 TxBuf[12] = (byte)uValue;
                 //GOP
-                uValue = 0;
+                uValue = TxBuf[13];
                 if (this.comboBoxEx_gop1.Enabled && this.comboBoxEx_gop1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_gop1.SelectedItem)).Tag;
                 TxBuf[13] = (byte)uValue;
                 //音频输入
-                uValue = 0;
+                uValue = TxBuf[14];
                 if (this.comboBoxEx_ainput1.Enabled && this.comboBoxEx_ainput1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_ainput1.SelectedItem)).Tag;
                 TxBuf[14] = (byte)uValue;
                 //编码模式
-                uValue = 0;
+                uValue = TxBuf[15];
                 if (this.comboBoxEx_encmode1.Enabled && this.comboBoxEx_encmode1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_encmode1.SelectedItem)).Tag;
                 TxBuf[15] = (byte)uValue;
                 //编码速率
-                uValue = 0;
+                uValue = TxBuf[16];
                 if (this.comboBoxEx_audioRate1.Enabled && this.comboBoxEx_audioRate1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_audioRate1.SelectedItem)).Tag;
                 TxBuf[16] = (byte)uValue;
                 //音频采样
-                uValue = 0;
+                uValue = TxBuf[17];
                 if (this.comboBoxEx_sample1.Enabled && this.comboBoxEx_sample1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_sample1.SelectedItem)).Tag;
                 TxBuf[17] = (byte)uValue;
                 //级别
-                uValue = 0;
+                uValue = TxBuf[18];
                 if (this.comboBoxEx_EncLevel1.Enabled && this.comboBoxEx_EncLevel1.SelectedItem != null)
                     uValue = (int)((DevComponents.Editors.ComboItem)(comboBoxEx_EncLevel1.SelectedItem)).Tag;
                 TxBuf[18] = (byte)uValue;

@@ -327,8 +327,8 @@ namespace wfMpeg2EncM28
                 label_V3.Text = "V3." + (RxMsgBuf[5] & 0x7f);
 
             // Bit 0 of byte 4 picks which encode-standard list fills comboBoxEx_mode. This has to
-            // happen before byte 12 is matched against those tags further down. Each call appends
-            // to the items already there.
+            // happen before byte 12 is matched against those tags further down.
+            comboBoxEx_mode.Items.Clear();
             if ((RxMsgBuf[4] & 0x1)==0x01)
                 {
                     //编码标准 下拉表值
